@@ -1,0 +1,90 @@
+using System;
+using Gardatra.Conto.MailSender;
+using Gardatra.Conto.Login;
+using Gardatra.Db;
+using System.Data.SqlClient;
+
+namespace Lorlalia.Sms
+{
+    public class SmsSender
+    {
+        /// <summary>
+        /// Opens its own connection and transaction. It commits only if queuing succeeds, rolls
+        /// back on any exception, and always closes the connection.
+        /// </summary>
+        public int Send(string AEmailAddress, string AEmailBody, int AvatarId, DateTime ADueDate, bool IsHtml)
+        {
+            int result = 0;
+            SqlConnection conn = ConnectionManager.GetSqlConnection();
+            conn.Open();
+            SqlTransaction trans = conn.BeginTransaction();
+            try
+            {
+                result = Send(AEmailAddress, AEmailBody, AvatarId, ADueDate, IsHtml, conn, trans);
+                trans.Commit();
+                return result;
+            }
+            catch (Exception ex)
+            {
+                trans.Rollback();
+                throw ex;
+            }
+            finally
+            {
+                conn.Close();
+            }
+
+
+        }
+
+        public int Send(string AEmailAddress, string AEmailBody, int AAvatarId, DateTime ADueDate, bool IsHtml, SqlConnection AConnection, SqlTransaction ATransaction)
+        {
+            int result = 0;
+
+            bool needClosing = false;
+
+            // A caller's connection is opened only when it is closed, and closed in finally only
+            // in that case, so a connection passed in open stays open.
+            if (AConnection.State == System.Data.ConnectionState.Closed)
+            {
+                AConnection.Open();
+                needClosing = true;
+            }
+            try
+            {
+                // Saving writes the row within the given transaction; the returned Id is the new
+                // row's key.
+                MailSender ml = new MailSender(0, 0, AConnection, ATransaction);
+                ml.EmailRow.Subject = "key=<SMS_GATEWAY_KEY>";
+                ml.EmailRow.DueDate = ADueDate;
+                ml.EmailRow.Body = AEmailBody;
+                ml.EmailRow.FromName = null;
+                // The phone number becomes the local part of the gateway address.
+                ml.EmailRow.To = AEmailAddress + "@bipkampany.hu";
+                // A zero or negative avatar id leaves both sender fields unset.
+                if (AAvatarId > 0)
+                    ml.EmailRow.SrcAvatarId = AAvatarId;
+                // Gateway messages are always queued as plain text.
+                ml.EmailRow.MailAsHtml = false;
+                if (AAvatarId > 0)
+                    ml.EmailRow.ContoUserId = ContoUser.Id;
+                ml.Save();
+                result = ml.EmailRow.Id;
+                ml = null;
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+            finally
+            {
+                if (needClosing) AConnection.Close();
+            }
+
+
+            return result;
+
+
+        }
+    }
+}
