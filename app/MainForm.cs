@@ -1,0 +1,24 @@
+using System;
+using System.Windows.Forms;
+
+namespace Gardatra.Conto
+{
+    /// <summary>
+    /// The main window: an MDI parent whose menu opens every form that no other form opens.
+    /// </summary>
+    public class MainForm : Form
+    {
+        public MainForm()
+        {
+            Text = "Tartozáskezelés";
+            IsMdiContainer = true;
+            WindowState = FormWindowState.Maximized;
+            MenuStrip menu = new MenuStrip();
+            ToolStripMenuItem file = new ToolStripMenuItem("Fájl");
+            file.DropDownItems.Add("Kilépés", null, (s, e) => Close());
+            menu.Items.Add(file);
+            MainMenuStrip = menu;
+            Controls.Add(menu);
+        }
+    }
+}

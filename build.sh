@@ -1,0 +1,66 @@
+#!/usr/bin/env bash
+# ./build.sh test   installs what is missing, builds, starts Xvfb and the stand-ins on a fresh
+#                   database, runs the tests and stops what it started.
+# ./build.sh start  builds and starts the program under Mono with the stand-ins it needs
+#                   (under Xvfb when there is no DISPLAY); the database is kept in run/.
+set -euo pipefail
+cd "$(dirname "$0")"
+export MONO_IOMAP=all DOTNET_CLI_TELEMETRY_OPTOUT=1 DOTNET_NOLOGO=1
+pids=()
+cleanup() { for p in "${pids[@]}"; do kill "$p" 2>/dev/null || true; done; }
+trap cleanup EXIT
+
+install_missing() {
+    local missing=()
+    command -v mono >/dev/null || missing+=(mono-devel)
+    command -v Xvfb >/dev/null || missing+=(xvfb)
+    command -v xauth >/dev/null || missing+=(xauth)
+    if [ ${#missing[@]} -gt 0 ]; then
+        apt-get update -qq
+        DEBIAN_FRONTEND=noninteractive apt-get install -y -qq "${missing[@]}" >/dev/null
+    fi
+}
+
+build() {
+    dotnet build stubs/SqlServer/SqlServer.csproj -c Release -v q -nologo
+    dotnet build "$@" -c Release -v q -nologo
+}
+
+# start_db PORT DATABASE-FILE: the SQL Server stand-in on 127.0.0.1:PORT
+start_db() {
+    mkdir -p "$(dirname "$2")"
+    dotnet stubs/SqlServer/bin/Release/net10.0/SqlServer.dll "$1" "$2" database/Conto.sql > "$2.log" 2>&1 &
+    pids+=($!)
+    for _ in $(seq 100); do grep -q listening "$2.log" && return 0; sleep 0.2; done
+    cat "$2.log"; echo "the SQL Server stand-in did not start" >&2; exit 1
+}
+
+start_display() {
+    if [ -z "${DISPLAY:-}" ]; then
+        Xvfb :97 -screen 0 1280x1024x24 >/dev/null 2>&1 &
+        pids+=($!)
+        export DISPLAY=:97
+        sleep 1
+    fi
+}
+
+case "${1:-}" in
+    test)
+        install_missing
+        build tests/Gardatra.Conto.Tests.csproj
+        rm -rf run/test && start_db 14331 run/test/conto.db
+        start_display
+        dotnet test tests/Gardatra.Conto.Tests.csproj -c Release --no-build
+        ;;
+    start)
+        install_missing
+        build Gardatra.Conto.csproj
+        start_db 14330 run/conto.db
+        start_display
+        mono bin/Release/net48/Gardatra.Conto.exe
+        ;;
+    *)
+        echo "usage: ./build.sh test | start" >&2
+        exit 2
+        ;;
+esac

@@ -1,0 +1,27 @@
+-- The program's database schema (T-SQL), with the reference rows that the code takes for granted.
+
+CREATE TABLE ContoUser (
+    Id int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    LoginName nvarchar(50) NOT NULL UNIQUE,
+    FullName nvarchar(100) NOT NULL
+)
+GO
+
+-- The e-mail queue that the message centre sends (TypeId: EmailRowState).
+CREATE TABLE Email (
+    Id int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    TypeId int NOT NULL DEFAULT 0,
+    Subject nvarchar(500) NULL,
+    Body nvarchar(max) NULL,
+    FromName nvarchar(200) NULL,
+    [To] nvarchar(500) NOT NULL,
+    MailAsHtml bit NOT NULL DEFAULT 0,
+    DueDate datetime NULL,
+    SentDate datetime NULL,
+    SrcAvatarId int NULL,
+    ContoUserId int NULL REFERENCES ContoUser (Id)
+)
+GO
+
+INSERT INTO ContoUser (LoginName, FullName) VALUES ('admin', N'Rendszergazda')
+GO
