@@ -23,5 +23,24 @@ CREATE TABLE Email (
 )
 GO
 
+-- The change log (Gardatra.Util.ChangeLog): a record's changes by its AvatarId, a table's by its TableType and RecordId.
+CREATE TABLE ChangeLog (
+    Id int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    AvatarId int NULL,
+    TableType int NULL,
+    RecordId int NULL,
+    ContoUserId int NULL REFERENCES ContoUser (Id),
+    ChangeDate datetime NOT NULL,
+    Description nvarchar(max) NOT NULL
+)
+GO
+
+-- The tax years (Gardatra.Util.Globals.CurrentTaxYearId: the row named after the current year).
+CREATE TABLE TaxYear (
+    Id int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    Name nvarchar(50) NOT NULL
+)
+GO
+
 INSERT INTO ContoUser (LoginName, FullName) VALUES ('admin', N'Rendszergazda')
 GO
