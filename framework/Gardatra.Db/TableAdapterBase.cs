@@ -83,20 +83,21 @@ namespace Gardatra.Db
         protected int UpdateRows(DataTable ATable, string AInsert, string AUpdate, string ADelete)
         {
             return UpdateRows(ATable.Select(null, null, DataViewRowState.Added | DataViewRowState.ModifiedCurrent | DataViewRowState.Deleted),
-                ATable, AInsert, AUpdate, ADelete);
+                AInsert, AUpdate, ADelete);
         }
 
         // Writes the rows back: "@Column" takes the row's current value, "@Original_Column" its original value;
         // a SELECT after an INSERT or UPDATE refreshes the row (identity, timestamp). A null command leaves that
         // kind of change unwritten.
-        protected int UpdateRows(DataRow[] ARows, DataTable ATable, string AInsert, string AUpdate, string ADelete)
+        protected int UpdateRows(DataRow[] ARows, string AInsert, string AUpdate, string ADelete)
         {
             if (ARows.Length == 0) return 0;
+            DataTable table = ARows[0].Table;
             using (SqlDataAdapter adapter = new SqlDataAdapter())
             {
-                adapter.InsertCommand = RowCommand(AInsert, ATable);
-                adapter.UpdateCommand = RowCommand(AUpdate, ATable);
-                adapter.DeleteCommand = RowCommand(ADelete, ATable);
+                adapter.InsertCommand = RowCommand(AInsert, table);
+                adapter.UpdateCommand = RowCommand(AUpdate, table);
+                adapter.DeleteCommand = RowCommand(ADelete, table);
                 return adapter.Update(ARows);
             }
         }

@@ -8,8 +8,9 @@ using Gardatra.Db;
 
 namespace Gardatra.Util
 {
-    // The tables whose changes are logged as a whole (ChangeLog.TableType).
-    public enum TableType { DebitManagementFile = 991, DebitLetterTemplate = 992 }
+    // The codes of the tables whose changes are logged as a whole (ChangeLog.TableType); the letter
+    // templates log theirs as 992.
+    public enum TableType { DebitManagementFile = 991 }
 
     // Describes the pending changes of DataTables in words and stores them in the ChangeLog table, either
     // for a record (by its AvatarId) or for a table (by its TableType); shows the stored log.
