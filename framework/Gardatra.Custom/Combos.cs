@@ -1,0 +1,59 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Windows.Forms;
+
+namespace Gardatra.Custom
+{
+    // Combo box of the forms; Delete or Backspace in a drop-down list clears the choice (SelectedValue null) for optional fields.
+    public class CComboBox : ComboBox
+    {
+        protected override void OnKeyDown(KeyEventArgs e)
+        {
+            if (DropDownStyle == ComboBoxStyle.DropDownList && (e.KeyCode == Keys.Delete || e.KeyCode == Keys.Back) && SelectedIndex != -1)
+            {
+                SelectedIndex = -1;
+                OnSelectionChangeCommitted(EventArgs.Empty);
+                e.Handled = true;
+            }
+            base.OnKeyDown(e);
+        }
+    }
+
+    // Combo of the ways a text filter matches (begins with, contains, equals, ends with); FilterType is the chosen one.
+    public class FComboBox : ComboBox
+    {
+        public enum FilterTypes { BeginsWith, Contains, Equals, EndsWith }
+
+        public FComboBox()
+        {
+            DropDownStyle = ComboBoxStyle.DropDownList;
+            Items.AddRange(new object[] { "Kezdődik", "Tartalmazza", "Egyenlő", "Végződik" });
+            SelectedIndex = 0;
+        }
+
+        [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public FilterTypes FilterType
+        {
+            get { return SelectedIndex < 0 ? FilterTypes.BeginsWith : (FilterTypes)SelectedIndex; }
+            set { SelectedIndex = (int)value; }
+        }
+    }
+
+    // Combo of the usual report periods; SelectedValue is the period's number (0 today ... 9 previous year).
+    public class PComboBox : CComboBox
+    {
+        private static readonly string[] Periods = { "Mai nap", "Tegnap", "Aktuális hét", "Előző hét", "Aktuális hónap",
+            "Előző hónap", "Aktuális negyedév", "Előző negyedév", "Aktuális év", "Előző év" };
+
+        public PComboBox()
+        {
+            DropDownStyle = ComboBoxStyle.DropDownList;
+            List<KeyValuePair<int, string>> items = new List<KeyValuePair<int, string>>();
+            for (int i = 0; i < Periods.Length; i++) items.Add(new KeyValuePair<int, string>(i, Periods[i]));
+            DisplayMember = "Value";
+            ValueMember = "Key";
+            DataSource = items;
+        }
+    }
+}

@@ -1,0 +1,202 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Windows.Forms;
+
+namespace Gardatra.Custom
+{
+    // Record list of the browser forms: raises the record commands from its BrowserToolStrip, its keys
+    // (Insert, Shift+Insert, Enter, Delete, F5) and a double-click; the Show* switches enable them.
+    public class CBrowserGrid : DataGridView
+    {
+        private bool mShowInsert = true, mShowDelete = true, mShowOpen = true, mShowOpenMulti, mShowView;
+        private int mTopCount, mCurrentTopCount;
+
+        public event EventHandler RecInsertCommand, RecInsertMultiCommand, RecOpenCommand, RecDeleteCommand, RecRefreshCommand, RecSelectCommand, ViewCommand;
+
+        // Tells the toolstrip that a Show* switch or the top count changed.
+        internal event EventHandler CommandsChanged;
+
+        public CBrowserGrid()
+        {
+            AllowUserToAddRows = false;
+            AllowUserToDeleteRows = false;
+            AllowUserToResizeRows = false;
+            SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+            RowHeadersVisible = false;
+        }
+
+        [DefaultValue(true)]
+        public bool ShowInsert { get { return mShowInsert; } set { mShowInsert = value; Changed(); } }
+
+        [DefaultValue(true)]
+        public bool ShowDelete { get { return mShowDelete; } set { mShowDelete = value; Changed(); } }
+
+        [DefaultValue(true)]
+        public bool ShowOpen { get { return mShowOpen; } set { mShowOpen = value; Changed(); } }
+
+        // Whether the open command may also run while several rows are selected.
+        [DefaultValue(false)]
+        public bool ShowOpenMulti { get { return mShowOpenMulti; } set { mShowOpenMulti = value; Changed(); } }
+
+        [DefaultValue(false)]
+        public bool ShowView { get { return mShowView; } set { mShowView = value; Changed(); } }
+
+        // The usual row limit of a query (0: none); the toolstrip's box starts from it.
+        [DefaultValue(0)]
+        public int TopCount { get { return mTopCount; } set { mTopCount = mCurrentTopCount = value; Changed(); } }
+
+        // The row limit chosen in the toolstrip's box: every row when TopCount is 0 or "Összes" is chosen.
+        [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public int CurrentTopCount
+        {
+            get { return mCurrentTopCount > 0 ? mCurrentTopCount : int.MaxValue; }
+            set { mCurrentTopCount = value; }
+        }
+
+        internal bool HandlesOpen { get { return RecOpenCommand != null; } }
+        internal bool HandlesView { get { return ViewCommand != null; } }
+        internal bool HandlesDelete { get { return RecDeleteCommand != null; } }
+
+        internal bool CanInsert { get { return mShowInsert && RecInsertCommand != null; } }
+        internal bool CanInsertMulti { get { return mShowInsert && RecInsertMultiCommand != null; } }
+        internal bool CanDelete { get { return mShowDelete && RecDeleteCommand != null && CurrentRow != null; } }
+        internal bool CanView { get { return mShowView && ViewCommand != null && CurrentRow != null; } }
+        internal bool CanRefresh { get { return RecRefreshCommand != null; } }
+        internal bool CanOpen
+        {
+            get { return mShowOpen && RecOpenCommand != null && CurrentRow != null && (mShowOpenMulti || SelectedRows.Count <= 1); }
+        }
+
+        // Short description of the current record for messages: its visible, non-empty cell texts.
+        public string GetCurrentRecInfo()
+        {
+            if (CurrentRow == null) return "";
+            List<string> parts = new List<string>();
+            foreach (DataGridViewCell cell in CurrentRow.Cells)
+            {
+                string text = cell.Visible && cell.FormattedValue != null ? cell.FormattedValue.ToString().Trim() : "";
+                if (text != "" && !(cell.OwningColumn is IdentityColumn) && !(cell.OwningColumn is DataGridViewCheckBoxColumn)) parts.Add(text);
+            }
+            return string.Join(", ", parts.ToArray());
+        }
+
+        internal void RaiseInsert() { if (CanInsert) RecInsertCommand(this, EventArgs.Empty); }
+        internal void RaiseInsertMulti() { if (CanInsertMulti) RecInsertMultiCommand(this, EventArgs.Empty); }
+        internal void RaiseOpen() { if (CanOpen) RecOpenCommand(this, EventArgs.Empty); }
+        internal void RaiseDelete() { if (CanDelete) RecDeleteCommand(this, EventArgs.Empty); }
+        internal void RaiseRefresh() { if (CanRefresh) RecRefreshCommand(this, EventArgs.Empty); }
+        internal void RaiseView() { if (CanView) ViewCommand(this, EventArgs.Empty); }
+
+        // Enter and double-click choose the row when the list is a modal picker that handles RecSelectCommand, else open it.
+        internal void RaiseSelectOrOpen()
+        {
+            Form form = FindForm();
+            if (RecSelectCommand != null && CurrentRow != null && form != null && form.Modal) RecSelectCommand(this, EventArgs.Empty);
+            else RaiseOpen();
+        }
+
+        private void Changed()
+        {
+            if (CommandsChanged != null) CommandsChanged(this, EventArgs.Empty);
+        }
+
+        protected override void OnCurrentCellChanged(EventArgs e)
+        {
+            base.OnCurrentCellChanged(e);
+            Changed();
+        }
+
+        protected override void OnCellDoubleClick(DataGridViewCellEventArgs e)
+        {
+            base.OnCellDoubleClick(e);
+            if (e.RowIndex >= 0 && !IsCurrentCellInEditMode) RaiseSelectOrOpen();
+        }
+
+        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+        {
+            if (!IsCurrentCellInEditMode)
+            {
+                switch (keyData)
+                {
+                    case Keys.Insert: RaiseInsert(); return true;
+                    case Keys.Shift | Keys.Insert: RaiseInsertMulti(); return true;
+                    case Keys.Enter: RaiseSelectOrOpen(); return true;
+                    case Keys.Delete: RaiseDelete(); return true;
+                    case Keys.F5: RaiseRefresh(); return true;
+                }
+            }
+            return base.ProcessCmdKey(ref msg, keyData);
+        }
+    }
+
+    // Editable grid of the dialogs: its DataGridToolStrip and the Insert/Delete keys add and remove rows when ShowInsert/ShowDelete allow.
+    public class CDataGrid : DataGridView
+    {
+        private bool mShowInsert = true, mShowDelete = true;
+
+        internal event EventHandler CommandsChanged;
+
+        [DefaultValue(true)]
+        public bool ShowInsert { get { return mShowInsert; } set { mShowInsert = value; Changed(); } }
+
+        [DefaultValue(true)]
+        public bool ShowDelete { get { return mShowDelete; } set { mShowDelete = value; Changed(); } }
+
+        internal bool CanInsert { get { return mShowInsert && !ReadOnly && Enabled; } }
+        internal bool CanDelete { get { return mShowDelete && !ReadOnly && Enabled && CurrentRow != null && !CurrentRow.IsNewRow; } }
+
+        // Goes to the new-row line (or adds a row) and starts editing it.
+        internal void InsertRow()
+        {
+            if (!CanInsert || !EndEdit()) return;
+            BindingSource source = DataSource as BindingSource;
+            int index;
+            if (AllowUserToAddRows) index = NewRowIndex;
+            else if (source != null) { source.AddNew(); source.EndEdit(); index = source.Position; }
+            else if (DataSource == null) index = Rows.Add();
+            else return;
+            foreach (DataGridViewColumn column in Columns)
+            {
+                if (!column.Visible || column.ReadOnly) continue;
+                CurrentCell = Rows[index].Cells[column.Index];
+                BeginEdit(true);
+                break;
+            }
+        }
+
+        // Removes the current row after the user confirms.
+        internal void DeleteRow()
+        {
+            if (!CanDelete) return;
+            if (MessageBox.Show(FindForm(), "Biztosan törli a kijelölt sort?", "Törlés", MessageBoxButtons.YesNo, MessageBoxIcon.Question,
+                MessageBoxDefaultButton.Button2) != DialogResult.Yes) return;
+            CancelEdit();
+            Rows.Remove(CurrentRow);
+        }
+
+        private void Changed()
+        {
+            if (CommandsChanged != null) CommandsChanged(this, EventArgs.Empty);
+        }
+
+        protected override void OnCurrentCellChanged(EventArgs e)
+        {
+            base.OnCurrentCellChanged(e);
+            Changed();
+        }
+
+        protected override void OnEnabledChanged(EventArgs e)
+        {
+            base.OnEnabledChanged(e);
+            Changed();
+        }
+
+        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+        {
+            if (!IsCurrentCellInEditMode && keyData == Keys.Insert && CanInsert) { InsertRow(); return true; }
+            if (!IsCurrentCellInEditMode && keyData == Keys.Delete && CanDelete) { DeleteRow(); return true; }
+            return base.ProcessCmdKey(ref msg, keyData);
+        }
+    }
+}
