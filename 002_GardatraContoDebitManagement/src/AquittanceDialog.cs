@@ -274,7 +274,7 @@ namespace Gardatra.Conto.DebitManagement
             this.DateEdit.Name = "DateEdit";
             this.DateEdit.Size = new System.Drawing.Size(71, 21);
             this.DateEdit.TabIndex = 85;
-            this.DateEdit.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.DateEdit.TextAlign = Gardatra.Custom.MaskedEdit.MaskedEditTextAlign.Right;
             // 
             // DateLabel
             // 

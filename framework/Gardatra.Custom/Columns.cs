@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.Drawing;
 using System.Windows.Forms;
 
 namespace Gardatra.Custom
@@ -7,6 +8,12 @@ namespace Gardatra.Custom
     // Grid cell that stores text put into it as the column's value type (date, decimal, int) and shows it the Hungarian way.
     internal class ValueCell : DataGridViewTextBoxCell
     {
+        public override Type ValueType
+        {
+            get { return OwningColumn != null && OwningColumn.ValueType != null ? OwningColumn.ValueType : base.ValueType; }
+            set { base.ValueType = value; }
+        }
+
         protected override bool SetValue(int rowIndex, object value)
         {
             if (value is string && HuFormat.Handles(ValueType))
@@ -80,15 +87,15 @@ namespace Gardatra.Custom
     }
 
     // Text column whose cells are edited in a TextEdit; F4 or its "..." button raises ColumnLookup for the cell.
-    public class TextColumn : DataGridViewTextBoxColumn
+    public class TextColumn : DataGridViewColumn
     {
         public delegate void ColumnLookupHandler(int ColumnIndex, int RowIndex, EditBase Sender);
 
         public event ColumnLookupHandler ColumnLookup;
 
-        public TextColumn()
+        public TextColumn() : base(new LookupCell())
         {
-            CellTemplate = new LookupCell();
+            SortMode = DataGridViewColumnSortMode.Automatic;
         }
 
         internal bool HasLookup { get { return ColumnLookup != null; } }
@@ -100,9 +107,23 @@ namespace Gardatra.Custom
             if (DataGridView != null && DataGridView.IsCurrentCellInEditMode) DataGridView.RefreshEdit();
         }
 
-        private class LookupCell : DataGridViewTextBoxCell
+        // A plain text cell (drawn here) that is edited in a LookupEditingControl.
+        private class LookupCell : DataGridViewCell
         {
             public override Type EditType { get { return typeof(LookupEditingControl); } }
+            public override Type FormattedValueType { get { return typeof(string); } }
+
+            protected override void Paint(Graphics graphics, Rectangle clipBounds, Rectangle cellBounds, int rowIndex, DataGridViewElementStates cellState,
+                object value, object formattedValue, string errorText, DataGridViewCellStyle cellStyle, DataGridViewAdvancedBorderStyle advancedBorderStyle,
+                DataGridViewPaintParts paintParts)
+            {
+                bool selected = (cellState & DataGridViewElementStates.Selected) != 0;
+                using (Brush back = new SolidBrush(selected ? cellStyle.SelectionBackColor : cellStyle.BackColor))
+                    graphics.FillRectangle(back, cellBounds);
+                PaintBorder(graphics, clipBounds, cellBounds, cellStyle, advancedBorderStyle);
+                TextRenderer.DrawText(graphics, formattedValue as string, cellStyle.Font, cellBounds,
+                    selected ? cellStyle.SelectionForeColor : cellStyle.ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis);
+            }
 
             public override void InitializeEditingControl(int rowIndex, object initialFormattedValue, DataGridViewCellStyle dataGridViewCellStyle)
             {
