@@ -7,6 +7,12 @@ CREATE TABLE ContoUser (
 )
 GO
 
+-- Every record that may own attachments, e-mails and the change log has an Avatar row.
+CREATE TABLE Avatar (
+    Id int IDENTITY(1,1) NOT NULL PRIMARY KEY
+)
+GO
+
 -- The e-mail queue that the message centre sends (TypeId: EmailRowState).
 CREATE TABLE Email (
     Id int IDENTITY(1,1) NOT NULL PRIMARY KEY,
@@ -18,7 +24,7 @@ CREATE TABLE Email (
     MailAsHtml bit NOT NULL DEFAULT 0,
     DueDate datetime NULL,
     SentDate datetime NULL,
-    SrcAvatarId int NULL,
+    SrcAvatarId int NULL REFERENCES Avatar (Id) ON DELETE SET NULL,
     ContoUserId int NULL REFERENCES ContoUser (Id)
 )
 GO
