@@ -12,6 +12,7 @@ namespace Gardatra.Conto
         {
             Text = "Tartozáskezelés";
             IsMdiContainer = true;
+            Size = new System.Drawing.Size(1024, 768);
             WindowState = FormWindowState.Maximized;
             MenuStrip menu = new MenuStrip();
             ToolStripMenuItem file = new ToolStripMenuItem("Fájl");
