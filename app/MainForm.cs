@@ -17,6 +17,10 @@ namespace Gardatra.Conto
             ToolStripMenuItem file = new ToolStripMenuItem("Fájl");
             file.DropDownItems.Add("Kilépés", null, (s, e) => Close());
             menu.Items.Add(file);
+            ToolStripMenuItem settings = new ToolStripMenuItem("Beállítások");
+            settings.DropDownItems.Add("Program paraméterek", null, (s, e) => new DebitManagement.Settings().SafeShowDialog(this));
+            settings.DropDownItems.Add("Ügylet státuszok", null, (s, e) => new DebitManagement.SettingStatus().SafeShowDialog(this));
+            menu.Items.Add(settings);
             MainMenuStrip = menu;
             Controls.Add(menu);
         }

@@ -48,5 +48,81 @@ CREATE TABLE TaxYear (
 )
 GO
 
+-- The debt files (állományok); the file form's issue adds its own columns.
+CREATE TABLE DebitManagementFile (
+    Id int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    Name nvarchar(100) NOT NULL
+)
+GO
+
+-- The cases. -- completed by the case issues
+CREATE TABLE DebitManagement (
+    Id int IDENTITY(1,1) NOT NULL PRIMARY KEY
+)
+GO
+
+-- The case statuses: colour (ARGB), the start status of new cases, and the file a case moves to (IsNewFile: into a new file).
+CREATE TABLE DebitManagementStatus (
+    Id int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    Name nvarchar(100) NOT NULL,
+    StatusColor int NOT NULL DEFAULT -1315861,
+    IsStartStatus bit NOT NULL DEFAULT 0,
+    IsNewFile bit NOT NULL DEFAULT 0,
+    DebitManagementFile int NULL REFERENCES DebitManagementFile (Id)
+)
+GO
+
+-- The statuses that may follow a status.
+CREATE TABLE DebitManagementStatusNext (
+    Id int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    DebitManagementStatusId int NOT NULL REFERENCES DebitManagementStatus (Id) ON DELETE CASCADE,
+    StatusNext int NOT NULL REFERENCES DebitManagementStatus (Id)
+)
+GO
+
+-- The contact channels of the partners (phone, e-mail, ...).
+CREATE TABLE Channel (
+    Id int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    Name nvarchar(50) NOT NULL
+)
+GO
+
+-- The kinds of partner identifier (client number).
+CREATE TABLE ClientNo (
+    Id int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    Name nvarchar(50) NOT NULL
+)
+GO
+
+-- The program's settings: a single row.
+CREATE TABLE DebitManagementSettings (
+    Id int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    VoucherFormat int NOT NULL DEFAULT 0,
+    VoucherDigits int NOT NULL DEFAULT 5,
+    VoucherSepFirst nvarchar(10) NULL,
+    VoucherSepLast nvarchar(10) NULL,
+    YearNum int NOT NULL,
+    ClientNoId int NOT NULL REFERENCES ClientNo (Id),
+    EmailChannelId int NOT NULL REFERENCES Channel (Id),
+    SmsChannelId int NOT NULL REFERENCES Channel (Id),
+    IsFillStartBrowser bit NOT NULL DEFAULT 0,
+    GsmModemPort nvarchar(50) NULL,
+    Logo varbinary(max) NULL,
+    HeaderLogo varbinary(max) NULL
+)
+GO
+
 INSERT INTO ContoUser (LoginName, FullName) VALUES ('admin', N'Rendszergazda')
+GO
+
+INSERT INTO Channel (Name) VALUES (N'Telefon')
+INSERT INTO Channel (Name) VALUES (N'Mobil')
+INSERT INTO Channel (Name) VALUES (N'E-mail')
+GO
+
+INSERT INTO ClientNo (Name) VALUES (N'Ügyfélkód')
+GO
+
+INSERT INTO DebitManagementSettings (VoucherFormat, VoucherDigits, VoucherSepFirst, VoucherSepLast, YearNum, ClientNoId, EmailChannelId, SmsChannelId)
+VALUES (0, 5, N'-', N'/', 2026, 1, 3, 2)
 GO

@@ -48,6 +48,8 @@ namespace Gardatra.Conto.DebitManagement
 			: base()
 		{
 			InitializeComponent();
+			// Mono clears a DataMember given before the DataSource while the parent binding source initializes.
+			this.debitManagementStatusNextBindingSource.DataMember = "fDebitManagementStatusNextDebitManagementStatus";
 
 			this.SetConnection(); // Kapcsolat beállítások..
 		}

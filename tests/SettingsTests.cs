@@ -1,0 +1,197 @@
+using System;
+using System.Data;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Gardatra.Conto.DebitManagement;
+using Gardatra.Custom;
+using Xunit;
+
+namespace Gardatra.Conto.Tests
+{
+    // The settings dialogs, the status chain and the status picker, through their forms.
+    public class SettingsTests
+    {
+        static T Field<T>(object form, string name)
+        {
+            return (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+        }
+
+        static void Call(object form, string name)
+        {
+            form.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
+        }
+
+        // Sets the control's bound property as the user does and leaves the control (the binding writes the value back).
+        static void Set(Control control, string property, object value)
+        {
+            control.GetType().GetProperty(property).SetValue(control, value);
+            control.DataBindings[property].WriteValue();
+        }
+
+        // Presses OK; a message box that it shows is closed and its text returned.
+        static string PressOk(Form form)
+        {
+            string message = null;
+            Timer timer = new Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != form && f.Modal);
+                if (box == null) return;
+                message = string.Join(" ", box.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Where(f => f.FieldType == typeof(string)).Select(f => f.GetValue(box)));
+                box.Close();
+            };
+            timer.Start();
+            Field<Button>(form, "OkBtn").PerformClick();
+            timer.Dispose();
+            return message;
+        }
+
+        static int NewStatus(string name)
+        {
+            return Convert.ToInt32(Db.Scalar("INSERT INTO DebitManagementStatus (Name) VALUES (@p0) SELECT CAST(SCOPE_IDENTITY() AS int)", name));
+        }
+
+        [Fact]
+        public void SavedSettingsAndBackupFileAreReadBackBySettingsValueAndTheClearedLogoStaysCleared()
+        {
+            using (MemoryStream png = new MemoryStream())
+            using (Bitmap logo = new Bitmap(4, 4))
+            {
+                logo.Save(png, ImageFormat.Png);
+                Db.Scalar("UPDATE DebitManagementSettings SET Logo = @p0", png.ToArray());
+            }
+            string xml = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "BackupPath.xml");
+            using (Settings form = new Settings())
+            {
+                form.Show();
+                Set(Field<IntegerEdit>(form, "voucherDigitsEdit"), "Value", 7);
+                Set(Field<TextEdit>(form, "voucherFirstSepTextEdit"), "Value", "#");
+                Set(Field<CheckBox>(form, "checkBox1"), "Checked", true);
+                Set(Field<ComboBox>(form, "SmsChannelCombo"), "SelectedValue", 1);
+                Field<TextBox>(form, "fileTextBox").Text = "/tmp/mentes";
+                Field<NumericUpDown>(form, "numericUpDown").Value = 45;
+                Call(form, "ImageDeleteBtn_Click");
+
+                Assert.Null(PressOk(form));
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+            }
+
+            SettingsValue sv = new SettingsValue();
+            Assert.True(sv.Load());
+            Assert.Equal(7, sv.VoucherDigits);
+            Assert.Equal("#", sv.VoucherSepFirst);
+            Assert.True(sv.IsFillStartBrowser);
+            Assert.Equal(1, sv.SmsChannelId);
+            Assert.Null(sv.Logo);
+            Assert.Equal("/tmp/mentes", sv.BackupPath);
+            Assert.Equal(45, sv.MessageCheckingPeriod);
+            File.Delete(xml);
+        }
+
+        [Fact]
+        public void NewStartStatusIsSavedWithItsAllowedNextStatuses()
+        {
+            int warning = NewStatus("Felszólítás"), court = NewStatus("Bírósági szakasz");
+            using (SettingStatus form = new SettingStatus())
+            {
+                form.Show();
+                BindingSource statuses = Field<BindingSource>(form, "debitManagementStatusBindingSource");
+                throw new Exception(Field<DataGridView>(form, "Grid").RowCount + " " + statuses.Count + " " + Field<DataGridView>(form, "Grid").DataSource + Field<DataGridView>(form, "NextGrid").RowCount);
+                BindingSource next = Field<BindingSource>(form, "debitManagementStatusNextBindingSource");
+                DataRowView status = (DataRowView)statuses.AddNew();
+                status["Name"] = "Új ügylet";
+                statuses.EndEdit();
+                statuses.Position = statuses.IndexOf(status);
+                Field<DataGridView>(form, "Grid").CurrentCell = Field<DataGridView>(form, "Grid").Rows[statuses.Position].Cells[1];
+                Call(form, "CheckStatStatusBtn_Click");
+                foreach (int id in new[] { warning, court })
+                {
+                    ((DataRowView)next.AddNew())["StatusNext"] = id;
+                    next.EndEdit();
+                }
+
+                Assert.Null(PressOk(form));
+            }
+
+            DataRow saved = Db.Row("SELECT Id, IsStartStatus, StatusColor FROM DebitManagementStatus WHERE Name = N'Új ügylet'");
+            Assert.Equal(true, saved["IsStartStatus"]);
+            Assert.Equal(-1315861, saved["StatusColor"]);
+            Assert.Equal(0, Db.Scalar("SELECT COUNT(*) FROM DebitManagementStatus WHERE IsStartStatus = 1 AND Id <> @p0", saved["Id"]));
+            Assert.Equal(2, Db.Scalar("SELECT COUNT(*) FROM DebitManagementStatusNext WHERE DebitManagementStatusId = @p0 AND StatusNext IN (@p1, @p2)",
+                saved["Id"], warning, court));
+        }
+
+        [Fact]
+        public void StatusesWithoutAStartStatusAreRefused()
+        {
+            NewStatus("Indulás nélkül");
+            using (SettingStatus form = new SettingStatus())
+            {
+                form.Show();
+                foreach (DataRowView r in Field<BindingSource>(form, "debitManagementStatusBindingSource"))
+                    r["IsStartStatus"] = false;
+
+                Assert.Contains("Induló státusz megadása kötelező!", PressOk(form));
+                Assert.Equal(DialogResult.None, form.DialogResult);
+            }
+        }
+
+        [Fact]
+        public void DeletedStatusTakesItsNextStatusesAndLeavesTheListsOfTheOthers()
+        {
+            int first = NewStatus("Első"), gone = NewStatus("Megszűnő"), last = NewStatus("Utolsó");
+            Db.Scalar("INSERT INTO DebitManagementStatusNext (DebitManagementStatusId, StatusNext) VALUES (@p0, @p1)", first, gone);
+            Db.Scalar("INSERT INTO DebitManagementStatusNext (DebitManagementStatusId, StatusNext) VALUES (@p0, @p1)", gone, last);
+            Db.Scalar("UPDATE DebitManagementStatus SET IsStartStatus = CASE WHEN Id = @p0 THEN 1 ELSE 0 END", first);
+            using (SettingStatus form = new SettingStatus())
+            {
+                form.Show();
+                BindingSource statuses = Field<BindingSource>(form, "debitManagementStatusBindingSource");
+                statuses.RemoveAt(statuses.Find("Id", gone));
+
+                Assert.Null(PressOk(form));
+            }
+
+            Assert.Equal(0, Db.Scalar("SELECT COUNT(*) FROM DebitManagementStatus WHERE Id = @p0", gone));
+            Assert.Equal(0, Db.Scalar("SELECT COUNT(*) FROM DebitManagementStatusNext WHERE DebitManagementStatusId = @p0 OR StatusNext = @p0", gone));
+        }
+
+        [Fact]
+        public void StatusFormOffersOnlyTheNextStatusesOfTheStatusAndReturnsThePick()
+        {
+            int open = NewStatus("Nyitott"), paid = NewStatus("Fizetve"), sued = NewStatus("Perelve"), other = NewStatus("Más ág");
+            Db.Scalar("UPDATE DebitManagementStatus SET IsNewFile = 1 WHERE Id = @p0", sued);
+            Db.Scalar("INSERT INTO DebitManagementStatusNext (DebitManagementStatusId, StatusNext) VALUES (@p0, @p1)", open, paid);
+            Db.Scalar("INSERT INTO DebitManagementStatusNext (DebitManagementStatusId, StatusNext) VALUES (@p0, @p1)", open, sued);
+            Db.Scalar("INSERT INTO DebitManagementStatusNext (DebitManagementStatusId, StatusNext) VALUES (@p0, @p1)", paid, other);
+            int file = Convert.ToInt32(Db.Scalar("INSERT INTO DebitManagementFile (Name) VALUES (N'Peres állomány') SELECT CAST(SCOPE_IDENTITY() AS int)"));
+
+            using (StatusForm form = new StatusForm(open))
+            {
+                string[] offered = null;
+                Timer timer = new Timer { Interval = 200 };
+                timer.Tick += (s, e) =>
+                {
+                    timer.Stop();
+                    DataGridView grid = Field<DataGridView>(form, "Browser");
+                    offered = grid.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells["childNameColumn"].Value).ToArray();
+                    grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells["childNameColumn"].Value == "Perelve").Cells["childNameColumn"];
+                    Field<ComboBox>(form, "DebitManagementFileCombo").SelectedValue = file;
+                    Field<Button>(form, "OkBtn").PerformClick();
+                };
+                timer.Start();
+
+                Assert.Equal(DialogResult.OK, form.ShowDialog());
+                Assert.Equal(new[] { "Fizetve", "Perelve" }, offered);
+                Assert.Equal(sued, form.TypeId);
+                Assert.Equal(file, form.FileId);
+                Assert.True(form.IsNewFile);
+            }
+        }
+    }
+}
