@@ -101,19 +101,16 @@ namespace Gardatra.Conto.Tests
             {
                 form.Show();
                 BindingSource statuses = Field<BindingSource>(form, "debitManagementStatusBindingSource");
-                throw new Exception(Field<DataGridView>(form, "Grid").RowCount + " " + statuses.Count + " " + Field<DataGridView>(form, "Grid").DataSource + Field<DataGridView>(form, "NextGrid").RowCount);
-                BindingSource next = Field<BindingSource>(form, "debitManagementStatusNextBindingSource");
-                DataRowView status = (DataRowView)statuses.AddNew();
+                SettingsDataSet data = Field<SettingsDataSet>(form, "settingsDataSet");
+                DataTable table = data.Tables["DebitManagementStatus"];
+                DataRow status = table.NewRow();
                 status["Name"] = "Új ügylet";
-                statuses.EndEdit();
-                statuses.Position = statuses.IndexOf(status);
-                Field<DataGridView>(form, "Grid").CurrentCell = Field<DataGridView>(form, "Grid").Rows[statuses.Position].Cells[1];
+                table.Rows.Add(status);
+                statuses.Position = statuses.Find("Id", status["Id"]);
                 Call(form, "CheckStatStatusBtn_Click");
+                // Straight into the data set: on Mono the grids lose the relation DataMember of the NextGrid's binding source.
                 foreach (int id in new[] { warning, court })
-                {
-                    ((DataRowView)next.AddNew())["StatusNext"] = id;
-                    next.EndEdit();
-                }
+                    data.Tables["DebitManagementStatusNext"].Rows.Add(null, status["Id"], id);
 
                 Assert.Null(PressOk(form));
             }

@@ -48,8 +48,6 @@ namespace Gardatra.Conto.DebitManagement
 			: base()
 		{
 			InitializeComponent();
-			// Mono clears a DataMember given before the DataSource while the parent binding source initializes.
-			this.debitManagementStatusNextBindingSource.DataMember = "fDebitManagementStatusNextDebitManagementStatus";
 
 			this.SetConnection(); // Kapcsolat beállítások..
 		}

@@ -24,8 +24,9 @@ namespace Gardatra.Conto.Partner
             id.AutoIncrementSeed = id.AutoIncrementStep = -1;
             mTable.PrimaryKey = new[] { id };
             mTable.Columns.Add("Name", typeof(string));
-            Grid = new CDataGrid { Name = "Grid", Dock = DockStyle.Fill, AutoGenerateColumns = false, DataSource = new BindingSource(mTable, null), BackgroundColor = Color.White };
+            Grid = new CDataGrid { Name = "Grid", Dock = DockStyle.Fill, AutoGenerateColumns = false, BackgroundColor = Color.White };
             Grid.Columns.Add(new DataGridViewTextBoxColumn { Name = "nameColumn", DataPropertyName = "Name", HeaderText = "Megnevezés", AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill });
+            Grid.DataSource = new BindingSource(mTable, null);
             DataPanel.Controls.Add(Grid);
             DataPanel.Controls.Add(new DataGridToolStrip { DataGrid = Grid, Dock = DockStyle.Bottom, GripStyle = ToolStripGripStyle.Hidden });
             SetConnection();
