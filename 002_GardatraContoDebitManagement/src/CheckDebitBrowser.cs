@@ -24,6 +24,10 @@ namespace Gardatra.Conto.DebitManagement
 
         protected override void SafeLoad()
         {
+            // Nothing else fills the file combo, so without this no single file could be picked.
+            debitManagementFileTableAdapter.Fill(checkDebitBrowserDataSet.DebitManagementFile);
+            DebitManagementFileCombo.SelectedIndex = -1;
+            DebitManagementFileCombo.Enabled = !AllFileCheckBox.Checked;
         }
 
         private void DebitManagementBrowser_Shown(object sender, EventArgs e)

@@ -140,7 +140,11 @@ namespace Gardatra.Conto.DebitManagement
       this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
       this.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(249)))), ((int)(((byte)(247)))), ((int)(((byte)(242)))));
       this.BannerType = Gardatra.Base.BaseForm.BannerTypes._24;
-      this.ClientSize = new System.Drawing.Size(232, 77);
+      this.ClientSize = new System.Drawing.Size(232, 116);
+      // The OK/Cancel buttons (CButton.Kind gives their DialogResult) were never put on the form.
+      this.Controls.Add(this.FunctionPanel);
+      this.AcceptButton = this.OkBtn;
+      this.CancelButton = this.CancelBtn;
       this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
       this.MinimumSize = new System.Drawing.Size(173, 74);
       this.Name = "GetDateForm";
