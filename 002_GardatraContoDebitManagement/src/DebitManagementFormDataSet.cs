@@ -27,11 +27,12 @@ namespace Gardatra.Conto.DebitManagement
                 id.AutoIncrementStep = -1;
                 Key(id);
                 Column("Name", typeof(string));
-                Column("VoucherSign", typeof(string));
+                Column("VoucherSign", typeof(string)).DefaultValue = string.Empty;
                 Column("ExtraDataCategoryId", typeof(int));
-                Column("IsArchive", typeof(bool));
-                Column("IsSuspended", typeof(bool));
-                Column("CurrentCounter", typeof(int));
+                // The form sets these defaults too, but only after the grid may have started its new row.
+                Column("IsArchive", typeof(bool)).DefaultValue = false;
+                Column("IsSuspended", typeof(bool)).DefaultValue = false;
+                Column("CurrentCounter", typeof(int)).DefaultValue = 0;
                 Column("AvatarId", typeof(int));
             }
 
