@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Forms;
+using Gardatra.Conto.DebitManagement;
 
 namespace Gardatra.Conto
 {
@@ -22,6 +23,12 @@ namespace Gardatra.Conto
             settings.DropDownItems.Add("Program paraméterek", null, (s, e) => new DebitManagement.Settings().SafeShowDialog(this));
             settings.DropDownItems.Add("Ügylet státuszok", null, (s, e) => new DebitManagement.SettingStatus().SafeShowDialog(this));
             menu.Items.Add(settings);
+            ToolStripMenuItem debit = new ToolStripMenuItem("Tartozáskezelés");
+            debit.DropDownItems.Add("Állományok", null, (s, e) => new DebitManagementFileForm().SafeShowDialog(this));
+            menu.Items.Add(debit);
+            ToolStripMenuItem queries = new ToolStripMenuItem("Lekérdezések");
+            queries.DropDownItems.Add("Tartozás ellenőrzés", null, (s, e) => new CheckDebitBrowser().SafeShow());
+            menu.Items.Add(queries);
             MainMenuStrip = menu;
             Controls.Add(menu);
         }

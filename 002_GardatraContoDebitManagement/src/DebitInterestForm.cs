@@ -391,8 +391,8 @@ namespace Gardatra.Conto.DebitManagement
             // 
             // debitInterestRateBindingSource
             // 
-            this.debitInterestRateBindingSource.DataMember = "fDebitInterestRateDebitInterest";
             this.debitInterestRateBindingSource.DataSource = this.debitInterestBindingSource;
+            this.debitInterestRateBindingSource.DataMember = "fDebitInterestRateDebitInterest";
             // 
             // panel1
             // 

@@ -545,8 +545,8 @@ namespace Gardatra.Conto.DebitManagement
 			// 
 			// debitManagementStatusNextBindingSource
 			// 
-			this.debitManagementStatusNextBindingSource.DataMember = "fDebitManagementStatusNextDebitManagementStatus";
 			this.debitManagementStatusNextBindingSource.DataSource = this.debitManagementStatusBindingSource;
+			this.debitManagementStatusNextBindingSource.DataMember = "fDebitManagementStatusNextDebitManagementStatus";
 			// 
 			// panel3
 			// 

@@ -137,6 +137,13 @@ namespace Gardatra.Custom
 
         internal event EventHandler CommandsChanged;
 
+        // Rows are added through the toolstrip and the Insert key: on Mono an empty new-row line that a
+        // refill makes current turns into a pending row of the bound list.
+        public CDataGrid()
+        {
+            AllowUserToAddRows = false;
+        }
+
         [DefaultValue(true)]
         public bool ShowInsert { get { return mShowInsert; } set { mShowInsert = value; Changed(); } }
 
@@ -153,7 +160,14 @@ namespace Gardatra.Custom
             BindingSource source = DataSource as BindingSource;
             int index;
             if (AllowUserToAddRows) index = NewRowIndex;
-            else if (source != null) { source.AddNew(); source.EndEdit(); index = source.Position; }
+            else if (source != null)
+            {
+                // The new item is ended on its own and made current: Mono's AddNew leaves the position where it was.
+                object item = source.AddNew();
+                IEditableObject editable = item as IEditableObject;
+                if (editable != null) editable.EndEdit();
+                source.Position = index = source.IndexOf(item);
+            }
             else if (DataSource == null) index = Rows.Add();
             else return;
             foreach (DataGridViewColumn column in Columns)
