@@ -162,10 +162,15 @@ namespace Gardatra.Custom
             if (AllowUserToAddRows) index = NewRowIndex;
             else if (source != null)
             {
-                // The new item is ended on its own and made current: Mono's AddNew leaves the position where it was.
+                // The new item is ended on its own, the grid rebuilt and the item made current: on Mono the grid
+                // shows an added item twice and AddNew leaves the position where it was. A detail row first ends
+                // the edit of its master row, which the rebuild would drop.
+                BindingSource master = source.DataSource as BindingSource;
+                if (master != null) master.EndEdit();
                 object item = source.AddNew();
                 IEditableObject editable = item as IEditableObject;
                 if (editable != null) editable.EndEdit();
+                source.ResetBindings(false);
                 source.Position = index = source.IndexOf(item);
             }
             else if (DataSource == null) index = Rows.Add();
