@@ -4,6 +4,7 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using Gardatra.Custom;
+using Gardatra.Util;
 using Xunit;
 
 namespace Gardatra.Conto.Tests
@@ -74,6 +75,21 @@ namespace Gardatra.Conto.Tests
                 Assert.Equal(new DateTime(2024, 3, 5), (DateTime)grid.Rows[row].Cells[0].Value);
                 Assert.Equal(12345.60m, (decimal)grid.Rows[row].Cells[1].Value);
             }
+        }
+    
+        [Fact]
+        public void FilterComboKindsBuildTheirLikePatternsAndEmptyTextMatchesAll()
+        {
+            FComboBox combo = new FComboBox();
+            string[] patterns = new string[4];
+            for (int i = 0; i < 4; i++)
+            {
+                combo.SelectedIndex = i;
+                patterns[i] = SqlFilter.BuildFilter(combo.FilterType, " Kovács ");
+            }
+
+            Assert.Equal(new[] { "Kovács%", "%Kovács%", "Kovács", "%Kovács" }, patterns);
+            Assert.Equal("%", SqlFilter.BuildFilter(FComboBox.FilterTypes.Equals, ""));
         }
     }
 }

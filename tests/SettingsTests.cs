@@ -93,6 +93,7 @@ namespace Gardatra.Conto.Tests
             Forms.Run(() =>
             {
                 int warning = NewStatus("Felszólítás"), court = NewStatus("Bírósági szakasz");
+            string name = "Új ügylet " + Guid.NewGuid().ToString("N").Substring(0, 6);
                 using (SettingStatus form = new SettingStatus())
                 {
                     form.Show();
@@ -100,7 +101,7 @@ namespace Gardatra.Conto.Tests
                     SettingsDataSet data = Forms.Get<SettingsDataSet>(form, "settingsDataSet");
                     DataTable table = data.Tables["DebitManagementStatus"];
                     DataRow status = table.NewRow();
-                    status["Name"] = "Új ügylet";
+                    status["Name"] = name;
                     table.Rows.Add(status);
                     statuses.Position = statuses.Find("Id", status["Id"]);
                     Forms.Call(form, "CheckStatStatusBtn_Click", null, EventArgs.Empty);
@@ -114,7 +115,7 @@ namespace Gardatra.Conto.Tests
                     Assert.Null(PressOk(form));
                 }
 
-                DataRow saved = Db.Row("SELECT Id, IsStartStatus, StatusColor FROM DebitManagementStatus WHERE Name = N'Új ügylet'");
+                DataRow saved = Db.Row("SELECT Id, IsStartStatus, StatusColor FROM DebitManagementStatus WHERE Name = @p0", name);
                 Assert.Equal(true, saved["IsStartStatus"]);
                 Assert.Equal(-1315861, saved["StatusColor"]);
                 Assert.Equal(0, Db.Scalar("SELECT COUNT(*) FROM DebitManagementStatus WHERE IsStartStatus = 1 AND Id <> @p0", saved["Id"]));
@@ -196,6 +197,31 @@ namespace Gardatra.Conto.Tests
                     Assert.Equal(sued, form.TypeId);
                     Assert.Equal(file, form.FileId);
                     Assert.True(form.IsNewFile);
+                }
+            });
+        }
+    
+        [Fact]
+        public void VoucherSampleFollowsEachFormatWithItsSeparatorsAndDigits()
+        {
+            Forms.Run(() =>
+            {
+                using (Settings form = new Settings())
+                {
+                    form.Show();
+                    Forms.Get<IntegerEdit>(form, "voucherDigitsEdit").Value = 4;
+                    Forms.Get<TextEdit>(form, "voucherFirstSepTextEdit").Value = "-";
+                    Forms.Get<TextEdit>(form, "voucherLastSepTextEdit").Value = "/";
+                    Forms.Get<IntegerEdit>(form, "YearNumIntegerEdit").Value = 2026;
+                    string[] samples = new string[4];
+                    for (int format = 0; format < 4; format++)
+                    {
+                        Forms.Get<ComboBox>(form, "voucherFormatCombo").SelectedValue = format;
+                        Forms.Call(form, "SetVoucherSample");
+                        samples[format] = Forms.Get<TextEdit>(form, "voucherSablonTextEdit").Text;
+                    }
+
+                    Assert.Equal(new[] { "XXX-2026/0000", "2026-XXX/0000", "XXX-0000/2026", "XXX-0000" }, samples);
                 }
             });
         }
