@@ -21,11 +21,7 @@ namespace Gardatra.Conto.DebitManagement
         {
             public DebitManagementFileDataTable() : base("DebitManagementFile")
             {
-                DataColumn id = Column("Id", typeof(int));
-                id.AutoIncrement = true;
-                id.AutoIncrementSeed = -1;
-                id.AutoIncrementStep = -1;
-                Key(id);
+                IdentityKey("Id");
                 Column("Name", typeof(string));
                 Column("VoucherSign", typeof(string)).DefaultValue = string.Empty;
                 Column("ExtraDataCategoryId", typeof(int));

@@ -102,11 +102,7 @@ namespace Gardatra.Conto.DebitManagement
         {
             public DebitManagementStatusDataTable() : base("DebitManagementStatus")
             {
-                DataColumn id = Column("Id", typeof(int));
-                id.AutoIncrement = true;
-                id.AutoIncrementSeed = -1;
-                id.AutoIncrementStep = -1;
-                Key(id);
+                IdentityKey("Id");
                 Column("Name", typeof(string));
                 Column("StatusColor", typeof(int));
                 Column("IsStartStatus", typeof(bool));
@@ -132,11 +128,7 @@ namespace Gardatra.Conto.DebitManagement
         {
             public DebitManagementStatusNextDataTable() : base("DebitManagementStatusNext")
             {
-                DataColumn id = Column("Id", typeof(int));
-                id.AutoIncrement = true;
-                id.AutoIncrementSeed = -1;
-                id.AutoIncrementStep = -1;
-                Key(id);
+                IdentityKey("Id");
                 Column("DebitManagementStatusId", typeof(int));
                 Column("StatusNext", typeof(int));
             }

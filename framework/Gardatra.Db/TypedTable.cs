@@ -18,6 +18,16 @@ namespace Gardatra.Db
             return Columns.Contains(AName) ? Columns[AName] : Columns.Add(AName, AType);
         }
 
+        // An int identity key: new rows count down from -1 until the database gives them their Id.
+        protected DataColumn IdentityKey(string AName)
+        {
+            DataColumn id = Column(AName, typeof(int));
+            id.AutoIncrement = true;
+            id.AutoIncrementSeed = id.AutoIncrementStep = -1;
+            Key(id);
+            return id;
+        }
+
         // Makes the columns the primary key, which Rows.Find and FindByXxx look rows up by.
         protected void Key(params DataColumn[] AColumns)
         {
