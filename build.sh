@@ -23,6 +23,7 @@ install_missing() {
 
 build() {
     dotnet build stubs/SqlServer/SqlServer.csproj -c Release -v q -nologo
+    dotnet build stubs/SmsGateway/SmsGateway.csproj -c Release -v q -nologo
     dotnet build "$@" -c Release -v q -nologo
 }
 
@@ -33,6 +34,15 @@ start_db() {
     pids+=($!)
     for _ in $(seq 100); do grep -q listening "$2.log" && return 0; sleep 0.2; done
     cat "$2.log"; echo "the SQL Server stand-in did not start" >&2; exit 1
+}
+
+# start_gateway PORT LOG KEY=BALANCE...: the SMS gateway stand-in on 127.0.0.1:PORT (App.config's proxy)
+start_gateway() {
+    local port=$1 log=$2; shift 2
+    dotnet stubs/SmsGateway/bin/Release/net10.0/SmsGateway.dll "$port" "$@" > "$log" 2>&1 &
+    pids+=($!)
+    for _ in $(seq 100); do grep -q listening "$log" && return 0; sleep 0.2; done
+    cat "$log"; echo "the SMS gateway stand-in did not start" >&2; exit 1
 }
 
 start_display() {
@@ -49,6 +59,7 @@ case "${1:-}" in
         install_missing
         build tests/Gardatra.Conto.Tests.csproj
         rm -rf run/test && start_db 14331 run/test/conto.db
+        start_gateway 14341 run/test/gateway.log teszt=4321.50
         start_display
         dotnet test tests/Gardatra.Conto.Tests.csproj -c Release --no-build
         ;;
@@ -56,6 +67,7 @@ case "${1:-}" in
         install_missing
         build Gardatra.Conto.csproj
         start_db 14330 run/conto.db
+        start_gateway 14340 run/gateway.log demo=12500.00
         start_display
         mono bin/Release/net48/Gardatra.Conto.exe
         ;;

@@ -29,6 +29,11 @@ namespace Gardatra.Conto
             ToolStripMenuItem queries = new ToolStripMenuItem("Lekérdezések");
             queries.DropDownItems.Add("Tartozás ellenőrzés", null, (s, e) => new CheckDebitBrowser().SafeShow());
             menu.Items.Add(queries);
+            ToolStripMenuItem messages = new ToolStripMenuItem("Üzenetek");
+            messages.DropDownItems.Add("Sms küldés", null, (s, e) => new DebitManagement.Communication.DirectSmsDialog(string.Empty).SafeShowDialog(this));
+            messages.DropDownItems.Add("SMS ellenőrzés", null, (s, e) => new SmsViewerBrowser().SafeShow());
+            messages.DropDownItems.Add("Email ellenőrzés", null, (s, e) => new EmailViewerBrowser().SafeShow());
+            menu.Items.Add(messages);
             MainMenuStrip = menu;
             Controls.Add(menu);
         }

@@ -134,6 +134,16 @@ CREATE TABLE PartnerClientNo (
 )
 GO
 
+-- The partners' contacts per channel (ChannelId: phone, mobile, e-mail, ...): the value (number, address) and the person.
+CREATE TABLE PartnerContact (
+    Id int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    PartnerId int NOT NULL REFERENCES Partner (Id) ON DELETE CASCADE,
+    ChannelId int NOT NULL REFERENCES Channel (Id),
+    Value nvarchar(200) NOT NULL,
+    ContactName nvarchar(200) NULL
+)
+GO
+
 -- The debt cases (TypeId: the status). -- completed by the case issues
 CREATE TABLE DebitManagement (
     Id int IDENTITY(1,1) NOT NULL PRIMARY KEY,
@@ -145,6 +155,16 @@ CREATE TABLE DebitManagement (
     DebitAmount decimal(18,2) NOT NULL DEFAULT 0,
     PaymentDeadline datetime NULL,
     AvatarId int NULL REFERENCES Avatar (Id)
+)
+GO
+
+-- The invoices (references) a case's debt is made of.
+CREATE TABLE DebitManagementReference (
+    Id int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    DebitManagementId int NOT NULL REFERENCES DebitManagement (Id) ON DELETE CASCADE,
+    Reference nvarchar(100) NOT NULL,
+    Amount decimal(18,2) NOT NULL DEFAULT 0,
+    PaidDeadline datetime NULL
 )
 GO
 
@@ -161,6 +181,38 @@ GO
 CREATE TABLE DebitManagementEventTemplate (
     Id int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     Name nvarchar(500) NOT NULL
+)
+GO
+
+-- The SMS queue that the message centre sends (TypeId: Communication.RowState; SendingDate: when it went out).
+CREATE TABLE Sms (
+    Id int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    TypeId int NOT NULL DEFAULT 0,
+    DueDate datetime NULL,
+    SendingDate datetime NULL,
+    Body nvarchar(max) NOT NULL,
+    PhoneNumber nvarchar(50) NOT NULL,
+    ContactName nvarchar(200) NULL,
+    PartnerId int NULL REFERENCES Partner (Id) ON DELETE SET NULL,
+    ContoUserId int NULL REFERENCES ContoUser (Id),
+    SrcAvatarId int NULL REFERENCES Avatar (Id) ON DELETE SET NULL
+)
+GO
+
+-- The SMS texts offered for a product (ProductId; the debt collection is 5).
+CREATE TABLE LorlaliaSmsTemplate (
+    Id int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    ProductId int NOT NULL,
+    Name nvarchar(100) NOT NULL,
+    Body nvarchar(max) NOT NULL
+)
+GO
+
+-- The e-mails queued for a case event.
+CREATE TABLE DebitManagementEventToEmail (
+    Id int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    EmailId int NOT NULL REFERENCES Email (Id) ON DELETE CASCADE,
+    DebitManagementEventId int NOT NULL
 )
 GO
 
