@@ -298,8 +298,8 @@ namespace Gardatra.Conto.DebitManagement.Communication
             // 
             // DataPanel
             // 
-            this.DataPanel.Controls.Add(this.groupBox2);
-            this.DataPanel.Controls.Add(this.groupBox1);
+            this.sendPage.Controls.Add(this.groupBox2);
+            this.sendPage.Controls.Add(this.groupBox1);
             this.DataPanel.Controls.Add(this.tabControl1);
             this.DataPanel.Padding = new System.Windows.Forms.Padding(6, 3, 6, 6);
             this.DataPanel.Size = new System.Drawing.Size(499, 249);
@@ -514,6 +514,7 @@ namespace Gardatra.Conto.DebitManagement.Communication
             this.balanceDecimalLabel.Location = new System.Drawing.Point(98, 68);
             this.balanceDecimalLabel.Name = "balanceDecimalLabel";
             this.balanceDecimalLabel.Size = new System.Drawing.Size(12, 13);
+            this.balanceDecimalLabel.AutoSize = true;
             this.balanceDecimalLabel.TabIndex = 32;
             this.balanceDecimalLabel.Text = "-";
             // 
