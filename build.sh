@@ -27,22 +27,14 @@ build() {
     dotnet build "$@" -c Release -v q -nologo
 }
 
-# start_db PORT DATABASE-FILE: the SQL Server stand-in on 127.0.0.1:PORT
-start_db() {
-    mkdir -p "$(dirname "$2")"
-    dotnet stubs/SqlServer/bin/Release/net10.0/SqlServer.dll "$1" "$2" database/Conto.sql > "$2.log" 2>&1 &
-    pids+=($!)
-    for _ in $(seq 100); do grep -q listening "$2.log" && return 0; sleep 0.2; done
-    cat "$2.log"; echo "the SQL Server stand-in did not start" >&2; exit 1
-}
-
-# start_gateway PORT LOG KEY=BALANCE...: the SMS gateway stand-in on 127.0.0.1:PORT (App.config's proxy)
-start_gateway() {
-    local port=$1 log=$2; shift 2
-    dotnet stubs/SmsGateway/bin/Release/net10.0/SmsGateway.dll "$port" "$@" > "$log" 2>&1 &
+# stand_in LOG PROGRAM ARGS...: starts a stand-in of stubs/ on 127.0.0.1 and waits until it listens
+stand_in() {
+    local log=$1 program=$2; shift 2
+    mkdir -p "$(dirname "$log")"
+    dotnet "stubs/$program/bin/Release/net10.0/$program.dll" "$@" > "$log" 2>&1 &
     pids+=($!)
     for _ in $(seq 100); do grep -q listening "$log" && return 0; sleep 0.2; done
-    cat "$log"; echo "the SMS gateway stand-in did not start" >&2; exit 1
+    cat "$log"; echo "the $program stand-in did not start" >&2; exit 1
 }
 
 start_display() {
@@ -58,16 +50,16 @@ case "${1:-}" in
     test)
         install_missing
         build tests/Gardatra.Conto.Tests.csproj
-        rm -rf run/test && start_db 14331 run/test/conto.db
-        start_gateway 14341 run/test/gateway.log teszt=4321.50
+        rm -rf run/test && stand_in run/test/conto.log SqlServer 14331 run/test/conto.db database/Conto.sql
+        stand_in run/test/gateway.log SmsGateway 14341 teszt=4321.50
         start_display
         dotnet test tests/Gardatra.Conto.Tests.csproj -c Release --no-build
         ;;
     start)
         install_missing
         build Gardatra.Conto.csproj
-        start_db 14330 run/conto.db
-        start_gateway 14340 run/gateway.log demo=12500.00
+        stand_in run/conto.log SqlServer 14330 run/conto.db database/Conto.sql
+        stand_in run/gateway.log SmsGateway 14340 demo=12500.00
         start_display
         mono bin/Release/net48/Gardatra.Conto.exe
         ;;

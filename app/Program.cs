@@ -1,5 +1,6 @@
 using System;
 using System.Configuration;
+using System.Globalization;
 using System.Windows.Forms;
 using Gardatra.Conto.Login;
 
@@ -13,6 +14,8 @@ namespace Gardatra.Conto
         [STAThread]
         static void Main()
         {
+            // The program's texts, numbers and dates are Hungarian, whatever the machine's locale.
+            CultureInfo.DefaultThreadCurrentCulture = CultureInfo.DefaultThreadCurrentUICulture = new CultureInfo("hu-HU");
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             try
