@@ -134,26 +134,170 @@ CREATE TABLE PartnerClientNo (
 )
 GO
 
--- The debt cases (TypeId: the status). -- completed by the case issues
+-- The partners' addresses and contacts (ChannelId: phone, e-mail, ...).
+CREATE TABLE PartnerAddress (
+    Id int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    PartnerId int NOT NULL REFERENCES Partner (Id) ON DELETE CASCADE,
+    Zip nvarchar(20) NULL,
+    City nvarchar(100) NULL,
+    Street nvarchar(200) NULL
+)
+GO
+
+CREATE TABLE PartnerContact (
+    Id int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    PartnerId int NOT NULL REFERENCES Partner (Id) ON DELETE CASCADE,
+    ChannelId int NOT NULL REFERENCES Channel (Id),
+    Value nvarchar(200) NOT NULL
+)
+GO
+
+-- The interest types a case may use instead of a fixed rate.
+CREATE TABLE DebitInterest (
+    Id int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    Name nvarchar(100) NOT NULL
+)
+GO
+
+-- The debt cases (TypeId: the status; 0 before any status exists). Deleting the case's Avatar row deletes the case
+-- and, through the cascades below, its rows. The adapter's INSERT creates the Avatar row first.
 CREATE TABLE DebitManagement (
     Id int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     DebitManagementFileId int NOT NULL REFERENCES DebitManagementFile (Id),
     PartnerId int NOT NULL REFERENCES Partner (Id),
-    TypeId int NULL REFERENCES DebitManagementStatus (Id),
+    TypeId int NOT NULL DEFAULT 0,
     Identifier nvarchar(50) NULL,
+    Ordinalnumber int NULL,
     Name nvarchar(200) NULL,
     DebitAmount decimal(18,2) NOT NULL DEFAULT 0,
     PaymentDeadline datetime NULL,
-    AvatarId int NULL REFERENCES Avatar (Id)
+    IsArrenged bit NOT NULL DEFAULT 0,
+    IsClosed bit NOT NULL DEFAULT 0,
+    ContoUserId int NULL REFERENCES ContoUser (Id),
+    IsFixInterest bit NOT NULL DEFAULT 1,
+    InterestRate decimal(18,2) NOT NULL DEFAULT 0,
+    DebitInterestId int NULL REFERENCES DebitInterest (Id),
+    LastInterestDate datetime NULL,
+    ProjectId int NULL,
+    DefaultSms nvarchar(100) NULL,
+    DefaultEmail nvarchar(200) NULL,
+    Note nvarchar(max) NULL,
+    AvatarId int NULL REFERENCES Avatar (Id) ON DELETE CASCADE,
+    timestamp
 )
 GO
 
--- The payments of the cases. -- completed by the case issues
+-- The invoices (references) a case's debt is made of.
+CREATE TABLE DebitManagementReference (
+    Id int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    DebitManagementId int NOT NULL REFERENCES DebitManagement (Id) ON DELETE CASCADE,
+    Reference nvarchar(100) NOT NULL,
+    Amount decimal(18,2) NOT NULL DEFAULT 0,
+    PaidDeadline datetime NULL
+)
+GO
+
+-- The payments of the cases.
 CREATE TABLE DebitManagementAquittance (
     Id int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     DebitManagementId int NOT NULL REFERENCES DebitManagement (Id) ON DELETE CASCADE,
+    DebitManagementReferenceId int NULL REFERENCES DebitManagementReference (Id),
+    Name nvarchar(200) NULL,
     PaidAmount decimal(18,2) NOT NULL DEFAULT 0,
     PaymentDate datetime NULL
+)
+GO
+
+-- The todos of a case (TypeId: DebitEventType; 1 closed with StornoDescription, 2 done).
+CREATE TABLE DebitManagementEvent (
+    Id int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    DebitManagementId int NOT NULL REFERENCES DebitManagement (Id) ON DELETE CASCADE,
+    Reference nvarchar(100) NULL,
+    Name nvarchar(500) NULL,
+    EventDate datetime NULL,
+    PaymentDeadline datetime NULL,
+    Description nvarchar(max) NULL,
+    TypeId int NOT NULL DEFAULT 0,
+    IsSms bit NOT NULL DEFAULT 0,
+    IsEmail bit NOT NULL DEFAULT 0,
+    IsLetter bit NOT NULL DEFAULT 0,
+    IsAllowGroupEmail bit NOT NULL DEFAULT 1,
+    StornoDescription nvarchar(500) NULL
+)
+GO
+
+-- The affair events (notes with a date) of a case.
+CREATE TABLE DebitManagementAffairEvent (
+    Id int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    DebitManagementId int NOT NULL REFERENCES DebitManagement (Id) ON DELETE CASCADE,
+    EventDate datetime NULL,
+    EventText nvarchar(max) NULL
+)
+GO
+
+-- The status history of the cases (MakeStatusProcess): new and old status, new and old file (NULL: none before).
+CREATE TABLE DebitManagementStatusProcess (
+    Id int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    DebitManagementId int NOT NULL REFERENCES DebitManagement (Id) ON DELETE CASCADE,
+    DebitManagementStatusId int NOT NULL,
+    OldStatus int NULL,
+    DebitManagementFileId int NULL,
+    OldFileId int NULL,
+    StatusDate datetime NOT NULL,
+    ContoUserId int NULL REFERENCES ContoUser (Id)
+)
+GO
+
+-- The interest rows of a case (debits and credits by date).
+CREATE TABLE DebitManagementInterest (
+    Id int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    DebitManagementId int NOT NULL REFERENCES DebitManagement (Id) ON DELETE CASCADE,
+    Debits decimal(18,2) NULL,
+    DebitsDate datetime NULL,
+    Credits decimal(18,2) NULL,
+    CreditsDate datetime NULL
+)
+GO
+
+-- The stored files (FileContent) and their links to the records that own them (Attachment.FromAvatarId).
+CREATE TABLE FileStore (
+    Id int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    SrcAvatarId int NULL REFERENCES Avatar (Id) ON DELETE SET NULL,
+    CreateDate datetime NOT NULL,
+    AccessLevelId int NOT NULL DEFAULT 0,
+    IsGenerated bit NOT NULL DEFAULT 0,
+    IsArchiveable bit NOT NULL DEFAULT 0,
+    IsArchived bit NOT NULL DEFAULT 0,
+    [Name] nvarchar(500) NULL,
+    OriginalName nvarchar(500) NULL,
+    FileExtension nvarchar(20) NULL,
+    LinkedText nvarchar(max) NULL,
+    FileContent varbinary(max) NULL
+)
+GO
+
+CREATE TABLE Attachment (
+    Id int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    FromAvatarId int NOT NULL REFERENCES Avatar (Id) ON DELETE CASCADE,
+    ToFileStoreId int NOT NULL REFERENCES FileStore (Id) ON DELETE CASCADE,
+    IsGenerated bit NOT NULL DEFAULT 0,
+    isDefault bit NOT NULL DEFAULT 0
+)
+GO
+
+-- The extra data values of a record (Lorlalia.Util.ExtraDataControl), by the owner's AvatarId.
+CREATE TABLE ExtraData (
+    Id int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    AvatarId int NOT NULL REFERENCES Avatar (Id) ON DELETE CASCADE,
+    Name nvarchar(100) NOT NULL,
+    Value nvarchar(500) NULL
+)
+GO
+
+-- The projects a case may belong to.
+CREATE TABLE Project (
+    Id int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    Name nvarchar(200) NOT NULL
 )
 GO
 

@@ -99,6 +99,8 @@ namespace Gardatra.Conto.DebitManagement
             {
                 //	Mod
                 debitManagementEventTableAdapter.Fill(debitManagementEventDataSet.DebitManagementEvent, mEventId);
+                // The close option below writes through row, so an existing event needs it too.
+                row = debitManagementEventDataSet.DebitManagementEvent[0];
                 // Requesting a notice is offered only when creating an event.
                 IsPackagingCheckBox.Enabled = false;
             }
@@ -159,7 +161,7 @@ namespace Gardatra.Conto.DebitManagement
             // Pushes any pending edit from the bound controls into the row, so HasChanges sees it.
             Developer.EndEditBinding(debitManagementEventBindingSource);
 
-            return debitManagementEventDataSet.HasChanges();
+            return debitManagementEventDataSet.HasChanges() || FinelizedCheckBox.Checked;
 
         }
 
