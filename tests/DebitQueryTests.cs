@@ -24,7 +24,7 @@ namespace Gardatra.Conto.Tests
         static int Case(int file, int partner, string identifier, string name, decimal amount, DateTime deadline, int status = 0)
         {
             return Insert("INSERT INTO DebitManagement (DebitManagementFileId, PartnerId, TypeId, Identifier, Name, DebitAmount, PaymentDeadline) " +
-                "VALUES (@p0, @p1, @p2, @p3, @p4, @p5, @p6)", file, partner, status == 0 ? (object)DBNull.Value : status, identifier, name, amount, deadline);
+                "VALUES (@p0, @p1, @p2, @p3, @p4, @p5, @p6)", file, partner, status, identifier, name, amount, deadline);
         }
 
         static void Pay(int debit, decimal amount)
