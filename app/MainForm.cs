@@ -29,6 +29,12 @@ namespace Gardatra.Conto
             ToolStripMenuItem queries = new ToolStripMenuItem("Lekérdezések");
             queries.DropDownItems.Add("Tartozás ellenőrzés", null, (s, e) => new CheckDebitBrowser().SafeShow());
             menu.Items.Add(queries);
+            ToolStripMenuItem import = new ToolStripMenuItem("Import");
+            import.DropDownItems.Add("Tartozás import", null, (s, e) => new Invoicing.Import.ImportDebit(false).SafeShow());
+            import.DropDownItems.Add("Tartozás import főkönyvből", null, (s, e) => new Invoicing.Import.ImportDebit(true).SafeShow());
+            import.DropDownItems.Add("Kiegyenlítés import", null, (s, e) => new Invoicing.Import.ImportAquittance(false).SafeShow());
+            import.DropDownItems.Add("Kiegyenlítés import főkönyvből", null, (s, e) => new Invoicing.Import.ImportAquittance(true).SafeShow());
+            menu.Items.Add(import);
             ToolStripMenuItem messages = new ToolStripMenuItem("Üzenetek");
             messages.DropDownItems.Add("Sms küldés", null, (s, e) => new DebitManagement.Communication.DirectSmsDialog(string.Empty).SafeShowDialog(this));
             messages.DropDownItems.Add("SMS ellenőrzés", null, (s, e) => new SmsViewerBrowser().SafeShow());

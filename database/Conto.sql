@@ -122,7 +122,11 @@ GO
 -- The partners (debtors) and their client numbers of each kind (ClientNoId).
 CREATE TABLE Partner (
     Id int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    Name nvarchar(200) NOT NULL
+    Name nvarchar(200) NOT NULL,
+    PaymentId int NULL,
+    PriceTypeId int NULL,
+    VatRegistated bit NOT NULL DEFAULT 0,
+    CashAccounting bit NOT NULL DEFAULT 0
 )
 GO
 
@@ -131,6 +135,86 @@ CREATE TABLE PartnerClientNo (
     PartnerId int NOT NULL REFERENCES Partner (Id) ON DELETE CASCADE,
     ClientNoId int NOT NULL,
     Value nvarchar(50) NOT NULL
+)
+GO
+
+-- The partners' sites (Id 1: "Székhely", the head office the debt import creates) with their real and postal address.
+CREATE TABLE Department (
+    Id int NOT NULL,
+    PartnerId int NOT NULL REFERENCES Partner (Id) ON DELETE CASCADE,
+    Name nvarchar(100) NOT NULL,
+    LanguageId nvarchar(10) NULL,
+    RealAddrInherited bit NOT NULL DEFAULT 0,
+    PostAddrReal bit NOT NULL DEFAULT 1,
+    PostAddrInherited bit NOT NULL DEFAULT 1,
+    InvoiceAddress bit NOT NULL DEFAULT 1,
+    InvoicePostAddress bit NOT NULL DEFAULT 1,
+    RealZip nvarchar(20) NULL,
+    RealCity nvarchar(100) NULL,
+    RealStreet nvarchar(200) NULL,
+    PostZip nvarchar(20) NULL,
+    PostCity nvarchar(100) NULL,
+    PostStreet nvarchar(200) NULL,
+    PRIMARY KEY (PartnerId, Id)
+)
+GO
+
+-- The phone numbers and e-mail addresses of a partner's site (ChannelId: Channel) that the debt import writes.
+CREATE TABLE DepartmentChannel (
+    Id int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    PartnerId int NOT NULL REFERENCES Partner (Id) ON DELETE CASCADE,
+    DepartmentId int NOT NULL,
+    ChannelId int NOT NULL REFERENCES Channel (Id),
+    Value nvarchar(200) NOT NULL
+)
+GO
+
+-- The contact persons, and the ones a partner's site refers to.
+CREATE TABLE Contact (
+    Id int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    Name nvarchar(200) NOT NULL,
+    LanguageId nvarchar(10) NULL,
+    Gender int NULL,
+    FileAs nvarchar(200) NULL
+)
+GO
+
+CREATE TABLE DepartmentContact (
+    Id int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    PartnerId int NOT NULL REFERENCES Partner (Id) ON DELETE CASCADE,
+    DepartmentId int NOT NULL,
+    ContactId int NOT NULL REFERENCES Contact (Id),
+    Title nvarchar(100) NULL
+)
+GO
+
+-- The ledger ("főkönyv") the imports read: receivable files of a tax year, their open receivables (Balance: the
+-- amount still open) and the settlements (FinanceSource: B bank, P cash).
+CREATE TABLE FinanceReceivableFile (
+    Id int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    TaxYearId int NOT NULL REFERENCES TaxYear (Id),
+    Name nvarchar(100) NOT NULL
+)
+GO
+
+CREATE TABLE FinanceReceivable (
+    Id int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    FinanceReceivableFileId int NOT NULL REFERENCES FinanceReceivableFile (Id) ON DELETE CASCADE,
+    VoucherNum nvarchar(50) NOT NULL,
+    PartnerId int NOT NULL REFERENCES Partner (Id),
+    DueDate datetime NOT NULL,
+    Amount decimal(18,2) NOT NULL DEFAULT 0,
+    Balance decimal(18,2) NOT NULL DEFAULT 0
+)
+GO
+
+CREATE TABLE FinanceAcquittance (
+    Id int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    VoucherNum nvarchar(50) NOT NULL,
+    PartnerId int NOT NULL REFERENCES Partner (Id),
+    CompletionDate datetime NOT NULL,
+    Amount decimal(18,2) NOT NULL DEFAULT 0,
+    FinanceSource nvarchar(1) NOT NULL DEFAULT N'B'
 )
 GO
 
