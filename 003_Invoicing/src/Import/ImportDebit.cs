@@ -976,11 +976,12 @@ namespace Invoicing.Import
 
           if (importDebitDataSet.CheckVoucherNum.Rows.Count > 0)
           {
-            // Delete only marks the row as deleted. Enumerating Rows afterwards still returns it,
-            // and reading its fields then throws.
+            // Delete only marks the row as deleted; AcceptChanges below removes it before the rows
+            // are listed.
             importDebitDataSet.FinanceReceivable.Rows[i].Delete();
           }
         }
+        importDebitDataSet.FinanceReceivable.AcceptChanges();
 
         foreach (ImportDebitDataSet.FinanceReceivableRow row in importDebitDataSet.FinanceReceivable.Rows)
         {
