@@ -87,6 +87,7 @@ namespace Gardatra.Conto.Tests
                     form.Show();
                     Forms.Get<CComboBox>(form, "DebitManagementFileCombo").SelectedValue = debitFile;
                     Forms.Get<TextEdit>(form, "TextFilePathEditEdit").Value = path;
+                    Forms.Get<CComboBox>(form, "encodingCombo").SelectedIndex = EncodingEnum.utf8;
                     Assert.Empty(Run(form, () => Fill(form)));
                     Assert.Equal(2, Forms.Get<CDataGrid>(form, "Grid").Rows.Count);
                     Assert.Equal(new[] { "Kérdés", "Sikeres művelet" }, Run(form, () => Forms.Click(form, "ActionBtn")).ToArray());
@@ -135,6 +136,7 @@ namespace Gardatra.Conto.Tests
                     form.Show();
                     Forms.Get<CComboBox>(form, "DebitManagementFileCombo").SelectedValue = debitFile;
                     Forms.Get<TextEdit>(form, "TextFilePathEditEdit").Value = path;
+                    Forms.Get<CComboBox>(form, "encodingCombo").SelectedIndex = EncodingEnum.utf8;
                     Run(form, () => Fill(form));
                     Assert.Equal(new[] { "Kérdés", "Figyelmeztetés" }, Run(form, () => Forms.Click(form, "ActionBtn")).ToArray());
                 }

@@ -18,6 +18,20 @@ namespace Gardatra.Custom
             }
             base.OnKeyDown(e);
         }
+
+        // Mono binds a combo to its data only when the combo's binding context changes, which a combo in a hidden panel
+        // (no handle yet) misses: when its BindingSource's list changes and the items lag behind, it binds then.
+        protected override void OnDataSourceChanged(EventArgs e)
+        {
+            base.OnDataSourceChanged(e);
+            BindingSource source = DataSource as BindingSource;
+            if (source != null) { source.ListChanged -= Relist; source.ListChanged += Relist; }
+        }
+
+        private void Relist(object sender, ListChangedEventArgs e)
+        {
+            if (sender == DataSource && Items.Count != ((BindingSource)sender).Count && BindingContext != null) OnBindingContextChanged(EventArgs.Empty);
+        }
     }
 
     // Combo of the ways a text filter matches (begins with, contains, equals, ends with); FilterType is the chosen one.

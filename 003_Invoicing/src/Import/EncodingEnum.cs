@@ -1,16 +1,15 @@
-using System.Linq;
-
 namespace Invoicing.Import
 {
-    // The text file encodings of ImportDebit: constants for its case labels, and Names (Id: a boxed EncodingEnum, which its cast of the combo's value unboxes).
+    // The text file encodings of ImportDebit: int constants for its case labels, and Names for its combo, whose Id
+    // (the item itself) the cast of the combo's value unboxes. (So the int that Load puts in SelectedValue selects nothing.)
     public struct EncodingEnum
     {
         public const int ansi = 0, ansi_Central_European = 1, utf16 = 2, utf7 = 3, utf8 = 4, unicode = 5;
-        public int Id { get; private set; }
+        public static readonly EncodingEnum[] Names = { new EncodingEnum { FId = ansi, Name = "ANSI" }, new EncodingEnum { FId = ansi_Central_European, Name = "ANSI (közép-európai)" },
+            new EncodingEnum { FId = utf16, Name = "UTF-16" }, new EncodingEnum { FId = utf7, Name = "UTF-7" }, new EncodingEnum { FId = utf8, Name = "UTF-8" }, new EncodingEnum { FId = unicode, Name = "Unicode (UTF-32)" } };
+        private int FId;
+        public EncodingEnum Id { get { return this; } }
         public string Name { get; private set; }
-        public static readonly object[] Names = new[] { "ANSI", "ANSI (közép-európai)", "UTF-16", "UTF-7", "UTF-8", "Unicode (UTF-32)" }.Select((n, i) => (object)new { Id = (object)new EncodingEnum { Id = i }, Name = n }).ToArray();
-        public static implicit operator int(EncodingEnum AValue) { return AValue.Id; }
-        public override bool Equals(object AOther) { return AOther is EncodingEnum ? ((EncodingEnum)AOther).Id == Id : AOther is int && (int)AOther == Id; }
-        public override int GetHashCode() { return Id; }
+        public static implicit operator int(EncodingEnum AValue) { return AValue.FId; }
     }
 }
