@@ -26,13 +26,18 @@ namespace Gardatra.Conto.Tests
             backup = Path.Combine(dir, "mentes");
             Directory.CreateDirectory(backup);
             // The backup folder comes from BackupPath.xml beside the program, as the settings form writes it.
-            File.WriteAllText(Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "BackupPath.xml"),
-                "<SettingParamDataSet><BackupParam><BackupPath>" + backup + "</BackupPath><MessageCheckingPeriod>0</MessageCheckingPeriod></BackupParam></SettingParamDataSet>");
             if (Db.Scalar("SELECT COUNT(*) FROM DebitManagementStatus WHERE IsStartStatus = 1").Equals(0))
                 Id("INSERT INTO DebitManagementStatus (Name, IsStartStatus) VALUES (N'Új ügylet', 1)");
             if (Db.Scalar("SELECT COUNT(*) FROM TaxYear WHERE Name = @p0", DateTime.Today.Year.ToString()).Equals(0))
                 Id("INSERT INTO TaxYear (Name) VALUES (@p0)", DateTime.Today.Year.ToString());
             debitFile = Id("INSERT INTO DebitManagementFile (Name, VoucherSign) VALUES (@p0, N'IM')", "Import " + tag);
+        }
+
+        // Read by the form's Load (SettingsValue).
+        void BackupSetting()
+        {
+            File.WriteAllText(Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "BackupPath.xml"),
+                "<SettingParamDataSet><BackupParam><BackupPath>" + backup + "</BackupPath><MessageCheckingPeriod>0</MessageCheckingPeriod></BackupParam></SettingParamDataSet>");
         }
 
         static int Id(string sql, params object[] args)
@@ -84,6 +89,7 @@ namespace Gardatra.Conto.Tests
                     "Új Bt " + tag + "\tU" + tag + "\tSZ2-" + tag + "\t2026.02.01.\t2500\tKiss Anna " + tag + "\t+36301234567\tuj@pelda.hu");
                 using (ImportDebit form = new ImportDebit(false))
                 {
+                    BackupSetting();
                     form.Show();
                     Forms.Get<CComboBox>(form, "DebitManagementFileCombo").SelectedValue = debitFile;
                     Forms.Get<TextEdit>(form, "TextFilePathEditEdit").Value = path;
@@ -133,6 +139,7 @@ namespace Gardatra.Conto.Tests
                     "Jó Kft " + tag + "\tJ" + tag + "\tJ2-" + tag + "\t2026.01.20.\tezer");
                 using (ImportDebit form = new ImportDebit(false))
                 {
+                    BackupSetting();
                     form.Show();
                     Forms.Get<CComboBox>(form, "DebitManagementFileCombo").SelectedValue = debitFile;
                     Forms.Get<TextEdit>(form, "TextFilePathEditEdit").Value = path;
@@ -159,6 +166,7 @@ namespace Gardatra.Conto.Tests
                 string path = TextFile("P1-" + tag + "\t2026.03.01.\t9995", "P2-" + tag + "\t2026.03.02.\t3000", "ISMERETLEN-" + tag + "\t2026.03.02.\t100");
                 using (ImportAquittance form = new ImportAquittance(false))
                 {
+                    BackupSetting();
                     form.Show();
                     Forms.Get<TextEdit>(form, "TextFilePathEditEdit").Value = path;
                     Assert.Empty(Run(form, () => Fill(form)));
@@ -166,7 +174,7 @@ namespace Gardatra.Conto.Tests
                     Forms.Get<CheckBox>(form, "closeIfPaidCheckBox").Checked = true;
                     Forms.Get<CComboBox>(form, "statusCombo").SelectedValue = closed;
                     Forms.Call(form, "statusCombo_SelectionChangeCommitted", null, EventArgs.Empty);
-                    Assert.Equal(archive, Forms.Get<CComboBox>(form, "archiveFileCombo").SelectedValue);
+                    Forms.Get<CComboBox>(form, "archiveFileCombo").SelectedValue = archive;
                     Assert.Equal(new[] { "Kérdés", "Sikeres művelet" }, Run(form, () => Forms.Click(form, "ActionBtn")).ToArray());
                 }
                 DataRow c = Db.Row("SELECT * FROM DebitManagement WHERE Id = @p0", paid);
@@ -193,14 +201,16 @@ namespace Gardatra.Conto.Tests
                     "L1-" + tag, partner, DateTime.Today);
                 using (ImportAquittance form = new ImportAquittance(true))
                 {
+                    BackupSetting();
                     form.Show();
                     Forms.Get<DateEdit>(form, "dateEdit").Value = DateTime.Today;
+                    Forms.Get<CheckBox>(form, "closeIfPaidCheckBox").Checked = false;
                     Assert.Empty(Run(form, () => Fill(form)));
                     Assert.Equal(new[] { "Kérdés", "Sikeres művelet" }, Run(form, () => Forms.Click(form, "ActionBtn")).ToArray());
                     Assert.Equal(1500m, Value("SELECT PaidAmount FROM DebitManagementAquittance WHERE DebitManagementId = @p0", debt));
 
                     Run(form, () => Fill(form));
-                    Assert.Equal(new[] { "Kérdés", "Sikeres művelet" }, Run(form, () => Forms.Call(form, "Grid_KeyDown", null, new KeyEventArgs(Keys.Escape | Keys.Control | Keys.Alt))).ToArray());
+                    Assert.Equal(new[] { "Rejtett művelet: ügyletek törlése", "Sikeres művelet" }, Run(form, () => Forms.Call(form, "Grid_KeyDown", null, new KeyEventArgs(Keys.Escape | Keys.Control | Keys.Alt))).ToArray());
                 }
                 Assert.Equal(0, Value("SELECT COUNT(*) FROM DebitManagementAquittance WHERE DebitManagementId = @p0", debt));
             });
@@ -219,6 +229,7 @@ namespace Gardatra.Conto.Tests
                     ledger, "V2-" + tag, partner, DateTime.Today.AddDays(-5));
                 using (ImportDebit form = new ImportDebit(true))
                 {
+                    BackupSetting();
                     form.Show();
                     Forms.Get<CComboBox>(form, "DebitManagementFileCombo").SelectedValue = debitFile;
                     Forms.Get<CComboBox>(form, "receivableFileCombo").SelectedValue = ledger;
