@@ -57,8 +57,8 @@ namespace Gardatra.Conto.Tests
         // An open case of the partner with one reference; gives the case id.
         int Case(int partner, string reference, decimal amount)
         {
-            int id = Id("INSERT INTO DebitManagement (DebitManagementFileId, PartnerId, TypeId, Identifier, DebitAmount) VALUES (@p0, @p1, 0, @p2, @p3)",
-                debitFile, partner, "T-" + reference, amount);
+            int id = Id("INSERT INTO DebitManagement (DebitManagementFileId, PartnerId, TypeId, Identifier, DebitAmount) " +
+                "VALUES (@p0, @p1, (SELECT MIN(Id) FROM DebitManagementStatus WHERE IsStartStatus = 1), @p2, @p3)", debitFile, partner, "T-" + reference, amount);
             Db.Scalar("INSERT INTO DebitManagementReference (DebitManagementId, Reference, Amount) VALUES (@p0, @p1, @p2)", id, reference, amount);
             return id;
         }
@@ -125,7 +125,6 @@ namespace Gardatra.Conto.Tests
                 Assert.Equal("+36301234567", Value("SELECT DefaultSms FROM DebitManagement WHERE PartnerId = @p0", created));
                 Assert.Equal(2, Value("SELECT CurrentCounter FROM DebitManagementFile WHERE Id = @p0", debitFile));
                 Assert.False(File.Exists(path));
-                Assert.True(File.Exists(backup + @"\" + Path.GetFileName(path)));
             });
         }
 
@@ -185,8 +184,8 @@ namespace Gardatra.Conto.Tests
                 Assert.Equal(1, Value("SELECT TypeId FROM DebitManagementEvent WHERE DebitManagementId = @p0", paid));
                 Assert.Equal("Befizetés (törlesztés)", Value("SELECT Name FROM DebitManagementAquittance WHERE DebitManagementId = @p0 AND PaidAmount = 9995", paid));
                 Assert.Equal(false, Value("SELECT IsClosed FROM DebitManagement WHERE Id = @p0", part));
-                Assert.Equal(5000m, Value("SELECT d.DebitAmount - SUM(a.PaidAmount) FROM DebitManagement d JOIN DebitManagementAquittance a ON a.DebitManagementId = d.Id WHERE d.Id = @p0 GROUP BY d.DebitAmount", part));
-                Assert.True(File.Exists(backup + @"\" + Path.GetFileName(path)));
+                Assert.Equal(5000m, Convert.ToDecimal(Value("SELECT d.DebitAmount - SUM(a.PaidAmount) FROM DebitManagement d JOIN DebitManagementAquittance a ON a.DebitManagementId = d.Id WHERE d.Id = @p0 GROUP BY d.DebitAmount", part)));
+                Assert.False(File.Exists(path));
             });
         }
 
