@@ -173,7 +173,7 @@ namespace Gardatra.Conto.Tests
                     Forms.Get<CheckBox>(form, "closeIfPaidCheckBox").Checked = true;
                     Forms.Get<CComboBox>(form, "statusCombo").SelectedValue = closed;
                     Forms.Call(form, "statusCombo_SelectionChangeCommitted", null, EventArgs.Empty);
-                    Forms.Get<CComboBox>(form, "archiveFileCombo").SelectedValue = archive;
+                    Assert.Equal(archive, Forms.Get<CComboBox>(form, "archiveFileCombo").SelectedValue);
                     Assert.Equal(new[] { "Kérdés", "Sikeres művelet" }, Run(form, () => Forms.Click(form, "ActionBtn")).ToArray());
                 }
                 DataRow c = Db.Row("SELECT * FROM DebitManagement WHERE Id = @p0", paid);
