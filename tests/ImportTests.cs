@@ -25,7 +25,6 @@ namespace Gardatra.Conto.Tests
             dir = Path.Combine(Path.GetTempPath(), "import-" + tag);
             backup = Path.Combine(dir, "mentes");
             Directory.CreateDirectory(backup);
-            // The backup folder comes from BackupPath.xml beside the program, as the settings form writes it.
             if (Db.Scalar("SELECT COUNT(*) FROM DebitManagementStatus WHERE IsStartStatus = 1").Equals(0))
                 Id("INSERT INTO DebitManagementStatus (Name, IsStartStatus) VALUES (N'Új ügylet', 1)");
             if (Db.Scalar("SELECT COUNT(*) FROM TaxYear WHERE Name = @p0", DateTime.Today.Year.ToString()).Equals(0))
@@ -33,10 +32,10 @@ namespace Gardatra.Conto.Tests
             debitFile = Id("INSERT INTO DebitManagementFile (Name, VoucherSign) VALUES (@p0, N'IM')", "Import " + tag);
         }
 
-        // Read by the form's Load (SettingsValue).
+        // Read by the form's Load (SettingsValue), at the path joined as SettingsValue joins it.
         void BackupSetting()
         {
-            File.WriteAllText(Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "BackupPath.xml"),
+            File.WriteAllText(Path.GetDirectoryName(Application.ExecutablePath) + "\\BackupPath.xml",
                 "<SettingParamDataSet><BackupParam><BackupPath>" + backup + "</BackupPath><MessageCheckingPeriod>0</MessageCheckingPeriod></BackupParam></SettingParamDataSet>");
         }
 
@@ -125,6 +124,7 @@ namespace Gardatra.Conto.Tests
                 Assert.Equal("+36301234567", Value("SELECT DefaultSms FROM DebitManagement WHERE PartnerId = @p0", created));
                 Assert.Equal(2, Value("SELECT CurrentCounter FROM DebitManagementFile WHERE Id = @p0", debitFile));
                 Assert.False(File.Exists(path));
+                Assert.True(File.Exists(backup + @"\" + Path.GetFileName(path)));
             });
         }
 
@@ -184,6 +184,7 @@ namespace Gardatra.Conto.Tests
                 Assert.Equal(1, Value("SELECT TypeId FROM DebitManagementEvent WHERE DebitManagementId = @p0", paid));
                 Assert.Equal("Befizetés (törlesztés)", Value("SELECT Name FROM DebitManagementAquittance WHERE DebitManagementId = @p0 AND PaidAmount = 9995", paid));
                 Assert.Equal(false, Value("SELECT IsClosed FROM DebitManagement WHERE Id = @p0", part));
+                Assert.True(File.Exists(backup + @"\" + Path.GetFileName(path)));
                 Assert.Equal(5000m, Convert.ToDecimal(Value("SELECT d.DebitAmount - SUM(a.PaidAmount) FROM DebitManagement d JOIN DebitManagementAquittance a ON a.DebitManagementId = d.Id WHERE d.Id = @p0 GROUP BY d.DebitAmount", part)));
                 Assert.False(File.Exists(path));
             });
