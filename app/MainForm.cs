@@ -22,12 +22,18 @@ namespace Gardatra.Conto
             ToolStripMenuItem settings = new ToolStripMenuItem("Beállítások");
             settings.DropDownItems.Add("Program paraméterek", null, (s, e) => new DebitManagement.Settings().SafeShowDialog(this));
             settings.DropDownItems.Add("Ügylet státuszok", null, (s, e) => new DebitManagement.SettingStatus().SafeShowDialog(this));
+            settings.DropDownItems.Add("Késedelmi kamat adatok", null, (s, e) => new DebitInterestForm().SafeShowDialog(this));
+            settings.DropDownItems.Add("Levél sablonok", null, (s, e) => new InterestLetterTemplate().SafeShowDialog(this));
+            settings.DropDownItems.Add("Nyomtatás beállítások (felszólító levél)", null, (s, e) => new InterestLetterPrintForm(540).SafeShowDialog(this));
+            settings.DropDownItems.Add("Nyomtatás beállítások (kamatterhelő levél)", null, (s, e) => new InterestLetterPrintForm(541).SafeShowDialog(this));
             menu.Items.Add(settings);
             ToolStripMenuItem debit = new ToolStripMenuItem("Tartozáskezelés");
             debit.DropDownItems.Add("Állományok", null, (s, e) => new DebitManagementFileForm().SafeShowDialog(this));
+            debit.DropDownItems.Add("Késedelmi kamatlevél generálás", null, (s, e) => new DebitInterestGeneration().SafeShow());
             menu.Items.Add(debit);
             ToolStripMenuItem queries = new ToolStripMenuItem("Lekérdezések");
             queries.DropDownItems.Add("Tartozás ellenőrzés", null, (s, e) => new CheckDebitBrowser().SafeShow());
+            queries.DropDownItems.Add("Beszámoló nyomtatás", null, (s, e) => new DebitManagement.Reports.StatementReportDialog().SafeShow());
             menu.Items.Add(queries);
             MainMenuStrip = menu;
             Controls.Add(menu);

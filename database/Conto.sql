@@ -134,6 +134,21 @@ CREATE TABLE PartnerClientNo (
 )
 GO
 
+-- The late-payment interest types and their rates, each valid from its date until the next one's.
+CREATE TABLE DebitInterest (
+    Id int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    Name nvarchar(100) NOT NULL
+)
+GO
+
+CREATE TABLE DebitInterestRate (
+    Id int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    DebitInterestId int NOT NULL REFERENCES DebitInterest (Id) ON DELETE CASCADE,
+    FromDate datetime NOT NULL,
+    Rate decimal(18,2) NOT NULL
+)
+GO
+
 -- The debt cases (TypeId: the status). -- completed by the case issues
 CREATE TABLE DebitManagement (
     Id int IDENTITY(1,1) NOT NULL PRIMARY KEY,
@@ -144,7 +159,11 @@ CREATE TABLE DebitManagement (
     Name nvarchar(200) NULL,
     DebitAmount decimal(18,2) NOT NULL DEFAULT 0,
     PaymentDeadline datetime NULL,
-    AvatarId int NULL REFERENCES Avatar (Id)
+    AvatarId int NULL REFERENCES Avatar (Id),
+    IsFixInterest bit NOT NULL DEFAULT 0,
+    InterestRate decimal(18,2) NOT NULL DEFAULT 0,
+    DebitInterestId int NULL REFERENCES DebitInterest (Id),
+    LastInterestDate datetime NULL
 )
 GO
 
@@ -164,6 +183,103 @@ CREATE TABLE DebitManagementEventTemplate (
 )
 GO
 
+-- The events of the cases, their affair events and references (the statement reads these). -- completed by the case issues
+CREATE TABLE DebitManagementEvent (
+    Id int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    DebitManagementId int NOT NULL REFERENCES DebitManagement (Id) ON DELETE CASCADE,
+    Name nvarchar(200) NULL,
+    EventDate datetime NULL,
+    Description nvarchar(max) NULL,
+    TypeId int NOT NULL DEFAULT 0
+)
+GO
+
+CREATE TABLE DebitManagementAffairEvent (
+    Id int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    DebitManagementId int NOT NULL REFERENCES DebitManagement (Id) ON DELETE CASCADE,
+    EventDate datetime NULL,
+    Description nvarchar(max) NULL
+)
+GO
+
+CREATE TABLE DebitManagementReference (
+    Id int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    DebitManagementId int NOT NULL REFERENCES DebitManagement (Id) ON DELETE CASCADE,
+    Reference nvarchar(100) NULL
+)
+GO
+
+-- The SMS queue of the central sender. -- completed by the communication issue
+CREATE TABLE Sms (
+    Id int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    TypeId int NOT NULL DEFAULT 0,
+    DueDate datetime NULL,
+    Body nvarchar(max) NULL,
+    PhoneNumber nvarchar(50) NULL,
+    ContactName nvarchar(200) NULL,
+    SrcAvatarId int NULL REFERENCES Avatar (Id) ON DELETE SET NULL
+)
+GO
+
+-- Stored files (the generated letters' PDFs) and their attachment to a record's Avatar.
+CREATE TABLE FileStore (
+    Id int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    SrcAvatarId int NULL REFERENCES Avatar (Id) ON DELETE SET NULL,
+    CreateDate datetime NOT NULL,
+    AccessLevelId int NOT NULL DEFAULT 0,
+    IsGenerated bit NOT NULL DEFAULT 0,
+    IsArchiveable bit NOT NULL DEFAULT 0,
+    IsArchived bit NOT NULL DEFAULT 0,
+    [Name] nvarchar(200) NULL,
+    OriginalName nvarchar(200) NULL,
+    FileExtension nvarchar(20) NULL,
+    LinkedText nvarchar(max) NULL,
+    FileContent varbinary(max) NULL
+)
+GO
+
+CREATE TABLE Attachment (
+    Id int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    FromAvatarId int NOT NULL REFERENCES Avatar (Id) ON DELETE CASCADE,
+    ToFileStoreId int NOT NULL REFERENCES FileStore (Id) ON DELETE CASCADE,
+    IsGenerated bit NOT NULL DEFAULT 0,
+    isDefault bit NOT NULL DEFAULT 0
+)
+GO
+
+-- The letter templates (TemplateType 0: interest letter, 1: dunning letter); HeaderText/FooterText are RTF.
+CREATE TABLE DebitLetterTemplate (
+    Id int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    TemplateType int NOT NULL DEFAULT 0,
+    Name nvarchar(100) NOT NULL,
+    DateCity nvarchar(100) NULL,
+    SubscroberPerson nvarchar(100) NULL,
+    SubscroberTitle nvarchar(100) NULL,
+    HeaderText nvarchar(max) NULL,
+    FooterText nvarchar(max) NULL
+)
+GO
+
+-- The report formats (ReportType: Gardatra.Conto.Report.ReportTypes.Value).
+CREATE TABLE Report (
+    Id int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    ReportType int NOT NULL,
+    Name nvarchar(100) NOT NULL
+)
+GO
+
+-- The firm's own address and contact channel (a single row).
+CREATE TABLE Firm (
+    Id int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    RealZip nvarchar(10) NULL,
+    RealCity nvarchar(100) NULL,
+    RealStreet nvarchar(200) NULL,
+    RealAddress nvarchar(200) NULL,
+    ChannelId int NULL REFERENCES Channel (Id),
+    ChannelValue nvarchar(100) NULL
+)
+GO
+
 INSERT INTO ContoUser (LoginName, FullName) VALUES ('admin', N'Rendszergazda')
 GO
 
@@ -177,4 +293,12 @@ GO
 
 INSERT INTO DebitManagementSettings (VoucherFormat, VoucherDigits, VoucherSepFirst, VoucherSepLast, YearNum, ClientNoId, EmailChannelId, SmsChannelId)
 VALUES (0, 5, N'-', N'/', 2026, 1, 3, 2)
+GO
+
+INSERT INTO Report (ReportType, Name) VALUES (540, N'Felszólító levél')
+INSERT INTO Report (ReportType, Name) VALUES (541, N'Késedelmi kamatterhelő levél')
+INSERT INTO Report (ReportType, Name) VALUES (550, N'Partner beszámoló')
+GO
+
+INSERT INTO Firm (RealZip, RealCity, RealStreet, RealAddress) VALUES (N'', N'', N'', N'')
 GO
