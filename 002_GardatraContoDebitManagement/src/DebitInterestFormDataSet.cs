@@ -25,7 +25,7 @@ namespace Gardatra.Conto.DebitManagement
                 DataColumn id = Column("Id", typeof(int));
                 id.AutoIncrement = true; id.AutoIncrementSeed = -1; id.AutoIncrementStep = -1;
                 Key(id);
-                Column("Name", typeof(string)).AllowDBNull = false;
+                Column("Name", typeof(string));
             }
         }
 
@@ -37,8 +37,8 @@ namespace Gardatra.Conto.DebitManagement
                 id.AutoIncrement = true; id.AutoIncrementSeed = -1; id.AutoIncrementStep = -1;
                 Key(id);
                 Column("DebitInterestId", typeof(int));
-                Column("FromDate", typeof(DateTime)).AllowDBNull = false;
-                Column("Rate", typeof(decimal)).AllowDBNull = false;
+                Column("FromDate", typeof(DateTime));
+                Column("Rate", typeof(decimal));
             }
         }
     }

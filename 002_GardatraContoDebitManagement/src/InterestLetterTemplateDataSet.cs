@@ -23,7 +23,6 @@ namespace Gardatra.Conto.DebitManagement
                 Key(id);
                 Column("TemplateType", typeof(int)).DefaultValue = 0;
                 foreach (string c in new[] { "Name", "DateCity", "SubscroberPerson", "SubscroberTitle", "HeaderText", "FooterText" }) Column(c, typeof(string));
-                Columns["Name"].AllowDBNull = false;
             }
         }
 

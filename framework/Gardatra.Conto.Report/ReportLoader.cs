@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Data.SqlClient;
-using System.Drawing.Printing;
 using System.IO;
 using System.Windows.Forms;
 using CrystalDecisions.CrystalReports.Engine;
@@ -17,7 +16,7 @@ namespace Gardatra.Conto.Report
     {
         public string LanguageId { get; set; }
         public string ForeignLanguageId { get; set; }
-        public PrinterSettings PrinterSettings { get; } = new PrinterSettings();
+        public PrintOptions PrinterSettings { get { return ReportDoc.PrintOptions; } }
         public ReportDocument ReportDoc { get; private set; }
 
         public ReportLoader(int AReportFormatId) : this(AReportFormatId, null, null) { }
@@ -85,7 +84,6 @@ namespace Gardatra.Conto.Report
 
         public void PrintToPrinter(int ACopies, bool ACollated, int AStartPage, int AEndPage)
         {
-            ReportDoc.PrintOptions.PrinterName = PrinterSettings.PrinterName ?? string.Empty;
             ReportDoc.PrintToPrinter(ACopies, ACollated, AStartPage, AEndPage);
         }
 

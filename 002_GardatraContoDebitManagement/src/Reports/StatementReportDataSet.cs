@@ -93,8 +93,8 @@ namespace Gardatra.Conto.DebitManagement.Reports.StatementReportDataSetTableAdap
     {
         public int Fill(Table ATable, int APartnerId, int AFileId)
         {
-            return Fill(ATable, @"SELECT r.Id, r.DebitManagementId, r.Reference FROM DebitManagementReference r
-                  INNER JOIN DebitManagement d ON d.Id = r.DebitManagementId WHERE" + CaseFilter, APartnerId, AFileId, DateTime.MinValue, DateTime.Today);
+            return FillTable(ATable, @"SELECT r.Id, r.DebitManagementId, r.Reference FROM DebitManagementReference r
+                  INNER JOIN DebitManagement d ON d.Id = r.DebitManagementId WHERE" + CaseFilter, "@PartnerId", APartnerId, "@FileId", AFileId);
         }
     }
 
@@ -102,8 +102,8 @@ namespace Gardatra.Conto.DebitManagement.Reports.StatementReportDataSetTableAdap
     {
         public int Fill(Table ATable, int APartnerId, int AFileId)
         {
-            return Fill(ATable, @"SELECT a.Id, a.DebitManagementId, a.PaymentDate, a.PaidAmount FROM DebitManagementAquittance a
-                  INNER JOIN DebitManagement d ON d.Id = a.DebitManagementId WHERE" + CaseFilter + "ORDER BY a.PaymentDate", APartnerId, AFileId, DateTime.MinValue, DateTime.Today);
+            return FillTable(ATable, @"SELECT a.Id, a.DebitManagementId, a.PaymentDate, a.PaidAmount FROM DebitManagementAquittance a
+                  INNER JOIN DebitManagement d ON d.Id = a.DebitManagementId WHERE" + CaseFilter + "ORDER BY a.PaymentDate", "@PartnerId", APartnerId, "@FileId", AFileId);
         }
     }
 

@@ -1,0 +1,209 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Text;
+using System.Windows.Forms;
+using Gardatra.Conto.DebitManagement;
+using Gardatra.Conto.DebitManagement.Reports;
+using Gardatra.Custom;
+using Gardatra.Conto.Partner;
+using Xunit;
+
+namespace Gardatra.Conto.Tests
+{
+    // Interest types, interest letter generation, letter print settings, letter templates and the statement, through their forms.
+    [Collection("Forms")]
+    public class InterestLetterTests
+    {
+        static int Id(string sql, params object[] args)
+        {
+            return Convert.ToInt32(Db.Scalar(sql + " SELECT CAST(SCOPE_IDENTITY() AS int)", args));
+        }
+
+        static int NewFile(string name)
+        {
+            return Id("INSERT INTO DebitManagementFile (Name) VALUES (@p0)", name);
+        }
+
+        // A case of the partner and file with a fixed rate, its deadline and one payment.
+        static int NewCase(int partner, int file, int avatar, string identifier, DateTime deadline, decimal amount, DateTime paid)
+        {
+            int id = Id(@"INSERT INTO DebitManagement (DebitManagementFileId, PartnerId, Identifier, DebitAmount, PaymentDeadline, AvatarId, IsFixInterest, InterestRate)
+                          VALUES (@p0, @p1, @p2, @p3, @p4, @p5, 1, 10)", file, partner, identifier, amount, deadline, avatar);
+            Db.Scalar("INSERT INTO DebitManagementAquittance (DebitManagementId, PaidAmount, PaymentDate) VALUES (@p0, @p1, @p2)", id, amount, paid);
+            return id;
+        }
+
+        static string ParamPath(string name)
+        {
+            return Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), name);
+        }
+
+        [Fact]
+        public void AnInterestTypeIsSavedWithItsTwoDatedRates()
+        {
+            Forms.Run(() =>
+            {
+                using (DebitInterestForm form = new DebitInterestForm())
+                {
+                    form.Show();
+                    Forms.Get<DataGridToolStrip>(form, "dataGridToolStrip1").Items[0].PerformClick();
+                    CDataGrid grid = Forms.Get<CDataGrid>(form, "Grid");
+                    grid.CurrentRow.Cells[Forms.Get<DataGridViewColumn>(form, "nameColumn").Index].Value = "Jegybanki alapkamat";
+                    BindingSource rates = Forms.Get<BindingSource>(form, "debitInterestRateBindingSource");
+                    DataGridToolStrip rateStrip = Forms.Get<DataGridToolStrip>(form, "dataGridToolStrip");
+                    rateStrip.Items[0].PerformClick();
+                    ((DataRowView)rates.Current)["FromDate"] = new DateTime(2026, 1, 1);
+                    ((DataRowView)rates.Current)["Rate"] = 6.5m;
+                    rateStrip.Items[0].PerformClick();
+                    ((DataRowView)rates.Current)["FromDate"] = new DateTime(2026, 7, 1);
+                    ((DataRowView)rates.Current)["Rate"] = 7.25m;
+
+                    Assert.Empty(Forms.ClosingMessages(() => Forms.Click(form, "OkBtn")));
+                    Assert.Equal(DialogResult.OK, form.DialogResult);
+                }
+                int type = Convert.ToInt32(Db.Scalar("SELECT Id FROM DebitInterest WHERE Name = @p0", "Jegybanki alapkamat"));
+                Assert.Equal(2, Convert.ToInt32(Db.Scalar("SELECT COUNT(*) FROM DebitInterestRate WHERE DebitInterestId = @p0", type)));
+                Assert.Equal(7.25m, Convert.ToDecimal(Db.Scalar("SELECT Rate FROM DebitInterestRate WHERE DebitInterestId = @p0 AND FromDate = @p1", type, new DateTime(2026, 7, 1))));
+            });
+        }
+
+        [Fact]
+        public void LettersOfTheDueCaseAreStoredAsPdfAndMoveLastInterestDateWhileTheCaseNotDueGetsNone()
+        {
+            Forms.Run(() =>
+            {
+                int partner = Id("INSERT INTO Partner (Name) VALUES (@p0)", "Kamatos Kft");
+                int file = NewFile("Kamat állomány");
+                int dueAvatar = Db.NewAvatar(), paidAvatar = Db.NewAvatar();
+                // 100000 paid 73 days late at 10% fixed: 100000 * 0.10 * 73 / 365 = 2000.
+                int due = NewCase(partner, file, dueAvatar, "K-1", new DateTime(2026, 1, 1), 100000m, new DateTime(2026, 3, 15));
+                int paid = NewCase(partner, file, paidAvatar, "K-2", new DateTime(2026, 6, 1), 50000m, new DateTime(2026, 5, 1));
+                int template = Id("INSERT INTO DebitLetterTemplate (TemplateType, Name, DateCity, SubscroberPerson, SubscroberTitle) VALUES (0, @p0, @p1, @p2, @p3)",
+                    "Kamatlevél", "Budapest", "Kiss Anna", "ügyvezető");
+                InterestLetterPrintDataSet param = new InterestLetterPrintDataSet();
+                InterestLetterPrintDataSet.LetterParamRow p = param.LetterParam.NewLetterParamRow();
+                p.TemplateId = template; p.ReportFormatId = Convert.ToInt32(Db.Scalar("SELECT Id FROM Report WHERE ReportType = 541"));
+                p.Copies = 1; p.SubscriberName = "Kiss Anna"; p.TitleName = "ügyvezető"; p.CityName = "Budapest"; p.PrinterName = "Irodai";
+                p.FontType = "Arial"; p.FintSize = "10"; p.IsFirmLogo = false; p.IsHeaderLogo = false; p.IsWindow = false; p.LeftWindow = false;
+                param.LetterParam.AddLetterParamRow(p);
+                param.WriteXml(ParamPath("InterestLetterParam.xml"), XmlWriteMode.WriteSchema);
+
+                using (DebitInterestGeneration form = new DebitInterestGeneration())
+                {
+                    form.Show();
+                    Forms.Get<DateEdit>(form, "EndPaymentDateEdit").Value = new DateTime(2026, 5, 31);
+                    Forms.Get<CComboBox>(form, "DebitManagementFileCombo").SelectedValue = file;
+                    Forms.Call(form, "Browser_RecRefreshCommand", null, EventArgs.Empty);
+                    DataGridView grid = Forms.Get<DataGridView>(form, "Browser");
+                    Assert.Equal(new[] { "K-1" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[Forms.Get<DataGridViewColumn>(form, "identifierColumn").Index].Value.ToString()));
+                    Forms.Get<CheckBox>(form, "signOutCheckBox").Checked = true;
+
+                    Forms.ClosingMessages(() => Forms.Click(form, "ActionBtn"));
+                    Assert.Equal(0, grid.Rows.Count);
+                }
+
+                Assert.Equal(new DateTime(2026, 5, 31), (DateTime)Db.Scalar("SELECT LastInterestDate FROM DebitManagement WHERE Id = @p0", due));
+                Assert.Equal(DBNull.Value, Db.Scalar("SELECT LastInterestDate FROM DebitManagement WHERE Id = @p0", paid));
+                DataRow pdf = Db.Row(@"SELECT f.FileContent, f.FileExtension FROM FileStore f INNER JOIN Attachment a ON a.ToFileStoreId = f.Id
+                                       WHERE a.FromAvatarId = @p0 AND a.IsGenerated = 1", dueAvatar);
+                string text = Encoding.GetEncoding(28591).GetString((byte[])pdf["FileContent"]);
+                Assert.StartsWith("%PDF-", text);
+                Assert.Contains("InterestAmount: 2000", text);
+                Assert.Equal(0, Convert.ToInt32(Db.Scalar("SELECT COUNT(*) FROM Attachment WHERE FromAvatarId = @p0", paidAvatar)));
+            });
+        }
+
+        [Fact]
+        public void PrintParametersAreSavedAndReadBack()
+        {
+            Forms.Run(() =>
+            {
+                string path = ParamPath("DebitLetterParam.xml");
+                File.Delete(path);
+                int template = Id("INSERT INTO DebitLetterTemplate (TemplateType, Name, DateCity, SubscroberPerson, SubscroberTitle) VALUES (1, @p0, @p1, @p2, @p3)",
+                    "Felszólítás", "Szeged", "Nagy Béla", "jogász");
+                using (InterestLetterPrintForm form = new InterestLetterPrintForm(540))
+                {
+                    form.Show();
+                    CComboBox templates = Forms.Get<CComboBox>(form, "TemplateCombo");
+                    templates.SelectedValue = template;
+                    Forms.Call(form, "TemplateCombo_SelectionChangeCommitted", null, EventArgs.Empty);
+                    Assert.Equal("Szeged", Forms.Get<TextBox>(form, "CityTextBox").Text);
+                    CComboBox printers = Forms.Get<CComboBox>(form, "PrinterComboBox");
+                    printers.Items.Add("Irodai nyomtató");
+                    printers.SelectedItem = "Irodai nyomtató";
+                    Forms.Get<NumericUpDown>(form, "copiesEdit").Value = 3;
+                    Forms.Get<CheckBox>(form, "IsWindowCheckBox").Checked = true;
+                    Forms.Get<CheckBox>(form, "LeftWindowCheckBox").Checked = true;
+                    Assert.Empty(Forms.ClosingMessages(() => Forms.Click(form, "OkBtn")));
+                    Assert.Equal(DialogResult.OK, form.DialogResult);
+                }
+                using (InterestLetterPrintForm form = new InterestLetterPrintForm(540))
+                {
+                    form.Show();
+                    InterestLetterPrintDataSet.LetterParamRow row = form.LetterParamRow;
+                    Assert.Equal(template, row.TemplateId);
+                    Assert.Equal("Irodai nyomtató", row.PrinterName);
+                    Assert.Equal(3, row.Copies);
+                    Assert.True(row.LeftWindow);
+                    Assert.Equal("Nagy Béla", Forms.Get<TextBox>(form, "SubscriberTextBox").Text);
+                    Assert.Equal(Convert.ToInt32(Db.Scalar("SELECT Id FROM Report WHERE ReportType = 540")), row.ReportFormatId);
+                    Assert.True(Forms.Get<CheckBox>(form, "LeftWindowCheckBox").Enabled);
+                    form.Close();
+                }
+            });
+        }
+
+        [Fact]
+        public void ATemplateIsSavedWithItsChangeLogRow()
+        {
+            Forms.Run(() =>
+            {
+                int logs = Convert.ToInt32(Db.Scalar("SELECT COUNT(*) FROM ChangeLog WHERE TableType = 992"));
+                using (InterestLetterTemplate form = new InterestLetterTemplate())
+                {
+                    form.Show();
+                    Forms.Get<DataGridToolStrip>(form, "dataGridToolStrip1").Items[0].PerformClick();
+                    DataRowView row = (DataRowView)Forms.Get<BindingSource>(form, "debitLetterTemplateBindingSource").Current;
+                    row["Name"] = "Második kamatlevél";
+                    row["DateCity"] = "Pécs";
+                    row["SubscroberPerson"] = "Tóth Éva";
+                    Assert.Equal(new[] { "Figyelmeztetés" }, Forms.ClosingMessages(() => Forms.Click(form, "OkBtn")));
+                    row["SubscroberTitle"] = "irodavezető";
+                    Assert.Empty(Forms.ClosingMessages(() => Forms.Click(form, "OkBtn")));
+                    Assert.Equal(DialogResult.OK, form.DialogResult);
+                }
+                Assert.Equal("Pécs", Db.Scalar("SELECT DateCity FROM DebitLetterTemplate WHERE Name = @p0", "Második kamatlevél"));
+                Assert.Equal(logs + 1, Convert.ToInt32(Db.Scalar("SELECT COUNT(*) FROM ChangeLog WHERE TableType = 992")));
+            });
+        }
+
+        [Fact]
+        public void TheStatementTotalsTheCasesOfTheRange()
+        {
+            Forms.Run(() =>
+            {
+                int partner = Id("INSERT INTO Partner (Name) VALUES (@p0)", "Beszámoló Bt");
+                int file = NewFile("Beszámoló állomány");
+                NewCase(partner, file, Db.NewAvatar(), "B-1", new DateTime(2025, 2, 10), 1000m, new DateTime(2025, 2, 1));
+                NewCase(partner, file, Db.NewAvatar(), "B-2", new DateTime(2025, 2, 28), 2500m, new DateTime(2025, 3, 1));
+                NewCase(partner, file, Db.NewAvatar(), "B-3", new DateTime(2025, 3, 1), 9000m, new DateTime(2025, 3, 2));
+                using (StatementReportDialog form = new StatementReportDialog())
+                {
+                    form.Show();
+                    Forms.Get<PartnerEdit>(form, "PartnerEdit").Value = partner;
+                    Forms.Get<DateEdit>(form, "FromDateEdit").Value = new DateTime(2025, 2, 1);
+                    Forms.Get<DateEdit>(form, "ToDateEdit").Value = new DateTime(2025, 2, 28);
+                    Assert.Empty(Forms.ClosingMessages(() => Forms.Click(form, "PreviewBtn")));
+                    string report = Forms.Get<Control>(form, "reportViewer").Text;
+                    Assert.Contains("param_fromrange: " + new DateTime(2025, 2, 1).ToShortDateString(), report);
+                    Assert.Contains("Összesen DebitAmount: 3500", report);
+                    Assert.DoesNotContain("B-3", report);
+                    form.Close();
+                }
+            });
+        }
+    }
+}
