@@ -50,7 +50,8 @@ namespace Gardatra.Conto.Tests
                     form.Show();
                     Forms.Get<DataGridToolStrip>(form, "dataGridToolStrip1").Items[0].PerformClick();
                     CDataGrid grid = Forms.Get<CDataGrid>(form, "Grid");
-                    grid.CurrentRow.Cells[Forms.Get<DataGridViewColumn>(form, "nameColumn").Index].Value = "Jegybanki alapkamat";
+                    grid.EditingControl.Text = "Jegybanki alapkamat";
+                    grid.EndEdit();
                     BindingSource rates = Forms.Get<BindingSource>(form, "debitInterestRateBindingSource");
                     DataGridToolStrip rateStrip = Forms.Get<DataGridToolStrip>(form, "dataGridToolStrip");
                     rateStrip.Items[0].PerformClick();

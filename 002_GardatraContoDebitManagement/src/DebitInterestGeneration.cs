@@ -264,7 +264,7 @@ namespace Gardatra.Conto.DebitManagement
             catch (Exception e1)
             {
                 waitBox.Stop();
-                Console.Error.WriteLine("DBG " + e1); CMessageBox.Warning(this, e1.Message);
+                CMessageBox.Warning(this, e1.Message);
             }
 
             if (IsToPrint) CMessageBox.Warning(this, i.ToString() + " kamatterhelő levél elkészítve");
@@ -411,7 +411,7 @@ namespace Gardatra.Conto.DebitManagement
             }
             catch (Exception terror)
             {
-                Console.Error.WriteLine("DBG " + terror); transaction.Rollback();
+                transaction.Rollback();
                 CMessageBox.Warning(this, terror.Message);
             }
             finally

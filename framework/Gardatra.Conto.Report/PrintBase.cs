@@ -79,7 +79,7 @@ namespace Gardatra.Conto.Report
             }
             catch (Exception ex)
             {
-                Console.Error.WriteLine("DBG " + ex); CMessageBox.Error(this, "A kimutatás elkészítése nem sikerült!", ex.Message);
+                CMessageBox.Error(this, "A kimutatás elkészítése nem sikerült!", ex.Message);
             }
             finally
             {
