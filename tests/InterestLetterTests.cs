@@ -70,6 +70,43 @@ namespace Gardatra.Conto.Tests
             });
         }
 
+        // Writes the interest letter's print parameters, lists the file's due cases up to the end date in the generation form,
+        // generates the letters of them all; gives back the identifiers of the cases listed.
+        static string[] GenerateLetters(int file, DateTime end)
+        {
+            int template = Id("INSERT INTO DebitLetterTemplate (TemplateType, Name, DateCity, SubscroberPerson, SubscroberTitle) VALUES (0, @p0, @p1, @p2, @p3)",
+                "Kamatlevél", "Budapest", "Kiss Anna", "ügyvezető");
+            InterestLetterPrintDataSet param = new InterestLetterPrintDataSet();
+            InterestLetterPrintDataSet.LetterParamRow p = param.LetterParam.NewLetterParamRow();
+            p.TemplateId = template; p.ReportFormatId = Convert.ToInt32(Db.Scalar("SELECT Id FROM Report WHERE ReportType = 541"));
+            p.Copies = 1; p.SubscriberName = "Kiss Anna"; p.TitleName = "ügyvezető"; p.CityName = "Budapest"; p.PrinterName = "Irodai";
+            p.FontType = "Arial"; p.FintSize = "10"; p.IsFirmLogo = false; p.IsHeaderLogo = false; p.IsWindow = false; p.LeftWindow = false;
+            param.LetterParam.AddLetterParamRow(p);
+            param.WriteXml(ParamPath("InterestLetterParam.xml"), XmlWriteMode.WriteSchema);
+
+            using (DebitInterestGeneration form = new DebitInterestGeneration())
+            {
+                form.Show();
+                Forms.Get<DateEdit>(form, "EndPaymentDateEdit").Value = end;
+                Forms.Get<CComboBox>(form, "DebitManagementFileCombo").SelectedValue = file;
+                Forms.Call(form, "Browser_RecRefreshCommand", null, EventArgs.Empty);
+                DataGridView grid = Forms.Get<DataGridView>(form, "Browser");
+                string[] listed = grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[Forms.Get<DataGridViewColumn>(form, "identifierColumn").Index].Value.ToString()).ToArray();
+                Forms.Get<CheckBox>(form, "signOutCheckBox").Checked = true;
+                Forms.ClosingMessages(() => Forms.Click(form, "ActionBtn"));
+                Assert.Equal(0, grid.Rows.Count);
+                return listed;
+            }
+        }
+
+        // The text of the letter PDF stored for the record.
+        static string Letter(int avatar)
+        {
+            DataRow pdf = Db.Row(@"SELECT f.FileContent FROM FileStore f INNER JOIN Attachment a ON a.ToFileStoreId = f.Id
+                                   WHERE a.FromAvatarId = @p0 AND a.IsGenerated = 1", avatar);
+            return Encoding.GetEncoding(28591).GetString((byte[])pdf["FileContent"]);
+        }
+
         [Fact]
         public void LettersOfTheDueCaseAreStoredAsPdfAndMoveLastInterestDateWhileTheCaseNotDueGetsNone()
         {
@@ -81,38 +118,34 @@ namespace Gardatra.Conto.Tests
                 // 100000 paid 73 days late at 10% fixed: 100000 * 0.10 * 73 / 365 = 2000.
                 int due = NewCase(partner, file, dueAvatar, "K-1", new DateTime(2026, 1, 1), 100000m, new DateTime(2026, 3, 15));
                 int paid = NewCase(partner, file, paidAvatar, "K-2", new DateTime(2026, 6, 1), 50000m, new DateTime(2026, 5, 1));
-                int template = Id("INSERT INTO DebitLetterTemplate (TemplateType, Name, DateCity, SubscroberPerson, SubscroberTitle) VALUES (0, @p0, @p1, @p2, @p3)",
-                    "Kamatlevél", "Budapest", "Kiss Anna", "ügyvezető");
-                InterestLetterPrintDataSet param = new InterestLetterPrintDataSet();
-                InterestLetterPrintDataSet.LetterParamRow p = param.LetterParam.NewLetterParamRow();
-                p.TemplateId = template; p.ReportFormatId = Convert.ToInt32(Db.Scalar("SELECT Id FROM Report WHERE ReportType = 541"));
-                p.Copies = 1; p.SubscriberName = "Kiss Anna"; p.TitleName = "ügyvezető"; p.CityName = "Budapest"; p.PrinterName = "Irodai";
-                p.FontType = "Arial"; p.FintSize = "10"; p.IsFirmLogo = false; p.IsHeaderLogo = false; p.IsWindow = false; p.LeftWindow = false;
-                param.LetterParam.AddLetterParamRow(p);
-                param.WriteXml(ParamPath("InterestLetterParam.xml"), XmlWriteMode.WriteSchema);
-
-                using (DebitInterestGeneration form = new DebitInterestGeneration())
-                {
-                    form.Show();
-                    Forms.Get<DateEdit>(form, "EndPaymentDateEdit").Value = new DateTime(2026, 5, 31);
-                    Forms.Get<CComboBox>(form, "DebitManagementFileCombo").SelectedValue = file;
-                    Forms.Call(form, "Browser_RecRefreshCommand", null, EventArgs.Empty);
-                    DataGridView grid = Forms.Get<DataGridView>(form, "Browser");
-                    Assert.Equal(new[] { "K-1" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[Forms.Get<DataGridViewColumn>(form, "identifierColumn").Index].Value.ToString()));
-                    Forms.Get<CheckBox>(form, "signOutCheckBox").Checked = true;
-
-                    Forms.ClosingMessages(() => Forms.Click(form, "ActionBtn"));
-                    Assert.Equal(0, grid.Rows.Count);
-                }
+                Assert.Equal(new[] { "K-1" }, GenerateLetters(file, new DateTime(2026, 5, 31)));
 
                 Assert.Equal(new DateTime(2026, 5, 31), (DateTime)Db.Scalar("SELECT LastInterestDate FROM DebitManagement WHERE Id = @p0", due));
                 Assert.Equal(DBNull.Value, Db.Scalar("SELECT LastInterestDate FROM DebitManagement WHERE Id = @p0", paid));
-                DataRow pdf = Db.Row(@"SELECT f.FileContent, f.FileExtension FROM FileStore f INNER JOIN Attachment a ON a.ToFileStoreId = f.Id
-                                       WHERE a.FromAvatarId = @p0 AND a.IsGenerated = 1", dueAvatar);
-                string text = Encoding.GetEncoding(28591).GetString((byte[])pdf["FileContent"]);
+                string text = Letter(dueAvatar);
                 Assert.StartsWith("%PDF-", text);
                 Assert.Contains("InterestAmount: 2000", text);
                 Assert.Equal(0, Convert.ToInt32(Db.Scalar("SELECT COUNT(*) FROM Attachment WHERE FromAvatarId = @p0", paidAvatar)));
+            });
+        }
+
+        [Fact]
+        public void AVariableInterestAddsEachDayAtTheRateOfItsType()
+        {
+            Forms.Run(() =>
+            {
+                int partner = Id("INSERT INTO Partner (Name) VALUES (@p0)", "Változó Zrt");
+                int file = NewFile("Változó kamat állomány");
+                int type = Id("INSERT INTO DebitInterest (Name) VALUES (@p0)", "Változó kamat");
+                Db.Scalar("INSERT INTO DebitInterestRate (DebitInterestId, FromDate, Rate) VALUES (@p0, @p1, 10)", type, new DateTime(2026, 1, 1));
+                Db.Scalar("INSERT INTO DebitInterestRate (DebitInterestId, FromDate, Rate) VALUES (@p0, @p1, 20)", type, new DateTime(2026, 2, 1));
+                int avatar = Db.NewAvatar();
+                int id = NewCase(partner, file, avatar, "V-1", new DateTime(2026, 1, 22), 36500m, new DateTime(2026, 2, 10));
+                Db.Scalar("UPDATE DebitManagement SET IsFixInterest = 0, DebitInterestId = @p0 WHERE Id = @p1", type, id);
+
+                Assert.Equal(new[] { "V-1" }, GenerateLetters(file, new DateTime(2026, 2, 28)));
+                // 22-31 January at 10% (10 a day) and 1-10 February at 20% (20 a day), both ends counted: 100 + 200.
+                Assert.Contains("InterestAmount: 300", Letter(avatar));
             });
         }
 
