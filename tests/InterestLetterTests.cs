@@ -54,10 +54,13 @@ namespace Gardatra.Conto.Tests
                     grid.EndEdit();
                     BindingSource rates = Forms.Get<BindingSource>(form, "debitInterestRateBindingSource");
                     DataGridToolStrip rateStrip = Forms.Get<DataGridToolStrip>(form, "dataGridToolStrip");
+                    CDataGrid rateGrid = Forms.Get<CDataGrid>(form, "RateGrid");
                     rateStrip.Items[0].PerformClick();
+                    rateGrid.CancelEdit();
                     ((DataRowView)rates.Current)["FromDate"] = new DateTime(2026, 1, 1);
                     ((DataRowView)rates.Current)["Rate"] = 6.5m;
                     rateStrip.Items[0].PerformClick();
+                    rateGrid.CancelEdit();
                     ((DataRowView)rates.Current)["FromDate"] = new DateTime(2026, 7, 1);
                     ((DataRowView)rates.Current)["Rate"] = 7.25m;
 

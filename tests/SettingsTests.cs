@@ -108,6 +108,7 @@ namespace Gardatra.Conto.Tests
                     foreach (int id in new[] { warning, court })
                     {
                         Forms.Get<DataGridToolStrip>(form, "dataGridToolStrip2").Items[0].PerformClick();
+                        Forms.Get<DataGridView>(form, "NextGrid").CancelEdit();
                         ((DataRowView)next.Current)["StatusNext"] = id;
                     }
 

@@ -144,6 +144,24 @@ namespace Gardatra.Custom
             AllowUserToAddRows = false;
         }
 
+        // Mono binds the columns to the properties the list has when DataSource is set: a BindingSource whose list comes
+        // later (a detail list over a relation) is bound again when its list changes while no column is bound.
+        private BindingSource mRebound;
+
+        protected override void OnDataSourceChanged(EventArgs e)
+        {
+            base.OnDataSourceChanged(e);
+            BindingSource source = DataSource as BindingSource;
+            if (source == null || source == mRebound) return;
+            mRebound = source;
+            source.ListChanged += (s, a) =>
+            {
+                bool named = false;
+                foreach (DataGridViewColumn c in Columns) { if (c.IsDataBound) return; named |= c.DataPropertyName.Length > 0; }
+                if (named && source.GetItemProperties(null).Count > 0) { DataSource = null; DataSource = source; }
+            };
+        }
+
         [DefaultValue(true)]
         public bool ShowInsert { get { return mShowInsert; } set { mShowInsert = value; Changed(); } }
 
