@@ -87,6 +87,8 @@ namespace Gardatra.Conto.Tests
             param.LetterParam.AddLetterParamRow(p);
             param.WriteXml(ParamPath("InterestLetterParam.xml"), XmlWriteMode.WriteSchema);
 
+            try
+            {
             using (DebitInterestGeneration form = new DebitInterestGeneration())
             {
                 form.Show();
@@ -100,6 +102,8 @@ namespace Gardatra.Conto.Tests
                 Assert.Equal(0, grid.Rows.Count);
                 return listed;
             }
+            }
+            finally { File.Delete(ParamPath("InterestLetterParam.xml")); }
         }
 
         // The text of the letter PDF stored for the record.
@@ -190,6 +194,7 @@ namespace Gardatra.Conto.Tests
                     Assert.True(Forms.Get<CheckBox>(form, "LeftWindowCheckBox").Enabled);
                     form.Close();
                 }
+                File.Delete(path);
             });
         }
 

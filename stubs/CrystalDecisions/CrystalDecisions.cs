@@ -217,6 +217,7 @@ namespace CrystalDecisions.Windows.Forms
         {
             ReportDocument doc = FSource as ReportDocument;
             FText.Text = doc == null ? string.Empty : string.Join(Environment.NewLine, doc.RenderLines());
+            FText.Select(0, 0);
         }
     }
 }
