@@ -35,6 +35,11 @@ namespace Gardatra.Conto
             queries.DropDownItems.Add("Tartozás ellenőrzés", null, (s, e) => new CheckDebitBrowser().SafeShow());
             queries.DropDownItems.Add("Beszámoló nyomtatás", null, (s, e) => new DebitManagement.Reports.StatementReportDialog().SafeShow());
             menu.Items.Add(queries);
+            ToolStripMenuItem messages = new ToolStripMenuItem("Üzenetek");
+            messages.DropDownItems.Add("Sms küldés", null, (s, e) => new DebitManagement.Communication.DirectSmsDialog(string.Empty).SafeShowDialog(this));
+            messages.DropDownItems.Add("SMS ellenőrzés", null, (s, e) => new SmsViewerBrowser().SafeShow());
+            messages.DropDownItems.Add("Email ellenőrzés", null, (s, e) => new EmailViewerBrowser().SafeShow());
+            menu.Items.Add(messages);
             MainMenuStrip = menu;
             Controls.Add(menu);
         }

@@ -134,13 +134,34 @@ CREATE TABLE PartnerClientNo (
 )
 GO
 
--- The late-payment interest types and their rates, each valid from its date until the next one's.
+-- The partners' addresses.
+CREATE TABLE PartnerAddress (
+    Id int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    PartnerId int NOT NULL REFERENCES Partner (Id) ON DELETE CASCADE,
+    Zip nvarchar(20) NULL,
+    City nvarchar(100) NULL,
+    Street nvarchar(200) NULL
+)
+GO
+
+-- The partners' contacts per channel (ChannelId: phone, mobile, e-mail, ...): the value (number, address) and the person.
+CREATE TABLE PartnerContact (
+    Id int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    PartnerId int NOT NULL REFERENCES Partner (Id) ON DELETE CASCADE,
+    ChannelId int NOT NULL REFERENCES Channel (Id),
+    Value nvarchar(200) NOT NULL,
+    ContactName nvarchar(200) NULL
+)
+GO
+
+-- The interest types a case may use instead of a fixed rate.
 CREATE TABLE DebitInterest (
     Id int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     Name nvarchar(100) NOT NULL
 )
 GO
 
+-- The dated rates of an interest type: each holds from its FromDate until the next one's.
 CREATE TABLE DebitInterestRate (
     Id int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     DebitInterestId int NOT NULL REFERENCES DebitInterest (Id) ON DELETE CASCADE,
@@ -149,79 +170,107 @@ CREATE TABLE DebitInterestRate (
 )
 GO
 
--- The debt cases (TypeId: the status). -- completed by the case issues
+-- The debt cases (TypeId: the status; 0 before any status exists). Deleting the case's Avatar row deletes the case
+-- and, through the cascades below, its rows. The adapter's INSERT creates the Avatar row first.
 CREATE TABLE DebitManagement (
     Id int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     DebitManagementFileId int NOT NULL REFERENCES DebitManagementFile (Id),
     PartnerId int NOT NULL REFERENCES Partner (Id),
-    TypeId int NULL REFERENCES DebitManagementStatus (Id),
+    TypeId int NOT NULL DEFAULT 0,
     Identifier nvarchar(50) NULL,
+    Ordinalnumber int NULL,
     Name nvarchar(200) NULL,
     DebitAmount decimal(18,2) NOT NULL DEFAULT 0,
     PaymentDeadline datetime NULL,
-    AvatarId int NULL REFERENCES Avatar (Id),
-    IsFixInterest bit NOT NULL DEFAULT 0,
+    IsArrenged bit NOT NULL DEFAULT 0,
+    IsClosed bit NOT NULL DEFAULT 0,
+    ContoUserId int NULL REFERENCES ContoUser (Id),
+    IsFixInterest bit NOT NULL DEFAULT 1,
     InterestRate decimal(18,2) NOT NULL DEFAULT 0,
     DebitInterestId int NULL REFERENCES DebitInterest (Id),
-    LastInterestDate datetime NULL
+    LastInterestDate datetime NULL,
+    ProjectId int NULL,
+    DefaultSms nvarchar(100) NULL,
+    DefaultEmail nvarchar(200) NULL,
+    Note nvarchar(max) NULL,
+    AvatarId int NULL REFERENCES Avatar (Id) ON DELETE CASCADE,
+    timestamp
 )
 GO
 
--- The payments of the cases. -- completed by the case issues
+-- The invoices (references) a case's debt is made of.
+CREATE TABLE DebitManagementReference (
+    Id int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    DebitManagementId int NOT NULL REFERENCES DebitManagement (Id) ON DELETE CASCADE,
+    Reference nvarchar(100) NOT NULL,
+    Amount decimal(18,2) NOT NULL DEFAULT 0,
+    PaidDeadline datetime NULL
+)
+GO
+
+-- The payments of the cases.
 CREATE TABLE DebitManagementAquittance (
     Id int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     DebitManagementId int NOT NULL REFERENCES DebitManagement (Id) ON DELETE CASCADE,
+    DebitManagementReferenceId int NULL REFERENCES DebitManagementReference (Id),
+    Name nvarchar(200) NULL,
     PaidAmount decimal(18,2) NOT NULL DEFAULT 0,
     PaymentDate datetime NULL
 )
 GO
 
--- The ready-made texts of case events, offered when an event text is asked for.
-CREATE TABLE DebitManagementEventTemplate (
-    Id int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    Name nvarchar(500) NOT NULL
-)
-GO
-
--- The events of the cases, their affair events and references (the statement reads these). -- completed by the case issues
+-- The todos of a case (TypeId: DebitEventType; 1 closed with StornoDescription, 2 done).
 CREATE TABLE DebitManagementEvent (
     Id int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     DebitManagementId int NOT NULL REFERENCES DebitManagement (Id) ON DELETE CASCADE,
-    Name nvarchar(200) NULL,
+    Reference nvarchar(100) NULL,
+    Name nvarchar(500) NULL,
     EventDate datetime NULL,
+    PaymentDeadline datetime NULL,
     Description nvarchar(max) NULL,
-    TypeId int NOT NULL DEFAULT 0
+    TypeId int NOT NULL DEFAULT 0,
+    IsSms bit NOT NULL DEFAULT 0,
+    IsEmail bit NOT NULL DEFAULT 0,
+    IsLetter bit NOT NULL DEFAULT 0,
+    IsAllowGroupEmail bit NOT NULL DEFAULT 1,
+    StornoDescription nvarchar(500) NULL
 )
 GO
 
+-- The affair events (notes with a date) of a case.
 CREATE TABLE DebitManagementAffairEvent (
     Id int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     DebitManagementId int NOT NULL REFERENCES DebitManagement (Id) ON DELETE CASCADE,
     EventDate datetime NULL,
-    Description nvarchar(max) NULL
+    EventText nvarchar(max) NULL
 )
 GO
 
-CREATE TABLE DebitManagementReference (
+-- The status history of the cases (MakeStatusProcess): new and old status, new and old file (NULL: none before).
+CREATE TABLE DebitManagementStatusProcess (
     Id int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     DebitManagementId int NOT NULL REFERENCES DebitManagement (Id) ON DELETE CASCADE,
-    Reference nvarchar(100) NULL
+    DebitManagementStatusId int NOT NULL,
+    OldStatus int NULL,
+    DebitManagementFileId int NULL,
+    OldFileId int NULL,
+    StatusDate datetime NOT NULL,
+    ContoUserId int NULL REFERENCES ContoUser (Id)
 )
 GO
 
--- The SMS queue of the central sender. -- completed by the communication issue
-CREATE TABLE Sms (
+-- The interest rows of a case (debits and credits by date).
+CREATE TABLE DebitManagementInterest (
     Id int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    TypeId int NOT NULL DEFAULT 0,
-    DueDate datetime NULL,
-    Body nvarchar(max) NULL,
-    PhoneNumber nvarchar(50) NULL,
-    ContactName nvarchar(200) NULL,
-    SrcAvatarId int NULL REFERENCES Avatar (Id) ON DELETE SET NULL
+    DebitManagementId int NOT NULL REFERENCES DebitManagement (Id) ON DELETE CASCADE,
+    Debits decimal(18,2) NULL,
+    DebitsDate datetime NULL,
+    Credits decimal(18,2) NULL,
+    CreditsDate datetime NULL
 )
 GO
 
--- Stored files (the generated letters' PDFs) and their attachment to a record's Avatar.
+-- The stored files (FileContent) and their links to the records that own them (Attachment.FromAvatarId).
 CREATE TABLE FileStore (
     Id int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     SrcAvatarId int NULL REFERENCES Avatar (Id) ON DELETE SET NULL,
@@ -230,8 +279,8 @@ CREATE TABLE FileStore (
     IsGenerated bit NOT NULL DEFAULT 0,
     IsArchiveable bit NOT NULL DEFAULT 0,
     IsArchived bit NOT NULL DEFAULT 0,
-    [Name] nvarchar(200) NULL,
-    OriginalName nvarchar(200) NULL,
+    [Name] nvarchar(500) NULL,
+    OriginalName nvarchar(500) NULL,
     FileExtension nvarchar(20) NULL,
     LinkedText nvarchar(max) NULL,
     FileContent varbinary(max) NULL
@@ -244,6 +293,61 @@ CREATE TABLE Attachment (
     ToFileStoreId int NOT NULL REFERENCES FileStore (Id) ON DELETE CASCADE,
     IsGenerated bit NOT NULL DEFAULT 0,
     isDefault bit NOT NULL DEFAULT 0
+)
+GO
+
+-- The extra data values of a record (Lorlalia.Util.ExtraDataControl), by the owner's AvatarId.
+CREATE TABLE ExtraData (
+    Id int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    AvatarId int NOT NULL REFERENCES Avatar (Id) ON DELETE CASCADE,
+    Name nvarchar(100) NOT NULL,
+    Value nvarchar(500) NULL
+)
+GO
+
+-- The projects a case may belong to.
+CREATE TABLE Project (
+    Id int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    Name nvarchar(200) NOT NULL
+)
+GO
+
+-- The ready-made texts of case events, offered when an event text is asked for.
+CREATE TABLE DebitManagementEventTemplate (
+    Id int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    Name nvarchar(500) NOT NULL
+)
+GO
+
+-- The SMS queue that the message centre sends (TypeId: Communication.RowState; SendingDate: when it went out).
+CREATE TABLE Sms (
+    Id int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    TypeId int NOT NULL DEFAULT 0,
+    DueDate datetime NULL,
+    SendingDate datetime NULL,
+    Body nvarchar(max) NOT NULL,
+    PhoneNumber nvarchar(50) NOT NULL,
+    ContactName nvarchar(200) NULL,
+    PartnerId int NULL REFERENCES Partner (Id) ON DELETE SET NULL,
+    ContoUserId int NULL REFERENCES ContoUser (Id),
+    SrcAvatarId int NULL REFERENCES Avatar (Id) ON DELETE SET NULL
+)
+GO
+
+-- The SMS texts offered for a product (ProductId; the debt collection is 5).
+CREATE TABLE LorlaliaSmsTemplate (
+    Id int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    ProductId int NOT NULL,
+    Name nvarchar(100) NOT NULL,
+    Body nvarchar(max) NOT NULL
+)
+GO
+
+-- The e-mails queued for a case event.
+CREATE TABLE DebitManagementEventToEmail (
+    Id int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    EmailId int NOT NULL REFERENCES Email (Id) ON DELETE CASCADE,
+    DebitManagementEventId int NOT NULL
 )
 GO
 

@@ -225,7 +225,7 @@ namespace Gardatra.Conto.DebitManagement
             public PartnerAddressDataTable() : base("PartnerAddress")
             {
                 Column("PartnerId", typeof(int));
-                Column("PartnerName", typeof(string));
+                foreach (string c in new[] { "PartnerName", "Zip", "City", "Street" }) Column(c, typeof(string));
             }
         }
 
@@ -249,7 +249,7 @@ namespace Gardatra.Conto.DebitManagement
 
 namespace Gardatra.Conto.DebitManagement.DebitInterestGenerationDataSetTableAdapters
 {
-    // The cases of the file (0: all) and partner (0: all) that have a payment made after the deadline, up to the end date and
+    // The cases of the file (0: all) and partner (0: all) that have a payment made after its deadline, up to the end date and
     // since their last interest letter, and an interest (a fixed rate or an interest type); with their paid sums.
     public class DebitInterestTableAdapter : TableAdapterBase
     {
@@ -265,8 +265,9 @@ namespace Gardatra.Conto.DebitManagement.DebitInterestGenerationDataSetTableAdap
                   FROM DebitManagement d INNER JOIN Partner p ON p.Id = d.PartnerId
                   WHERE (@FileId = 0 OR d.DebitManagementFileId = @FileId) AND (@PartnerId = 0 OR d.PartnerId = @PartnerId)
                     AND (d.IsFixInterest = 1 OR d.DebitInterestId IS NOT NULL)
-                    AND EXISTS (SELECT a.Id FROM DebitManagementAquittance a WHERE a.DebitManagementId = d.Id AND a.PaymentDate <= @EndDate
-                        AND a.PaymentDate > d.PaymentDeadline AND (d.LastInterestDate IS NULL OR a.PaymentDate > d.LastInterestDate))
+                    AND EXISTS (SELECT a.Id FROM DebitManagementAquittance a LEFT JOIN DebitManagementReference r ON r.Id = a.DebitManagementReferenceId
+                        WHERE a.DebitManagementId = d.Id AND a.PaymentDate <= @EndDate AND a.PaymentDate > ISNULL(r.PaidDeadline, d.PaymentDeadline)
+                        AND (d.LastInterestDate IS NULL OR a.PaymentDate > d.LastInterestDate))
                   ORDER BY p.Name, d.Identifier", "@EndDate", AEndDate, "@FileId", AFileId, "@PartnerId", APartnerId);
         }
     }
@@ -303,16 +304,18 @@ namespace Gardatra.Conto.DebitManagement.DebitInterestGenerationDataSetTableAdap
         }
     }
 
-    // The case's payments made after its deadline, up to the end date and since its last interest letter.
+    // The case's payments made after their deadline (the paid reference's, else the case's), up to the end date and since
+    // the case's last interest letter.
     public class DebitAquittanceTableAdapter : TableAdapterBase
     {
         public int Fill(DebitInterestGenerationDataSet.DebitAquittanceDataTable ATable, int ADebitManagementId, DateTime AEndDate)
         {
             return FillTable(ATable,
-                @"SELECT p.Name, ISNULL(d.Identifier, '') AS Reference, d.PaymentDeadline AS PaidDeadline, d.DebitAmount AS Amount,
-                    a.PaymentDate, a.PaidAmount, d.IsFixInterest, d.InterestRate
+                @"SELECT p.Name, ISNULL(r.Reference, ISNULL(d.Identifier, '')) AS Reference, ISNULL(r.PaidDeadline, d.PaymentDeadline) AS PaidDeadline,
+                    ISNULL(r.Amount, d.DebitAmount) AS Amount, a.PaymentDate, a.PaidAmount, d.IsFixInterest, d.InterestRate
                   FROM DebitManagementAquittance a INNER JOIN DebitManagement d ON d.Id = a.DebitManagementId INNER JOIN Partner p ON p.Id = d.PartnerId
-                  WHERE d.Id = @Id AND a.PaymentDate <= @EndDate AND a.PaymentDate > d.PaymentDeadline
+                    LEFT JOIN DebitManagementReference r ON r.Id = a.DebitManagementReferenceId
+                  WHERE d.Id = @Id AND a.PaymentDate <= @EndDate AND a.PaymentDate > ISNULL(r.PaidDeadline, d.PaymentDeadline)
                     AND (d.LastInterestDate IS NULL OR a.PaymentDate > d.LastInterestDate)
                   ORDER BY a.PaymentDate", "@Id", ADebitManagementId, "@EndDate", AEndDate);
         }
@@ -344,7 +347,8 @@ namespace Gardatra.Conto.DebitManagement.DebitInterestGenerationDataSetTableAdap
     {
         public int Fill(DebitInterestGenerationDataSet.PartnerAddressDataTable ATable, int APartnerId)
         {
-            return FillTable(ATable, "SELECT Id AS PartnerId, Name AS PartnerName FROM Partner WHERE Id = @Id", "@Id", APartnerId);
+            return FillTable(ATable, @"SELECT p.Id AS PartnerId, p.Name AS PartnerName, a.Zip, a.City, a.Street
+                FROM Partner p LEFT JOIN PartnerAddress a ON a.PartnerId = p.Id WHERE p.Id = @Id ORDER BY a.Id", "@Id", APartnerId);
         }
     }
 

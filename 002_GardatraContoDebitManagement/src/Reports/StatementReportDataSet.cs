@@ -83,7 +83,7 @@ namespace Gardatra.Conto.DebitManagement.Reports.StatementReportDataSetTableAdap
     {
         public int Fill(Table ATable, int APartnerId, int AFileId, DateTime AFrom, DateTime ATo)
         {
-            return Fill(ATable, @"SELECT e.Id, e.DebitManagementId, e.EventDate, e.Description
+            return Fill(ATable, @"SELECT e.Id, e.DebitManagementId, e.EventDate, e.EventText
                   FROM DebitManagementAffairEvent e INNER JOIN DebitManagement d ON d.Id = e.DebitManagementId
                   WHERE" + CaseFilter + "AND e.EventDate >= @From AND e.EventDate < @ToNext ORDER BY e.EventDate", APartnerId, AFileId, AFrom, ATo);
         }
@@ -93,7 +93,7 @@ namespace Gardatra.Conto.DebitManagement.Reports.StatementReportDataSetTableAdap
     {
         public int Fill(Table ATable, int APartnerId, int AFileId)
         {
-            return FillTable(ATable, @"SELECT r.Id, r.DebitManagementId, r.Reference FROM DebitManagementReference r
+            return FillTable(ATable, @"SELECT r.Id, r.DebitManagementId, r.Reference, r.Amount, r.PaidDeadline FROM DebitManagementReference r
                   INNER JOIN DebitManagement d ON d.Id = r.DebitManagementId WHERE" + CaseFilter, "@PartnerId", APartnerId, "@FileId", AFileId);
         }
     }
@@ -121,9 +121,9 @@ namespace Gardatra.Conto.DebitManagement.Reports.StatementReportDataSetTableAdap
     {
         public int Fill(Table ATable, DateTime AFrom, DateTime ATo, int APartnerId, int AFileId)
         {
-            return Fill(ATable, @"SELECT s.Id, d.Id AS DebitManagementId, s.DueDate, s.PhoneNumber, s.Body
+            return Fill(ATable, @"SELECT s.Id, d.Id AS DebitManagementId, s.SendingDate, s.PhoneNumber, s.Body
                   FROM Sms s INNER JOIN DebitManagement d ON d.AvatarId = s.SrcAvatarId
-                  WHERE" + CaseFilter + "AND s.DueDate >= @From AND s.DueDate < @ToNext ORDER BY s.DueDate", APartnerId, AFileId, AFrom, ATo);
+                  WHERE" + CaseFilter + "AND s.SendingDate >= @From AND s.SendingDate < @ToNext ORDER BY s.SendingDate", APartnerId, AFileId, AFrom, ATo);
         }
     }
 
