@@ -351,6 +351,25 @@ CREATE TABLE DebitManagementEventToEmail (
 )
 GO
 
+-- The SMS queued for a case event (the package action).
+CREATE TABLE DebitManagementEventToSms (
+    Id int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    SmsId int NOT NULL REFERENCES Sms (Id) ON DELETE CASCADE,
+    DebitManagementEventId int NOT NULL REFERENCES DebitManagementEvent (Id) ON DELETE CASCADE
+)
+GO
+
+-- The e-mail texts offered for a product (ProductId; the debt collection is 5).
+CREATE TABLE LorlaliaEmailTemplate (
+    Id int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    ProductId int NOT NULL,
+    Name nvarchar(100) NOT NULL,
+    Subject nvarchar(500) NULL,
+    BodyHtml nvarchar(max) NULL,
+    IsHtml bit NOT NULL DEFAULT 1
+)
+GO
+
 -- The letter templates (TemplateType 0: interest letter, 1: dunning letter); HeaderText/FooterText are RTF.
 CREATE TABLE DebitLetterTemplate (
     Id int IDENTITY(1,1) NOT NULL PRIMARY KEY,

@@ -86,5 +86,46 @@ namespace Lorlalia.Sms
 
 
         }
+
+        // One SMS of the Sms queue, written by Save in the caller's transaction (the package action's way).
+        public int Id { get; private set; }
+        public int SrcAvatarId { get; set; }
+        public string PhoneNumber { get; set; }
+        public string Body { get; set; }
+        public int PartnerId { get; set; }
+        public int ContoUserId { get; set; }
+        public DateTime DueDate { get; set; }
+
+        public void NewSms()
+        {
+            Id = 0; SrcAvatarId = PartnerId = ContoUserId = 0; PhoneNumber = Body = string.Empty; DueDate = DateTime.Today;
+        }
+
+        public void Save(SqlConnection AConnection, SqlTransaction ATransaction)
+        {
+            using (SqlCommand cmd = new SqlCommand("INSERT INTO Sms (TypeId, DueDate, Body, PhoneNumber, PartnerId, ContoUserId, SrcAvatarId) " +
+                "VALUES (0, @DueDate, @Body, @PhoneNumber, @PartnerId, @ContoUserId, @SrcAvatarId) SELECT CAST(SCOPE_IDENTITY() AS int)", AConnection, ATransaction))
+            {
+                cmd.Parameters.AddWithValue("@DueDate", DueDate);
+                cmd.Parameters.AddWithValue("@Body", Body);
+                cmd.Parameters.AddWithValue("@PhoneNumber", PhoneNumber);
+                cmd.Parameters.AddWithValue("@PartnerId", PartnerId > 0 ? (object)PartnerId : DBNull.Value);
+                cmd.Parameters.AddWithValue("@ContoUserId", ContoUserId > 0 ? (object)ContoUserId : DBNull.Value);
+                cmd.Parameters.AddWithValue("@SrcAvatarId", SrcAvatarId > 0 ? (object)SrcAvatarId : DBNull.Value);
+                Id = Convert.ToInt32(cmd.ExecuteScalar());
+            }
+        }
+
+        // Links the saved SMS to the record it was sent for; 982 is a case event (DebitManagementEventToSms).
+        public void MakeSmsRelation(int ARecordId, int ATableType, SqlConnection AConnection, SqlTransaction ATransaction)
+        {
+            if (ATableType != 982) throw new ArgumentException("Ismeretlen kapcsolat: " + ATableType);
+            using (SqlCommand cmd = new SqlCommand("INSERT INTO DebitManagementEventToSms (SmsId, DebitManagementEventId) VALUES (@SmsId, @EventId)", AConnection, ATransaction))
+            {
+                cmd.Parameters.AddWithValue("@SmsId", Id);
+                cmd.Parameters.AddWithValue("@EventId", ARecordId);
+                cmd.ExecuteNonQuery();
+            }
+        }
     }
 }

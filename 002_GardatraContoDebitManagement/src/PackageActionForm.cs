@@ -7,6 +7,8 @@ using Gardatra.Base;
 using Gardatra.Db;
 using Gardatra.Profile;
 using Lorlalia.Util;
+using Lorlalia.Sms;
+using Gardatra.Conto.MailSender;
 using Gardatra.Conto.Data;
 using Gardatra.Conto.Report;
 using Gardatra.Util;
