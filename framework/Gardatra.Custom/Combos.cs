@@ -8,6 +8,24 @@ namespace Gardatra.Custom
     // Combo box of the forms; Delete or Backspace in a drop-down list clears the choice (SelectedValue null) for optional fields.
     public class CComboBox : ComboBox
     {
+        // Mono does not reload the items when the list of a BindingSource that was in BeginInit comes later (the designer's
+        // order): the combo is bound again when the list is reset and the items do not match it.
+        private BindingSource mRebound;
+
+        protected override void OnDataSourceChanged(EventArgs e)
+        {
+            base.OnDataSourceChanged(e);
+            BindingSource source = DataSource as BindingSource;
+            if (source == null || source == mRebound) return;
+            mRebound = source;
+            source.ListChanged += (s, a) =>
+            {
+                if (a.ListChangedType != ListChangedType.Reset || DataSource != source || Items.Count == source.Count) return;
+                string display = DisplayMember, value = ValueMember;
+                DataSource = null; DataSource = source; DisplayMember = display; ValueMember = value;
+            };
+        }
+
         protected override void OnKeyDown(KeyEventArgs e)
         {
             if (DropDownStyle == ComboBoxStyle.DropDownList && (e.KeyCode == Keys.Delete || e.KeyCode == Keys.Back) && SelectedIndex != -1)
