@@ -30,6 +30,11 @@ namespace Gardatra.Conto
             ToolStripMenuItem debit = new ToolStripMenuItem("Tartozáskezelés");
             debit.DropDownItems.Add("Állományok", null, (s, e) => new DebitManagementFileForm().SafeShowDialog(this));
             debit.DropDownItems.Add("Késedelmi kamatlevél generálás", null, (s, e) => new DebitInterestGeneration().SafeShow());
+            ToolStripMenuItem grouped = new ToolStripMenuItem("Csoportos küldés");
+            grouped.DropDownItems.Add("Email küldés", null, (s, e) => new GroupedPackageSending(0).SafeShow());
+            grouped.DropDownItems.Add("Levél nyomtatás", null, (s, e) => new GroupedPackageSending(1).SafeShow());
+            grouped.DropDownItems.Add("Sms küldés", null, (s, e) => new GroupedPackageSending(2).SafeShow());
+            debit.DropDownItems.Add(grouped);
             menu.Items.Add(debit);
             ToolStripMenuItem queries = new ToolStripMenuItem("Lekérdezések");
             queries.DropDownItems.Add("Tartozás ellenőrzés", null, (s, e) => new CheckDebitBrowser().SafeShow());

@@ -34,7 +34,7 @@ namespace Gardatra.Conto.DebitManagement
         GroupedPackageSendingDataSet.LorlaliaSmsTemplateRow trow = null;
 
         int productId = 5;
-        string xmlPath = System.IO.Path.GetDirectoryName(Application.ExecutablePath) + "\\InterestLetterParam.xml";
+        string xmlPath = System.IO.Path.GetDirectoryName(Application.ExecutablePath) + "\\DebitLetterParam.xml";
         string firmName = string.Empty;
 
         private int mMessageType = 0;
