@@ -4,6 +4,7 @@ using System.IO;
 using System.Text;
 using System.Windows.Forms;
 using Gardatra.Conto.DebitManagement;
+using Gardatra.Conto.Login;
 using Gardatra.Custom;
 using Xunit;
 
@@ -13,6 +14,11 @@ namespace Gardatra.Conto.Tests
     [Collection("Forms")]
     public class PackageTests
     {
+        public PackageTests()
+        {
+            ContoUser.Login("admin");
+        }
+
         static int Id(string sql, params object[] args)
         {
             return Convert.ToInt32(Db.Scalar(sql + " SELECT CAST(SCOPE_IDENTITY() AS int)", args));
@@ -132,6 +138,108 @@ namespace Gardatra.Conto.Tests
                 Assert.StartsWith("%PDF-", text);
                 Assert.Contains("LV-1", text);
                 Assert.Equal(1, Flag("IsLetter", ev));
+            });
+        }
+            // Shows the grouped sending of the mode, lists the file's cases of the status and ticks them all.
+        static GroupedPackageSending ShowGrouped(int mode, int file, int status)
+        {
+            GroupedPackageSending form = new GroupedPackageSending(mode);
+            form.Show();
+            Forms.Get<CComboBox>(form, "DebitManagementFileCombo").SelectedValue = file;
+            Forms.Get<CComboBox>(form, "StatusCombo").SelectedValue = status;
+            Forms.Call(form, "Browser_RecRefreshCommand", null, EventArgs.Empty);
+            Forms.Get<CheckBox>(form, "signOutCheckBox").Checked = true;
+            return form;
+        }
+
+        // The contact channel of the settings (EmailChannelId, SmsChannelId).
+        static int Channel(string column)
+        {
+            return Convert.ToInt32(Db.Scalar("SELECT " + column + " FROM DebitManagementSettings"));
+        }
+
+        static void ChangeStatus(GroupedPackageSending form, int status)
+        {
+            Forms.Get<CheckBox>(form, "changeStatusCheckBox").Checked = true;
+            Forms.Get<CComboBox>(form, "newStatusCombo").SelectedValue = status;
+        }
+
+        [Fact]
+        public void AGroupedEmailAndSmsPackageQueuesOneOfEachPerTickedCaseAndMovesTheirStatus()
+        {
+            Forms.Run(() =>
+            {
+                int file = Id("INSERT INTO DebitManagementFile (Name) VALUES (@p0)", "Csoportos állomány");
+                int first = Id("INSERT INTO DebitManagementStatus (Name) VALUES (@p0)", "Felszólítandó");
+                int second = Id("INSERT INTO DebitManagementStatus (Name) VALUES (@p0)", "Felszólítva emailben");
+                int third = Id("INSERT INTO DebitManagementStatus (Name) VALUES (@p0)", "Felszólítva sms-ben");
+                int[] cases = new int[2], avatars = new int[2];
+                for (int i = 0; i < 2; i++)
+                {
+                    int partner = Id("INSERT INTO Partner (Name) VALUES (@p0)", "Csoport " + i + " Kft");
+                    Db.Scalar("INSERT INTO PartnerContact (PartnerId, ChannelId, Value) VALUES (@p0, @p1, @p2)", partner, Channel("EmailChannelId"), "ugyfel" + i + "@csoport.hu");
+                    Db.Scalar("INSERT INTO PartnerContact (PartnerId, ChannelId, Value) VALUES (@p0, @p1, @p2)", partner, Channel("SmsChannelId"), "+36 20 555-000" + i);
+                    cases[i] = NewCase(partner, file, first, "CSP-" + i, 1000m, 200m, out avatars[i]);
+                }
+                int mailTpl = Id("INSERT INTO LorlaliaEmailTemplate (ProductId, Name, Subject, BodyHtml, IsHtml) VALUES (5, @p0, @p1, @p2, 1)", "Csoportos levél", "Egyenlegközlő", "<p>Egyenlege:</p>");
+                int smsTpl = Id("INSERT INTO LorlaliaSmsTemplate (ProductId, Name, Body) VALUES (5, @p0, @p1)", "Csoportos sms", "Tartozasa #OSSZEG Ft, hatarido #DATUM");
+                DateTime deadline = DateTime.Today.AddDays(8);
+
+                using (GroupedPackageSending form = ShowGrouped(0, file, first))
+                {
+                    Assert.Equal(2, Forms.Get<DataGridView>(form, "Browser").Rows.Count);
+                    Forms.Get<CComboBox>(form, "emailTemplateCombo").SelectedValue = mailTpl;
+                    ChangeStatus(form, second);
+                    Forms.ClosingMessages(() => Forms.Click(form, "ActionBtn"));
+                }
+                using (GroupedPackageSending form = ShowGrouped(2, file, second))
+                {
+                    Forms.Get<CComboBox>(form, "smsTemplateCombo").SelectedValue = smsTpl;
+                    Forms.Get<DateEdit>(form, "smsDateEdit").Value = deadline;
+                    ChangeStatus(form, third);
+                    Forms.ClosingMessages(() => Forms.Click(form, "ActionBtn"));
+                }
+                for (int i = 0; i < 2; i++)
+                {
+                    Assert.Equal(1, Convert.ToInt32(Db.Scalar("SELECT COUNT(*) FROM Email WHERE SrcAvatarId = @p0 AND [To] = @p1", avatars[i], "ugyfel" + i + "@csoport.hu")));
+                    Assert.Equal(1, Convert.ToInt32(Db.Scalar("SELECT COUNT(*) FROM Sms WHERE PhoneNumber = @p0 AND Body = @p1",
+                        "+36 20 555-000" + i, "Tartozasa " + 800m.ToString("N2") + " Ft, hatarido " + deadline.ToShortDateString())));
+                    Assert.Equal(third, Convert.ToInt32(Db.Scalar("SELECT TypeId FROM DebitManagement WHERE Id = @p0", cases[i])));
+                    Assert.Equal(2, Convert.ToInt32(Db.Scalar("SELECT COUNT(*) FROM DebitManagementStatusProcess WHERE DebitManagementId = @p0", cases[i])));
+                }
+            });
+        }
+
+        [Fact]
+        public void AGroupedEmailRefusesTheCaseWithoutAnAddressAndSendsTheOthers()
+        {
+            Forms.Run(() =>
+            {
+                int file = Id("INSERT INTO DebitManagementFile (Name) VALUES (@p0)", "Cím nélküli állomány");
+                int status = Id("INSERT INTO DebitManagementStatus (Name) VALUES (@p0)", "Cím ellenőrzés");
+                int moved = Id("INSERT INTO DebitManagementStatus (Name) VALUES (@p0)", "Cím ellenőrizve");
+                int withAddress = Id("INSERT INTO Partner (Name) VALUES (@p0)", "Van Címe Kft");
+                Db.Scalar("INSERT INTO PartnerContact (PartnerId, ChannelId, Value) VALUES (@p0, @p1, @p2)", withAddress, Channel("EmailChannelId"), "iroda@vancime.hu");
+                int without = Id("INSERT INTO Partner (Name) VALUES (@p0)", "Nincs Címe Bt");
+                int sentAvatar, refusedAvatar;
+                int sent = NewCase(withAddress, file, status, "CIM-1", 500m, 0m, out sentAvatar);
+                int refused = NewCase(without, file, status, "CIM-2", 700m, 0m, out refusedAvatar);
+                int mailTpl = Id("INSERT INTO LorlaliaEmailTemplate (ProductId, Name, Subject, BodyHtml, IsHtml) VALUES (5, @p0, @p1, @p2, 0)", "Cím teszt", "Egyenleg", "Egyenlege");
+
+                using (GroupedPackageSending form = ShowGrouped(0, file, status))
+                {
+                    Forms.Get<CComboBox>(form, "emailTemplateCombo").SelectedValue = mailTpl;
+                    ChangeStatus(form, moved);
+                    Forms.ClosingMessages(() => Forms.Click(form, "ActionBtn"));
+                    DataGridView grid = Forms.Get<DataGridView>(form, "Browser");
+                    int result = Forms.Get<DataGridViewColumn>(form, "errorTextColumn").Index, ident = Forms.Get<DataGridViewColumn>(form, "identifierColumn").Index;
+                    foreach (DataGridViewRow row in grid.Rows)
+                        Assert.Equal((string)row.Cells[ident].Value == "CIM-2" ? "Hibás email cím" : "Ok.", row.Cells[result].Value);
+                }
+                Assert.Equal(1, Convert.ToInt32(Db.Scalar("SELECT COUNT(*) FROM Email WHERE SrcAvatarId = @p0", sentAvatar)));
+                Assert.Equal(0, Convert.ToInt32(Db.Scalar("SELECT COUNT(*) FROM Email WHERE SrcAvatarId = @p0", refusedAvatar)));
+                Assert.Equal(moved, Convert.ToInt32(Db.Scalar("SELECT TypeId FROM DebitManagement WHERE Id = @p0", sent)));
+                Assert.Equal(status, Convert.ToInt32(Db.Scalar("SELECT TypeId FROM DebitManagement WHERE Id = @p0", refused)));
             });
         }
     }

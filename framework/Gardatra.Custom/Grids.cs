@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
@@ -24,6 +25,26 @@ namespace Gardatra.Custom
             AllowUserToResizeRows = false;
             SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             RowHeadersVisible = false;
+        }
+
+        // Mono keeps the current cell when a refill clears the bound table, then fails on it and loses the new rows:
+        // the grid leaves its current cell before its table is cleared.
+        private BindingSource mWatched;
+        private DataTable mClearedTable;
+
+        protected override void OnDataSourceChanged(EventArgs e)
+        {
+            base.OnDataSourceChanged(e);
+            BindingSource source = DataSource as BindingSource;
+            if (source == null || source == mWatched) return;
+            mWatched = source;
+            source.ListChanged += (s, a) =>
+            {
+                DataView view = source.List as DataView;
+                if (view == null || view.Table == mClearedTable) return;
+                mClearedTable = view.Table;
+                mClearedTable.TableClearing += (t, c) => { if (CurrentCell != null && DataSource == source) CurrentCell = null; };
+            };
         }
 
         [DefaultValue(true)]
