@@ -99,8 +99,8 @@ namespace Gardatra.Conto.Tests
         // Writes the dunning letter's print parameters (DebitLetterParam.xml) with a new template of the given texts.
         static void WriteLetterParam(string header)
         {
-            int template = Id("INSERT INTO DebitLetterTemplate (TemplateType, Name, DateCity, HeaderText, FooterText) VALUES (1, @p0, @p1, @p2, @p3)",
-                "Felszólító levél", "Budapest", header, "Üdvözlettel");
+            int template = Id("INSERT INTO DebitLetterTemplate (TemplateType, Name, DateCity, SubscroberPerson, SubscroberTitle, HeaderText, FooterText) " +
+                "VALUES (1, @p0, @p1, @p2, @p3, @p4, @p5)", "Felszólító levél", "Budapest", "Kiss Anna", "ügyvezető", header, "Üdvözlettel");
             InterestLetterPrintDataSet param = new InterestLetterPrintDataSet();
             InterestLetterPrintDataSet.LetterParamRow p = param.LetterParam.NewLetterParamRow();
             p.TemplateId = template; p.ReportFormatId = Convert.ToInt32(Db.Scalar("SELECT Id FROM Report WHERE ReportType = 540"));
