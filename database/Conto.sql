@@ -245,6 +245,15 @@ CREATE TABLE DebitInterest (
 )
 GO
 
+-- The dated rates of an interest type: each holds from its FromDate until the next one's.
+CREATE TABLE DebitInterestRate (
+    Id int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    DebitInterestId int NOT NULL REFERENCES DebitInterest (Id) ON DELETE CASCADE,
+    FromDate datetime NOT NULL,
+    Rate decimal(18,2) NOT NULL
+)
+GO
+
 -- The debt cases (TypeId: the status; 0 before any status exists). Deleting the case's Avatar row deletes the case
 -- and, through the cascades below, its rows. The adapter's INSERT creates the Avatar row first.
 CREATE TABLE DebitManagement (
@@ -426,6 +435,58 @@ CREATE TABLE DebitManagementEventToEmail (
 )
 GO
 
+-- The SMS queued for a case event (the package action).
+CREATE TABLE DebitManagementEventToSms (
+    Id int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    SmsId int NOT NULL REFERENCES Sms (Id) ON DELETE CASCADE,
+    DebitManagementEventId int NOT NULL REFERENCES DebitManagementEvent (Id) ON DELETE CASCADE
+)
+GO
+
+-- The e-mail texts offered for a product (ProductId; the debt collection is 5).
+CREATE TABLE LorlaliaEmailTemplate (
+    Id int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    ProductId int NOT NULL,
+    Name nvarchar(100) NOT NULL,
+    Subject nvarchar(500) NULL,
+    BodyHtml nvarchar(max) NULL,
+    IsHtml bit NOT NULL DEFAULT 1
+)
+GO
+
+-- The letter templates (TemplateType 0: interest letter, 1: dunning letter); HeaderText/FooterText are RTF.
+CREATE TABLE DebitLetterTemplate (
+    Id int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    TemplateType int NOT NULL DEFAULT 0,
+    Name nvarchar(100) NOT NULL,
+    DateCity nvarchar(100) NULL,
+    SubscroberPerson nvarchar(100) NULL,
+    SubscroberTitle nvarchar(100) NULL,
+    HeaderText nvarchar(max) NULL,
+    FooterText nvarchar(max) NULL
+)
+GO
+
+-- The report formats (ReportType: Gardatra.Conto.Report.ReportTypes.Value).
+CREATE TABLE Report (
+    Id int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    ReportType int NOT NULL,
+    Name nvarchar(100) NOT NULL
+)
+GO
+
+-- The firm's own address and contact channel (a single row).
+CREATE TABLE Firm (
+    Id int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    RealZip nvarchar(10) NULL,
+    RealCity nvarchar(100) NULL,
+    RealStreet nvarchar(200) NULL,
+    RealAddress nvarchar(200) NULL,
+    ChannelId int NULL REFERENCES Channel (Id),
+    ChannelValue nvarchar(100) NULL
+)
+GO
+
 INSERT INTO ContoUser (LoginName, FullName) VALUES ('admin', N'Rendszergazda')
 GO
 
@@ -439,4 +500,12 @@ GO
 
 INSERT INTO DebitManagementSettings (VoucherFormat, VoucherDigits, VoucherSepFirst, VoucherSepLast, YearNum, ClientNoId, EmailChannelId, SmsChannelId)
 VALUES (0, 5, N'-', N'/', 2026, 1, 3, 2)
+GO
+
+INSERT INTO Report (ReportType, Name) VALUES (540, N'Felszólító levél')
+INSERT INTO Report (ReportType, Name) VALUES (541, N'Késedelmi kamatterhelő levél')
+INSERT INTO Report (ReportType, Name) VALUES (550, N'Partner beszámoló')
+GO
+
+INSERT INTO Firm (RealZip, RealCity, RealStreet, RealAddress) VALUES (N'', N'', N'', N'')
 GO

@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
@@ -24,6 +25,26 @@ namespace Gardatra.Custom
             AllowUserToResizeRows = false;
             SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             RowHeadersVisible = false;
+        }
+
+        // Mono keeps the current cell when a refill clears the bound table, then fails on it and loses the new rows:
+        // the grid leaves its current cell before its table is cleared.
+        private BindingSource mWatched;
+        private DataTable mClearedTable;
+
+        protected override void OnDataSourceChanged(EventArgs e)
+        {
+            base.OnDataSourceChanged(e);
+            BindingSource source = DataSource as BindingSource;
+            if (source == null || source == mWatched) return;
+            mWatched = source;
+            source.ListChanged += (s, a) =>
+            {
+                DataView view = source.List as DataView;
+                if (view == null || view.Table == mClearedTable) return;
+                mClearedTable = view.Table;
+                mClearedTable.TableClearing += (t, c) => { if (CurrentCell != null && DataSource == source) CurrentCell = null; };
+            };
         }
 
         [DefaultValue(true)]
@@ -142,6 +163,24 @@ namespace Gardatra.Custom
         public CDataGrid()
         {
             AllowUserToAddRows = false;
+        }
+
+        // Mono binds the columns to the properties the list has when DataSource is set: a BindingSource whose list comes
+        // later (a detail list over a relation) is bound again when its list changes while no column is bound.
+        private BindingSource mRebound;
+
+        protected override void OnDataSourceChanged(EventArgs e)
+        {
+            base.OnDataSourceChanged(e);
+            BindingSource source = DataSource as BindingSource;
+            if (source == null || source == mRebound) return;
+            mRebound = source;
+            source.ListChanged += (s, a) =>
+            {
+                bool named = false;
+                foreach (DataGridViewColumn c in Columns) { if (c.IsDataBound) return; named |= c.DataPropertyName.Length > 0; }
+                if (named && source.GetItemProperties(null).Count > 0) { DataSource = null; DataSource = source; }
+            };
         }
 
         [DefaultValue(true)]
