@@ -490,6 +490,10 @@ GO
 INSERT INTO ContoUser (LoginName, FullName) VALUES ('admin', N'Rendszergazda')
 GO
 
+-- The ledger's tax year (the imports from the ledger work in it).
+INSERT INTO TaxYear (Name) VALUES (N'2026')
+GO
+
 INSERT INTO Channel (Name) VALUES (N'Telefon')
 INSERT INTO Channel (Name) VALUES (N'Mobil')
 INSERT INTO Channel (Name) VALUES (N'E-mail')
