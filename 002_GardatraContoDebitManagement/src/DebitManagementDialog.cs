@@ -483,12 +483,12 @@ namespace Gardatra.Conto.DebitManagement
 
 
         /// <summary>
-        /// Saves everything, then reloads the main row by mDebitId.
+        /// Saves everything, then reloads the main row by its id (DebitId also gives a new case's id to mDebitId).
         /// </summary>
         protected override void AcceptChanges()
         {
             UpdateAll();
-            debitManagementTableAdapter.Fill(debitManagementDataSet.DebitManagement, mDebitId);
+            debitManagementTableAdapter.Fill(debitManagementDataSet.DebitManagement, DebitId);
         }
 
 
