@@ -7,7 +7,7 @@ namespace Gardatra.Conto
     /// <summary>
     /// The main window: an MDI parent whose menu opens every form that no other form opens.
     /// </summary>
-    public class MainForm : Form
+    public partial class MainForm : Form
     {
         public MainForm()
         {
@@ -29,8 +29,12 @@ namespace Gardatra.Conto
             ToolStripMenuItem queries = new ToolStripMenuItem("Lekérdezések");
             queries.DropDownItems.Add("Tartozás ellenőrzés", null, (s, e) => new CheckDebitBrowser().SafeShow());
             menu.Items.Add(queries);
+            AddCaseMenus(debit, queries);
             MainMenuStrip = menu;
             Controls.Add(menu);
         }
+
+        // The case browsers' menu items (MainForm.Cases.cs, compiled once the case browser is).
+        partial void AddCaseMenus(ToolStripMenuItem ADebit, ToolStripMenuItem AQueries);
     }
 }

@@ -9,7 +9,7 @@ using Xunit;
 namespace Gardatra.Conto.Tests
 {
     [Collection("Forms")]
-    public class DebitQueryTests
+    public partial class DebitQueryTests
     {
         static readonly string Tag = Guid.NewGuid().ToString("N").Substring(0, 6);
 
