@@ -159,13 +159,13 @@ CREATE TABLE DebitInterest (
 )
 GO
 
--- The debt cases (TypeId: the status; 0 before any status exists). Deleting the case's Avatar row deletes the case
+-- The debt cases (TypeId: the status; 0 or NULL before any status exists). Deleting the case's Avatar row deletes the case
 -- and, through the cascades below, its rows. The adapter's INSERT creates the Avatar row first.
 CREATE TABLE DebitManagement (
     Id int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     DebitManagementFileId int NOT NULL REFERENCES DebitManagementFile (Id),
     PartnerId int NOT NULL REFERENCES Partner (Id),
-    TypeId int NOT NULL DEFAULT 0,
+    TypeId int NULL,
     Identifier nvarchar(50) NULL,
     Ordinalnumber int NULL,
     Name nvarchar(200) NULL,

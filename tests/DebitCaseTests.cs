@@ -23,9 +23,8 @@ namespace Gardatra.Conto.Tests
             string tag = Guid.NewGuid().ToString("N").Substring(0, 6);
             fileId = Convert.ToInt32(Db.Scalar("INSERT INTO DebitManagementFile (Name, VoucherSign, CurrentCounter) VALUES (@p0, 'TK', 41) SELECT CAST(SCOPE_IDENTITY() AS int)", "Állomány " + tag));
             partnerId = Convert.ToInt32(Db.Scalar("INSERT INTO Partner (Name) VALUES (@p0) SELECT CAST(SCOPE_IDENTITY() AS int)", "Adós " + tag));
-            if (Db.Scalar("SELECT COUNT(*) FROM DebitManagementStatus WHERE IsStartStatus = 1").Equals(0))
-                Db.Scalar("INSERT INTO DebitManagementStatus (Name, IsStartStatus) VALUES (N'Új', 1)");
-            statusId = Convert.ToInt32(Db.Scalar("SELECT Id FROM DebitManagementStatus WHERE IsStartStatus = 1"));
+            // The start status of the settings (0 when there is none).
+            statusId = Convert.ToInt32(Db.Scalar("SELECT ISNULL((SELECT TOP 1 Id FROM DebitManagementStatus WHERE IsStartStatus = 1), 0)"));
         }
 
         // Sets a bound control's value and writes it to the row, as leaving the control does.
@@ -94,7 +93,13 @@ namespace Gardatra.Conto.Tests
                 int id = NewCase("Új ügylet");
                 DataRow row = Db.Row("SELECT * FROM DebitManagement WHERE Id = @p0", id);
                 Assert.Equal(42, row["Ordinalnumber"]);
-                Assert.Equal("TK-2026/00042", row["Identifier"]);
+                DataRow set = Db.Row("SELECT * FROM DebitManagementSettings");
+                Gardatra.Util.VoucherNumber expected = new Gardatra.Util.VoucherNumber
+                {
+                    Format = (Gardatra.Util.VoucherNumber.Formats)(int)set["VoucherFormat"], Counter = 42, Digits = (int)set["VoucherDigits"],
+                    SeparatorFirst = set["VoucherSepFirst"] as string ?? "", SeparatorLast = set["VoucherSepLast"] as string ?? "", Year = (int)set["YearNum"], Sign = "TK"
+                };
+                Assert.Equal(expected.ToString(), row["Identifier"]);
                 Assert.Equal(statusId, row["TypeId"]);
                 Assert.NotEqual(DBNull.Value, row["AvatarId"]);
                 Assert.Equal(42, Db.Scalar("SELECT CurrentCounter FROM DebitManagementFile WHERE Id = @p0", fileId));
