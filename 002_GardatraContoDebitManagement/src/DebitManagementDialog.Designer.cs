@@ -123,7 +123,7 @@ namespace Gardatra.Conto.DebitManagement
             partnerChannelPage.Controls.AddRange(new Control[] { panel3, partnerGroupBox });
 
             invoicePage = Page("invoicePage", "Hivatkozások, kiegyenlítések", tabControl);
-            splitContainer1 = new SplitContainer { Name = "splitContainer1", Dock = DockStyle.Fill, SplitterDistance = 420 };
+            splitContainer1 = new SplitContainer { Name = "splitContainer1", Size = new Size(900, 220), Dock = DockStyle.Fill, SplitterDistance = 450 };
             invoiceGroupBox = new GroupBox { Name = "invoiceGroupBox", Text = "Tartozás hivatkozások (számlák)", Dock = DockStyle.Fill };
             panel4 = new Panel { Name = "panel4", Dock = DockStyle.Fill };
             ReferenceBrowser = Grid("ReferenceBrowser", debitManagementReferenceBindingSource, panel4);
@@ -323,6 +323,9 @@ namespace Gardatra.Conto.DebitManagement
             FixInteresRadioBtn.CheckedChanged += FixInteresRadioBtn_CheckedChanged;
             linkLabel1.LinkClicked += linkLabel1_LinkClicked;
             formManager.FormChangeLog += formManager_FormChangeLog;
+            // The toolstrips show the buttons of the commands wired above.
+            foreach (BrowserToolStrip tools in new[] { browserToolStrip, browserToolStrip1, browserToolStrip3, aquittanceBrowserToolStrip, referenceBrowserToolStrip, eventBrowserToolStrip })
+                tools.BrowserGrid = tools.BrowserGrid;
             Load += DebitManagementDialog_Load;
             Shown += DebitManagementDialog_Shown;
 
@@ -369,6 +372,7 @@ namespace Gardatra.Conto.DebitManagement
             AColumn.HeaderText = AHeader;
             AColumn.Name = AProperty + AGrid.Name;
             AColumn.ReadOnly = true;
+            AColumn.Visible = !(AColumn is IdentityColumn);
             AGrid.Columns.Add(AColumn);
             return AColumn;
         }
