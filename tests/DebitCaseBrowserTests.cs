@@ -149,6 +149,45 @@ namespace Gardatra.Conto.Tests
         }
 
         [Fact]
+        public void StatusChangeWritesTheHistory()
+        {
+            Forms.Run(() =>
+            {
+                int first = Status("Kezdő " + tag), next = Status("Következő " + tag);
+                Db.Scalar("INSERT INTO DebitManagementStatusNext (DebitManagementStatusId, StatusNext) VALUES (@p0, @p1)", first, next);
+                int id = Case("S-" + tag, first);
+                using (DebitManagementBrowser form = Open())
+                {
+                    Refresh(form);
+                    Select(form, id);
+                    using (Timer timer = new Timer { Interval = 100 })
+                    {
+                        timer.Tick += (s, e) =>
+                        {
+                            foreach (Form f in Application.OpenForms)
+                                if (f is StatusForm && f.Visible && f.Tag == null && Forms.Get<CBrowserGrid>(f, "Browser").RowCount > 0)
+                                {
+                                    f.Tag = "answered";
+                                    CBrowserGrid grid = Forms.Get<CBrowserGrid>(f, "Browser");
+                                    foreach (DataGridViewCell cell in grid.Rows[0].Cells)
+                                        if (cell.Visible) { grid.CurrentCell = cell; break; }
+                                    Forms.Click(f, "OkBtn");
+                                    break;
+                                }
+                        };
+                        timer.Start();
+                        Forms.Call(form, "ChangeToNewStatusBtn_Click", form, EventArgs.Empty);
+                    }
+                }
+                Assert.Equal(next, Db.Scalar("SELECT TypeId FROM DebitManagement WHERE Id = @p0", id));
+                System.Data.DataRow last = Db.Row("SELECT TOP 1 * FROM DebitManagementStatusProcess WHERE DebitManagementId = @p0 ORDER BY Id DESC", id);
+                Assert.Equal(next, last["DebitManagementStatusId"]);
+                Assert.Equal(first, last["OldStatus"]);
+                Assert.Equal(fileId, last["OldFileId"]);
+            });
+        }
+
+        [Fact]
         public void ACaseChangedMeanwhileIsReported()
         {
             Forms.Run(() =>
