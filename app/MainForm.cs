@@ -28,7 +28,11 @@ namespace Gardatra.Conto
             settings.DropDownItems.Add("Nyomtatás beállítások (kamatterhelő levél)", null, (s, e) => new InterestLetterPrintForm(541).SafeShowDialog(this));
             menu.Items.Add(settings);
             ToolStripMenuItem debit = new ToolStripMenuItem("Tartozáskezelés");
+            debit.DropDownItems.Add("Nyitott ügyletek", null, (s, e) => new DebitManagementBrowser(false, false).SafeShow());
+            debit.DropDownItems.Add("Archív ügyletek", null, (s, e) => new DebitManagementBrowser(true, false).SafeShow());
+            debit.DropDownItems.Add("Felfüggesztett ügyletek", null, (s, e) => new DebitManagementBrowser(false, true).SafeShow());
             debit.DropDownItems.Add("Állományok", null, (s, e) => new DebitManagementFileForm().SafeShowDialog(this));
+            debit.DropDownItems.Add("Archiválás", null, (s, e) => new MoveToArchiveBrowser().SafeShow());
             debit.DropDownItems.Add("Késedelmi kamatlevél generálás", null, (s, e) => new DebitInterestGeneration().SafeShow());
             ToolStripMenuItem grouped = new ToolStripMenuItem("Csoportos küldés");
             grouped.DropDownItems.Add("Email küldés", null, (s, e) => new GroupedPackageSending(0).SafeShow());
@@ -38,6 +42,7 @@ namespace Gardatra.Conto
             menu.Items.Add(debit);
             ToolStripMenuItem queries = new ToolStripMenuItem("Lekérdezések");
             queries.DropDownItems.Add("Tartozás ellenőrzés", null, (s, e) => new CheckDebitBrowser().SafeShow());
+            queries.DropDownItems.Add("Adatbányászat", null, (s, e) => new DataMiningBrowser().SafeShow());
             queries.DropDownItems.Add("Beszámoló nyomtatás", null, (s, e) => new DebitManagement.Reports.StatementReportDialog().SafeShow());
             menu.Items.Add(queries);
             ToolStripMenuItem import = new ToolStripMenuItem("Import");
@@ -54,5 +59,6 @@ namespace Gardatra.Conto
             MainMenuStrip = menu;
             Controls.Add(menu);
         }
+
     }
 }
