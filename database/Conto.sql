@@ -475,9 +475,10 @@ CREATE TABLE Report (
 )
 GO
 
--- The firm's own address and contact channel (a single row).
+-- The firm's own name, address and contact channel (a single row).
 CREATE TABLE Firm (
     Id int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    ShortName nvarchar(100) NULL,
     RealZip nvarchar(10) NULL,
     RealCity nvarchar(100) NULL,
     RealStreet nvarchar(200) NULL,
