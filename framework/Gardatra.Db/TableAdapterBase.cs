@@ -41,13 +41,18 @@ namespace Gardatra.Db
             return cmd;
         }
 
-        // Fills ATable (cleared first when ClearBeforeFill) from the SELECT; returns the rows read.
+        // Fills ATable (cleared first when ClearBeforeFill) from the SELECT; returns the rows read. The rows are
+        // loaded in one go, so the bound lists get one reset at the end (Mono's combos and grids miss single adds).
         protected int FillTable(DataTable ATable, string ASelect, params object[] ANameValues)
         {
             if (ClearBeforeFill) ATable.Clear();
             using (SqlCommand cmd = CreateCommand(ASelect, ANameValues))
             using (SqlDataAdapter adapter = new SqlDataAdapter(cmd))
-                return adapter.Fill(ATable);
+            {
+                ATable.BeginLoadData();
+                try { return adapter.Fill(ATable); }
+                finally { ATable.EndLoadData(); }
+            }
         }
 
         protected T GetTable<T>(string ASelect, params object[] ANameValues) where T : DataTable, new()
