@@ -21,9 +21,7 @@ namespace Gardatra.Conto.DebitManagement
         {
             public DebitManagementAquittanceDataTable() : base("DebitManagementAquittance")
             {
-                DataColumn id = Column("Id", typeof(int));
-                id.AutoIncrement = true; id.AutoIncrementSeed = -1; id.AutoIncrementStep = -1;
-                Key(id);
+                IdentityKey("Id");
                 Column("DebitManagementId", typeof(int));
                 Column("DebitManagementReferenceId", typeof(int));
                 Column("Name", typeof(string));

@@ -22,9 +22,7 @@ namespace Gardatra.Conto.DebitManagement
         {
             public DebitInterestDataTable() : base("DebitInterest")
             {
-                DataColumn id = Column("Id", typeof(int));
-                id.AutoIncrement = true; id.AutoIncrementSeed = -1; id.AutoIncrementStep = -1;
-                Key(id);
+                IdentityKey("Id");
                 Column("Name", typeof(string));
             }
         }
@@ -33,9 +31,7 @@ namespace Gardatra.Conto.DebitManagement
         {
             public DebitInterestRateDataTable() : base("DebitInterestRate")
             {
-                DataColumn id = Column("Id", typeof(int));
-                id.AutoIncrement = true; id.AutoIncrementSeed = -1; id.AutoIncrementStep = -1;
-                Key(id);
+                IdentityKey("Id");
                 Column("DebitInterestId", typeof(int));
                 Column("FromDate", typeof(DateTime));
                 Column("Rate", typeof(decimal));

@@ -45,9 +45,7 @@ namespace Gardatra.Conto.DebitManagement
         {
             public DebitManagementDataTable() : base("DebitManagement")
             {
-                DataColumn id = Column("Id", typeof(int));
-                id.AutoIncrement = true; id.AutoIncrementSeed = -1; id.AutoIncrementStep = -1;
-                Key(id);
+                IdentityKey("Id");
                 Column("DebitManagementFileId", typeof(int));
                 Column("PartnerId", typeof(int));
                 Column("TypeId", typeof(int));

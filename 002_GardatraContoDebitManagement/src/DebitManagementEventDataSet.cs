@@ -19,9 +19,7 @@ namespace Gardatra.Conto.DebitManagement
         {
             public DebitManagementEventDataTable() : base("DebitManagementEvent")
             {
-                DataColumn id = Column("Id", typeof(int));
-                id.AutoIncrement = true; id.AutoIncrementSeed = -1; id.AutoIncrementStep = -1;
-                Key(id);
+                IdentityKey("Id");
                 Column("DebitManagementId", typeof(int));
                 Column("Reference", typeof(string));
                 Column("Name", typeof(string));

@@ -18,9 +18,7 @@ namespace Gardatra.Conto.DebitManagement
         {
             public DebitLetterTemplateDataTable() : base("DebitLetterTemplate")
             {
-                DataColumn id = Column("Id", typeof(int));
-                id.AutoIncrement = true; id.AutoIncrementSeed = -1; id.AutoIncrementStep = -1;
-                Key(id);
+                IdentityKey("Id");
                 Column("TemplateType", typeof(int)).DefaultValue = 0;
                 foreach (string c in new[] { "Name", "DateCity", "SubscroberPerson", "SubscroberTitle", "HeaderText", "FooterText" }) Column(c, typeof(string));
             }

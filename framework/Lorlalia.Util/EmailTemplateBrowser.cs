@@ -9,40 +9,29 @@ using Gardatra.Db;
 namespace Lorlalia.Util
 {
     // The e-mail texts of a product (table LorlaliaEmailTemplate): add, edit and delete them; OK saves the changes.
-    public class EmailTemplateBrowser : DialogBase
+    public class EmailTemplateBrowser : TemplateDialog
     {
-        private readonly int mProductId;
-        private readonly EmailTemplateDataSet.LorlaliaEmailTemplateDataTable mTable = new EmailTemplateDataSet.LorlaliaEmailTemplateDataTable();
+        private readonly EmailTemplateDataSet.LorlaliaEmailTemplateDataTable mTable;
         private readonly EmailTemplateDataSet.LorlaliaEmailTemplateTableAdapter mAdapter = new EmailTemplateDataSet.LorlaliaEmailTemplateTableAdapter();
-        private readonly BindingSource bindingSource = new BindingSource();
-        private CDataGrid templateGrid;
-        private DataGridToolStrip templateToolStrip;
         private TextBox subjectTextBox;
         private TextBox bodyTextBox;
         private CheckBox isHtmlCheckBox;
 
-        public EmailTemplateBrowser(int AProductId)
+        public EmailTemplateBrowser(int AProductId) : this(AProductId, new EmailTemplateDataSet.LorlaliaEmailTemplateDataTable())
         {
-            mProductId = AProductId;
+        }
+
+        private EmailTemplateBrowser(int AProductId, EmailTemplateDataSet.LorlaliaEmailTemplateDataTable ATable) : base(AProductId, ATable, "BodyHtml")
+        {
+            mTable = ATable;
             Text = "Email sablonok";
             ClientSize = new Size(520, 480);
-            mTable.Columns["ProductId"].DefaultValue = AProductId;
             mTable.Columns["IsHtml"].DefaultValue = true;
-            bindingSource.DataSource = mTable;
-            templateGrid = new CDataGrid { Name = "templateGrid", Dock = DockStyle.Fill, AutoGenerateColumns = false, DataSource = bindingSource,
-                SelectionMode = DataGridViewSelectionMode.FullRowSelect, MultiSelect = false, RowHeadersVisible = false, BackgroundColor = Color.White };
-            templateGrid.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = "Name", HeaderText = "Megnevezés", AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill });
-            templateToolStrip = new DataGridToolStrip { Name = "templateToolStrip", DataGrid = templateGrid, Dock = DockStyle.Bottom, GripStyle = ToolStripGripStyle.Hidden };
-            subjectTextBox = new TextBox { Name = "subjectTextBox", Dock = DockStyle.Bottom };
-            subjectTextBox.DataBindings.Add("Text", bindingSource, "Subject", true, DataSourceUpdateMode.OnPropertyChanged, "");
+            subjectTextBox = AddTextBox("subjectTextBox", "Tárgy:", "Subject", 0);
+            bodyTextBox = AddTextBox("bodyTextBox", "Üzenet:", "BodyHtml", 130);
             isHtmlCheckBox = new CheckBox { Name = "isHtmlCheckBox", Text = "HTML formátum", Dock = DockStyle.Bottom, Height = 22 };
             isHtmlCheckBox.DataBindings.Add("Checked", bindingSource, "IsHtml", true, DataSourceUpdateMode.OnPropertyChanged, false);
-            bodyTextBox = new TextBox { Name = "bodyTextBox", Dock = DockStyle.Bottom, Height = 130, Multiline = true, ScrollBars = ScrollBars.Vertical };
-            bodyTextBox.DataBindings.Add("Text", bindingSource, "BodyHtml", true, DataSourceUpdateMode.OnPropertyChanged, "");
-            Label subjectLabel = new Label { Text = "Tárgy:", Dock = DockStyle.Bottom, Height = 18, Padding = new Padding(0, 4, 0, 0) };
-            Label bodyLabel = new Label { Text = "Üzenet:", Dock = DockStyle.Bottom, Height = 18, Padding = new Padding(0, 4, 0, 0) };
-            DataPanel.Padding = new Padding(6);
-            DataPanel.Controls.AddRange(new Control[] { templateGrid, templateToolStrip, subjectLabel, subjectTextBox, bodyLabel, bodyTextBox, isHtmlCheckBox });
+            DataPanel.Controls.Add(isHtmlCheckBox);
             SetConnection();
         }
 
@@ -52,28 +41,9 @@ namespace Lorlalia.Util
             mAdapter.Fill(mTable, mProductId);
         }
 
-        protected override bool HasChanges()
-        {
-            bindingSource.EndEdit();
-            return mTable.GetChanges() != null;
-        }
-
-        protected override void OnPreValidate()
-        {
-            base.OnPreValidate();
-            foreach (DataRow row in mTable.Select(null, null, DataViewRowState.CurrentRows))
-                if (row.IsNull("Name") || row.IsNull("BodyHtml") || ((string)row["Name"]).Trim().Length == 0)
-                    throw new InvalidValueException("Minden sablonnak adjon nevet és szöveget!");
-        }
-
         protected override void AcceptChanges()
         {
             mAdapter.Update(mTable);
-        }
-
-        protected override void RejectChanges()
-        {
-            mTable.RejectChanges();
         }
     }
 

@@ -19,9 +19,7 @@ namespace Gardatra.Conto.DebitManagement.Communication
         {
             public SmsDataTable() : base("Sms")
             {
-                DataColumn id = Column("Id", typeof(int));
-                id.AutoIncrement = true; id.AutoIncrementSeed = -1; id.AutoIncrementStep = -1;
-                Key(id);
+                IdentityKey("Id");
                 Column("TypeId", typeof(int));
                 Column("DueDate", typeof(DateTime));
                 Column("Body", typeof(string));
