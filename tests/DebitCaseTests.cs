@@ -205,15 +205,15 @@ namespace Gardatra.Conto.Tests
                     form.Show();
                     Answering<ReferenceDialog>(rd => { Set(rd, "ReferenceTextEdit", "Value", "SZ-1"); Set(rd, "AmountDecimalEdit", "Value", 1000m); Forms.Click(rd, "OkBtn"); },
                         () => Forms.Call(form, "ReferenceBrowser_RecInsertCommand", form, EventArgs.Empty));
-                    Answering<ReferenceDialog>(rd => { Set(rd, "ReferenceTextEdit", "Value", "SZ-2"); Set(rd, "AmountDecimalEdit", "Value", 500m); Forms.Click(rd, "OkBtn"); },
-                        () => Forms.Call(form, "ReferenceBrowser_RecInsertCommand", form, EventArgs.Empty));
+                    // The one reference stands preselected in the payment dialog.
                     Answering<AquittanceDialog>(ad =>
                     {
-                        Set(ad, "ReferenceCombo", "SelectedIndex", 0);
                         Set(ad, "PaiAmountDecimalEdit", "Value", 300m);
                         Set(ad, "NameTextBox", "Text", "Átutalás");
                         Forms.Click(ad, "OkBtn");
                     }, () => Forms.Call(form, "AquittanceBrowser_RecInsertCommand", form, EventArgs.Empty));
+                    Answering<ReferenceDialog>(rd => { Set(rd, "ReferenceTextEdit", "Value", "SZ-2"); Set(rd, "AmountDecimalEdit", "Value", 500m); Forms.Click(rd, "OkBtn"); },
+                        () => Forms.Call(form, "ReferenceBrowser_RecInsertCommand", form, EventArgs.Empty));
                     Assert.Equal("1 200,00", Forms.Get<DecimalLabel>(form, "balanceDecimalLabel").Text);
 
                     CBrowserGrid refs = Forms.Get<CBrowserGrid>(form, "ReferenceBrowser");
@@ -224,7 +224,8 @@ namespace Gardatra.Conto.Tests
                     Forms.Click(form, "OkBtn");
                 }
                 Assert.Equal(300m, Db.Scalar("SELECT PaidAmount FROM DebitManagementAquittance WHERE DebitManagementId = @p0", id));
-                Assert.Equal("SZ-1", Db.Scalar("SELECT Reference FROM DebitManagementReference WHERE DebitManagementId = @p0", id));
+                Assert.Equal("SZ-1", Db.Scalar("SELECT r.Reference FROM DebitManagementAquittance a JOIN DebitManagementReference r ON r.Id = a.DebitManagementReferenceId " +
+                    "WHERE a.DebitManagementId = @p0 AND (SELECT COUNT(*) FROM DebitManagementReference WHERE DebitManagementId = @p0) = 1", id));
                 Assert.Equal(1000m, Db.Scalar("SELECT DebitAmount FROM DebitManagement WHERE Id = @p0", id));
             });
         }

@@ -106,11 +106,27 @@ namespace Gardatra.Conto.Tests
                     statuses.Position = statuses.Find("Id", status["Id"]);
                     Forms.Call(form, "CheckStatStatusBtn_Click", null, EventArgs.Empty);
                     BindingSource next = Forms.Get<BindingSource>(form, "debitManagementStatusNextBindingSource");
-                    foreach (int id in new[] { warning, court })
+                    DataGridView grid = Forms.Get<DataGridView>(form, "NextGrid");
+                    ToolStripItemCollection tools = Forms.Get<DataGridToolStrip>(form, "dataGridToolStrip2").Items;
+                    // One next status picked in the grid's combo cell, one set on the row; a third row added and deleted.
+                    tools[0].PerformClick();
+                    ((ComboBox)grid.EditingControl).SelectedValue = warning;
+                    Assert.True(grid.EndEdit());
+                    tools[0].PerformClick();
+                    grid.CancelEdit();
+                    ((DataRowView)next.Current)["StatusNext"] = court;
+                    tools[0].PerformClick();
+                    grid.CancelEdit();
+                    using (Timer yes = new Timer { Interval = 100 })
                     {
-                        Forms.Get<DataGridToolStrip>(form, "dataGridToolStrip2").Items[0].PerformClick();
-                        Forms.Get<DataGridView>(form, "NextGrid").CancelEdit();
-                        ((DataRowView)next.Current)["StatusNext"] = id;
+                        yes.Tick += (s, e) =>
+                        {
+                            Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != form && f.Modal);
+                            Button button = box == null ? null : box.Controls.OfType<Button>().FirstOrDefault(b => b.DialogResult == DialogResult.Yes || b.Text.Replace("&", "") == "Yes");
+                            if (button != null) button.PerformClick();
+                        };
+                        yes.Start();
+                        tools[1].PerformClick();
                     }
 
                     Assert.Null(PressOk(form));

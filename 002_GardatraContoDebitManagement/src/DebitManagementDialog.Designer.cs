@@ -372,7 +372,7 @@ namespace Gardatra.Conto.DebitManagement
             AColumn.HeaderText = AHeader;
             AColumn.Name = AProperty + AGrid.Name;
             AColumn.ReadOnly = true;
-            AColumn.Visible = !(AColumn is IdentityColumn);
+            AColumn.Visible = AColumn.Visible && !(AColumn is IdentityColumn);
             AGrid.Columns.Add(AColumn);
             return AColumn;
         }

@@ -82,7 +82,7 @@ namespace Gardatra.Conto.Partner
         {
             mPartnerId = APartnerId;
             Text = "Kapcsolattartási adat";
-            ClientSize = new Size(420, 160);
+            ClientSize = new Size(420, 200);
             IsNewRec = true;
             DataPanel.Controls.Add(new Label { Text = "Csatorna:*", Location = new Point(10, 23), AutoSize = true });
             DataPanel.Controls.Add(new Label { Text = "Elérhetőség:*", Location = new Point(10, 53), AutoSize = true });

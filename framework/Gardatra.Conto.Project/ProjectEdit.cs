@@ -21,6 +21,18 @@ namespace Gardatra.Conto.Project
         {
             base.OnHandleCreated(e);
             if (DesignMode || DataSource != null) return;
+            Reload();
+        }
+
+        // Projects added in the project list since show up when the list opens.
+        protected override void OnDropDown(EventArgs e)
+        {
+            if (!DesignMode) Reload();
+            base.OnDropDown(e);
+        }
+
+        private void Reload()
+        {
             object value = SelectedValue;
             DataSource = ProjectBrowserHandler.LoadProjects();
             SelectedValue = value ?? -1;
@@ -57,7 +69,7 @@ namespace Gardatra.Conto.Project
                 DataPanel.Controls.Add(mGrid);
             }
 
-            protected override bool HasChanges() { mGrid.EndEdit(); return mProjects.GetChanges() != null; }
+            protected override bool HasChanges() { mGrid.EndEdit(); mGrid.BindingContext[mProjects].EndCurrentEdit(); return mProjects.GetChanges() != null; }
 
             protected override void RejectChanges() { mProjects.RejectChanges(); }
 

@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
@@ -25,6 +26,12 @@ namespace Gardatra.Custom
             AllowUserToResizeRows = false;
             SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             RowHeadersVisible = false;
+        }
+
+        protected override void OnColumnAdded(DataGridViewColumnEventArgs e)
+        {
+            CComboBoxCell.Use(e.Column);
+            base.OnColumnAdded(e);
         }
 
         // Mono keeps the current cell when a refill clears the bound table, then fails on it and loses the new rows:
@@ -165,6 +172,26 @@ namespace Gardatra.Custom
             AllowUserToAddRows = false;
         }
 
+        protected override void OnColumnAdded(DataGridViewColumnEventArgs e)
+        {
+            CComboBoxCell.Use(e.Column);
+            base.OnColumnAdded(e);
+        }
+
+        // The cell being edited is ended when the focus leaves the grid: Mono fails on a cell still in edit when the list
+        // of a detail grid changes under it (its master row changed). Mono moves a clicked grid's row before its focus.
+        protected override void OnLeave(EventArgs e)
+        {
+            if (IsCurrentCellInEditMode) EndEdit();
+            base.OnLeave(e);
+        }
+
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            if (!ContainsFocus) Focus();
+            base.OnMouseDown(e);
+        }
+
         // Mono binds the columns to the properties the list has when DataSource is set: a BindingSource whose list comes
         // later (a detail list over a relation) is bound again when its list changes while no column is bound.
         private BindingSource mRebound;
@@ -230,7 +257,10 @@ namespace Gardatra.Custom
             if (MessageBox.Show(FindForm(), "Biztosan törli a kijelölt sort?", "Törlés", MessageBoxButtons.YesNo, MessageBoxIcon.Question,
                 MessageBoxDefaultButton.Button2) != DialogResult.Yes) return;
             CancelEdit();
-            Rows.Remove(CurrentRow);
+            // A bound row goes through its list: Mono's Rows.Remove leaves the item in the list.
+            BindingSource source = DataSource as BindingSource;
+            if (source != null && CurrentRow.DataBoundItem != null) source.Remove(CurrentRow.DataBoundItem);
+            else Rows.Remove(CurrentRow);
         }
 
         private void Changed()
@@ -255,6 +285,49 @@ namespace Gardatra.Custom
             if (!IsCurrentCellInEditMode && keyData == Keys.Insert && CanInsert) { InsertRow(); return true; }
             if (!IsCurrentCellInEditMode && keyData == Keys.Delete && CanDelete) { DeleteRow(); return true; }
             return base.ProcessCmdKey(ref msg, keyData);
+        }
+    }
+
+    // Cell of the grids' combo columns. Mono's combo cell shows its value as it is and parses the shown text as the
+    // value: this one shows the DisplayMember of the list item whose ValueMember is the value, and parses back.
+    internal class CComboBoxCell : DataGridViewComboBoxCell
+    {
+        internal static void Use(DataGridViewColumn AColumn)
+        {
+            DataGridViewComboBoxColumn column = AColumn as DataGridViewComboBoxColumn;
+            if (column == null || column.CellTemplate is CComboBoxCell) return;
+            object source = column.DataSource;
+            string display = column.DisplayMember, value = column.ValueMember;
+            DataGridViewComboBoxDisplayStyle style = column.DisplayStyle;
+            column.CellTemplate = new CComboBoxCell();
+            column.DataSource = source; column.DisplayMember = display; column.ValueMember = value; column.DisplayStyle = style;
+        }
+
+        private object Find(string AKey, object AFound, string AResult)
+        {
+            IList list = DataSource is IListSource ? ((IListSource)DataSource).GetList() : DataSource as IList;
+            if (list == null || string.IsNullOrEmpty(DisplayMember) || string.IsNullOrEmpty(ValueMember)) return null;
+            foreach (object item in list)
+            {
+                PropertyDescriptorCollection properties = TypeDescriptor.GetProperties(item);
+                if (Equals(Convert.ToString(properties[AKey].GetValue(item)), Convert.ToString(AFound))) return properties[AResult].GetValue(item);
+            }
+            return null;
+        }
+
+        protected override object GetFormattedValue(object value, int rowIndex, ref DataGridViewCellStyle cellStyle, TypeConverter valueTypeConverter,
+            TypeConverter formattedValueTypeConverter, DataGridViewDataErrorContexts context)
+        {
+            if (value == null || Convert.IsDBNull(value)) return "";
+            object text = Find(ValueMember, value, DisplayMember);
+            return text != null ? Convert.ToString(text) : base.GetFormattedValue(value, rowIndex, ref cellStyle, valueTypeConverter, formattedValueTypeConverter, context);
+        }
+
+        public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle, TypeConverter formattedValueTypeConverter,
+            TypeConverter valueTypeConverter)
+        {
+            if (formattedValue == null || "".Equals(formattedValue)) return cellStyle.DataSourceNullValue;
+            return Find(DisplayMember, formattedValue, ValueMember) ?? base.ParseFormattedValue(formattedValue, cellStyle, formattedValueTypeConverter, valueTypeConverter);
         }
     }
 }

@@ -38,6 +38,7 @@ namespace Lorlalia.Util
         public void SaveData(int AAvatarId, SqlConnection AConnection, SqlTransaction ATransaction)
         {
             mGrid.EndEdit();
+            mGrid.BindingContext[mData].EndCurrentEdit();
             foreach (DataRow row in mData.Select(null, null, DataViewRowState.Deleted | DataViewRowState.ModifiedCurrent | DataViewRowState.Added))
             {
                 bool deleted = row.RowState == DataRowState.Deleted;
