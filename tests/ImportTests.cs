@@ -124,7 +124,7 @@ namespace Gardatra.Conto.Tests
                 Assert.Equal("+36301234567", Value("SELECT DefaultSms FROM DebitManagement WHERE PartnerId = @p0", created));
                 Assert.Equal(2, Value("SELECT CurrentCounter FROM DebitManagementFile WHERE Id = @p0", debitFile));
                 Assert.False(File.Exists(path));
-                Assert.True(File.Exists(backup + @"\" + Path.GetFileName(path)));
+                Assert.True(File.Exists(Path.Combine(backup, Path.GetFileName(path))));
             });
         }
 
@@ -184,7 +184,7 @@ namespace Gardatra.Conto.Tests
                 Assert.Equal(1, Value("SELECT TypeId FROM DebitManagementEvent WHERE DebitManagementId = @p0", paid));
                 Assert.Equal("Befizetés (törlesztés)", Value("SELECT Name FROM DebitManagementAquittance WHERE DebitManagementId = @p0 AND PaidAmount = 9995", paid));
                 Assert.Equal(false, Value("SELECT IsClosed FROM DebitManagement WHERE Id = @p0", part));
-                Assert.True(File.Exists(backup + @"\" + Path.GetFileName(path)));
+                Assert.True(File.Exists(Path.Combine(backup, Path.GetFileName(path))));
                 Assert.Equal(5000m, Convert.ToDecimal(Value("SELECT d.DebitAmount - SUM(a.PaidAmount) FROM DebitManagement d JOIN DebitManagementAquittance a ON a.DebitManagementId = d.Id WHERE d.Id = @p0 GROUP BY d.DebitAmount", part)));
                 Assert.False(File.Exists(path));
             });

@@ -4,7 +4,7 @@ using Gardatra.Custom;
 
 namespace Gardatra.Conto.DebitManagement
 {
-    // The dunning letter templates: the interest letter template editor whose new templates are of kind 1 (dunning letter).
+    // The dunning letter templates: the interest letter template editor showing and making templates of kind 1 (dunning letter).
     public class LetterTemplate : InterestLetterTemplate
     {
         public LetterTemplate()
@@ -24,7 +24,11 @@ namespace Gardatra.Conto.DebitManagement
             {
                 BindingSource source = c is CDataGrid ? ((CDataGrid)c).DataSource as BindingSource : null;
                 InterestLetterTemplateDataSet ds = source == null ? null : source.DataSource as InterestLetterTemplateDataSet;
-                if (ds != null) ds.DebitLetterTemplate.Columns["TemplateType"].DefaultValue = 1;
+                if (ds != null)
+                {
+                    ds.DebitLetterTemplate.Columns["TemplateType"].DefaultValue = 1;
+                    source.Filter = "TemplateType = 1";
+                }
                 SetKind(c);
             }
         }

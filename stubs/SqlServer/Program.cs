@@ -281,9 +281,11 @@ sealed class Session : IDisposable
         }
     }
 
+    // Deferred, as SQL Server's BEGIN TRAN takes no lock before its first statement: another connection may still
+    // write (a letter stored on its own connection while the batch's transaction is open).
     void Begin(TdsWriter w)
     {
-        Exec("BEGIN IMMEDIATE");
+        Exec("BEGIN");
         transaction = BitConverter.GetBytes(Interlocked.Increment(ref transactions));
         w.EnvChange(8, transaction, []);
     }

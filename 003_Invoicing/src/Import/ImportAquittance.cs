@@ -213,7 +213,7 @@ namespace Invoicing.Import
 				string lOldFile = this.TextFilePathEditEdit.Text;
 				string lFileName = Path.GetFileName(this.TextFilePathEditEdit.Text);
 				// The file keeps its name in the backup folder from the settings.
-				string lNewFile = this.settingsValue.BackupPath + @"\" + lFileName;
+				string lNewFile = Path.Combine(this.settingsValue.BackupPath, lFileName);
 				File.Move(lOldFile, lNewFile);
 			}
 		}

@@ -380,7 +380,7 @@ namespace Invoicing.Import
         string fileNev = TextFilePathEditEdit.Text;
         string fileNevonly = System.IO.Path.GetFileName(TextFilePathEditEdit.Text);
 
-        string ujfile = settingsValue.BackupPath + @"\" + fileNevonly;
+        string ujfile = System.IO.Path.Combine(settingsValue.BackupPath, fileNevonly);
 
         System.IO.File.Move(fileNev, ujfile);
       }
