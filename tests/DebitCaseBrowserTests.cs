@@ -107,6 +107,25 @@ namespace Gardatra.Conto.Tests
         }
 
         [Fact]
+        public void PartnerFilterFindsAPartnerAddedAfterTheBrowserOpened()
+        {
+            Forms.Run(() =>
+            {
+                Case("R-" + tag);
+                using (DebitManagementBrowser form = Open())
+                {
+                    int newPartner = Id("INSERT INTO Partner (Name) VALUES (@p0)", "Új ügyfél " + tag);
+                    int hit = Id("INSERT INTO DebitManagement (DebitManagementFileId, PartnerId, TypeId, Identifier) VALUES (@p0, @p1, 0, @p2)", fileId, newPartner, "U-" + tag);
+                    Forms.Get<TextBox>(form, "PartnerEdit").Text = "Új ügyfél " + tag;
+                    Refresh(form);
+                    CBrowserGrid grid = Forms.Get<CBrowserGrid>(form, "Browser");
+                    Assert.Equal(1, grid.RowCount);
+                    Assert.Equal(hit, grid.Rows[0].Cells["idColumn"].Value);
+                }
+            });
+        }
+
+        [Fact]
         public void DeleteRemovesTheCaseAndItsRows()
         {
             Forms.Run(() =>

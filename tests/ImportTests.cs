@@ -167,6 +167,7 @@ namespace Gardatra.Conto.Tests
                 {
                     BackupSetting();
                     form.Show();
+                    Assert.True(Forms.Get<TextEdit>(form, "TextFilePathEditEdit").Visible);
                     Forms.Get<TextEdit>(form, "TextFilePathEditEdit").Value = path;
                     Assert.Empty(Run(form, () => Fill(form)));
                     Assert.Equal(2, Forms.Get<CDataGrid>(form, "Grid").Rows.Count);

@@ -160,6 +160,29 @@ namespace Gardatra.Conto.Tests
         }
 
         [Fact]
+        public void OneStatusIsEnoughAndAnEmptyListIsRefused()
+        {
+            Forms.Run(() =>
+            {
+                int only = NewStatus("Egyetlen");
+                using (SettingStatus form = new SettingStatus())
+                {
+                    form.Show();
+                    BindingSource statuses = Forms.Get<BindingSource>(form, "debitManagementStatusBindingSource");
+                    statuses.Filter = "Id = " + only;
+                    Forms.Call(form, "CheckStatStatusBtn_Click", null, EventArgs.Empty);
+                    statuses.Filter = "Id = -1";
+                    Assert.Contains("Minimum egy ügylet státusz definiálása kötelező!", PressOk(form));
+
+                    statuses.Filter = "Id = " + only;
+                    Assert.Null(PressOk(form));
+                }
+
+                Assert.Equal(true, Db.Scalar("SELECT IsStartStatus FROM DebitManagementStatus WHERE Id = @p0", only));
+            });
+        }
+
+        [Fact]
         public void DeletedStatusTakesItsNextStatusesAndLeavesTheListsOfTheOthers()
         {
             Forms.Run(() =>

@@ -77,7 +77,7 @@ namespace Gardatra.Conto.DebitManagement
 		protected override void OnPreValidate()
 		{
 			// Ha nincs rekord, akkor üzenetet kell küldeni
-			if (Grid.RowCount == 1)
+			if (Grid.RowCount == 0)
 				throw new Gardatra.Base.InvalidValueException("Minimum egy ügylet státusz definiálása kötelező!"); ;
 
 			// Végig kell nézni, hogy van-e kezdő státusz

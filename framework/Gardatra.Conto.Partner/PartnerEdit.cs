@@ -33,7 +33,7 @@ namespace Gardatra.Conto.Partner
             int id;
             text = text.Trim();
             if (text.Length == 0) return null;
-            if (mIds == null) LoadPartners();
+            if (mIds == null || !mIds.ContainsKey(text)) LoadPartners();
             return mIds.TryGetValue(text, out id) ? (object)id : null;
         }
 

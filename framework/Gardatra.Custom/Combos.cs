@@ -26,6 +26,24 @@ namespace Gardatra.Custom
             };
         }
 
+        // Mono: a bound combo set to no item goes back to its list's current item (a list position is never -1), and one
+        // whose items were reloaded keeps the old item's text with no item chosen. SelectedIndex = -1 shows no item, as on .NET.
+        private bool mClearing;
+
+        [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public override int SelectedIndex
+        {
+            get { return base.SelectedIndex; }
+            set
+            {
+                if (mClearing && value != -1) return;
+                mClearing = value == -1;
+                try { base.SelectedIndex = value; }
+                finally { mClearing = false; }
+                if (value == -1 && DropDownStyle != ComboBoxStyle.DropDownList) Text = null;
+            }
+        }
+
         protected override void OnKeyDown(KeyEventArgs e)
         {
             if (DropDownStyle == ComboBoxStyle.DropDownList && (e.KeyCode == Keys.Delete || e.KeyCode == Keys.Back) && SelectedIndex != -1)

@@ -147,8 +147,15 @@ namespace Gardatra.Custom
     // A check box that stands in a toolstrip.
     public class ToolStripCheckBox : ToolStripControlHost
     {
-        public ToolStripCheckBox() : base(new CheckBox { BackColor = Color.Transparent, AutoSize = true })
+        public ToolStripCheckBox() : base(new CheckBox { AutoSize = true })
         {
+        }
+
+        // Mono paints a transparent hosted control with a shifted copy of the strip's items: it takes the strip's colour.
+        protected override void OnParentChanged(ToolStrip oldParent, ToolStrip newParent)
+        {
+            base.OnParentChanged(oldParent, newParent);
+            if (newParent != null) Control.BackColor = newParent.BackColor;
         }
 
         [DefaultValue(false)]

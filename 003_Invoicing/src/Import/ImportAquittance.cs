@@ -58,6 +58,8 @@ namespace Invoicing.Import
 				this.tabControl.TabPages.Remove(this.textImportPage);
 			else
 				this.tabControl.TabPages.Remove(this.gardatraImportPage);
+			// Mono leaves the remaining page hidden when the selected one is removed.
+			this.tabControl.SelectedTab.Show();
 
 
 			// The lookup lets the user pick a debt by hand. It sets the debit id and identifier of
