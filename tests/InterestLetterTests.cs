@@ -151,8 +151,10 @@ namespace Gardatra.Conto.Tests
                 Db.Scalar("UPDATE DebitManagement SET IsFixInterest = 0, DebitInterestId = @p0 WHERE Id = @p1", type, id);
 
                 Assert.Equal(new[] { "V-1" }, GenerateLetters(file, new DateTime(2026, 2, 28)));
-                // 22-31 January at 10% (10 a day) and 1-10 February at 20% (20 a day), both ends counted: 100 + 200.
-                Assert.Contains("InterestAmount: 300", Letter(avatar));
+                // 23-31 January at 10% (10 a day) and 1-10 February at 20% (20 a day); the deadline day is not late: 90 + 200.
+                string letter = Letter(avatar);
+                Assert.Contains("InterestAmount: 290", letter);
+                Assert.Contains("param_date: 2026.02.28.", letter);
             });
         }
 
@@ -212,12 +214,15 @@ namespace Gardatra.Conto.Tests
                     row["Name"] = "Második kamatlevél";
                     row["DateCity"] = "Pécs";
                     row["SubscroberPerson"] = "Tóth Éva";
+                    Forms.Get<CRichTextEdit>(form, "headerRichTextEdit").RichTextBox.Text = "Felső Űrlap, ő és ű";
                     Assert.Equal(new[] { "Figyelmeztetés" }, Forms.ClosingMessages(() => Forms.Click(form, "OkBtn")));
                     row["SubscroberTitle"] = "irodavezető";
                     Assert.Empty(Forms.ClosingMessages(() => Forms.Click(form, "OkBtn")));
                     Assert.Equal(DialogResult.OK, form.DialogResult);
                 }
                 Assert.Equal("Pécs", Db.Scalar("SELECT DateCity FROM DebitLetterTemplate WHERE Name = @p0", "Második kamatlevél"));
+                using (RichTextBox header = new RichTextBox { Rtf = (string)Db.Scalar("SELECT HeaderText FROM DebitLetterTemplate WHERE Name = @p0", "Második kamatlevél") })
+                    Assert.Equal("Felső Űrlap, ő és ű", header.Text);
                 Assert.Equal(logs + 1, Convert.ToInt32(Db.Scalar("SELECT COUNT(*) FROM ChangeLog WHERE TableType = 992")));
             });
         }

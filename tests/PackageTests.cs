@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.IO;
+using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using Gardatra.Conto.DebitManagement;
@@ -88,6 +89,16 @@ namespace Gardatra.Conto.Tests
                 Assert.Equal("Kérjük fizessen", sms["Body"]);
                 Assert.Equal(partner, Convert.ToInt32(sms["PartnerId"]));
                 Assert.Equal(1, Flag("IsSms", ev));
+
+                // The case's packages list the SMS beside the e-mail, of the kind that opens the SMS viewer (0).
+                using (ShowPackegeBrowser packages = new ShowPackegeBrowser(avatar))
+                {
+                    packages.Show();
+                    DataGridView grid = Forms.Get<DataGridView>(packages, "Browser");
+                    Assert.Equal(2, grid.Rows.Count);
+                    DataGridViewRow listed = grid.Rows.Cast<DataGridViewRow>().Single(r => Equals(r.Cells["packagTypeIdColumn"].Value, 0));
+                    Assert.Equal("Kérjük fizessen", listed.Cells["textColumn"].Value);
+                }
             });
         }
 
@@ -174,11 +185,12 @@ namespace Gardatra.Conto.Tests
                 int second = Id("INSERT INTO DebitManagementStatus (Name) VALUES (@p0)", "Felszólítva emailben");
                 int third = Id("INSERT INTO DebitManagementStatus (Name) VALUES (@p0)", "Felszólítva sms-ben");
                 int[] cases = new int[2], avatars = new int[2];
+                string[] typed = { "06301234567", "+36 20 555 1234" }, normalised = { "36301234567", "36205551234" };
                 for (int i = 0; i < 2; i++)
                 {
                     int partner = Id("INSERT INTO Partner (Name) VALUES (@p0)", "Csoport " + i + " Kft");
                     Db.Scalar("INSERT INTO PartnerContact (PartnerId, ChannelId, Value) VALUES (@p0, @p1, @p2)", partner, Channel("EmailChannelId"), "ugyfel" + i + "@csoport.hu");
-                    Db.Scalar("INSERT INTO PartnerContact (PartnerId, ChannelId, Value) VALUES (@p0, @p1, @p2)", partner, Channel("SmsChannelId"), "+36 20 555-000" + i);
+                    Db.Scalar("INSERT INTO PartnerContact (PartnerId, ChannelId, Value) VALUES (@p0, @p1, @p2)", partner, Channel("SmsChannelId"), typed[i]);
                     cases[i] = NewCase(partner, file, first, "CSP-" + i, 1000m, 200m, out avatars[i]);
                 }
                 int mailTpl = Id("INSERT INTO LorlaliaEmailTemplate (ProductId, Name, Subject, BodyHtml, IsHtml) VALUES (5, @p0, @p1, @p2, 1)", "Csoportos levél", "Egyenlegközlő", "<p>Egyenlege:</p>");
@@ -203,7 +215,7 @@ namespace Gardatra.Conto.Tests
                 {
                     Assert.Equal(1, Convert.ToInt32(Db.Scalar("SELECT COUNT(*) FROM Email WHERE SrcAvatarId = @p0 AND [To] = @p1", avatars[i], "ugyfel" + i + "@csoport.hu")));
                     Assert.Equal(1, Convert.ToInt32(Db.Scalar("SELECT COUNT(*) FROM Sms WHERE PhoneNumber = @p0 AND Body = @p1",
-                        "+36 20 555-000" + i, "Tartozasa " + 800m.ToString("N2") + " Ft, hatarido " + deadline.ToShortDateString())));
+                        normalised[i], "Tartozasa " + 800m.ToString("N2") + " Ft, hatarido " + deadline.ToShortDateString())));
                     Assert.Equal(third, Convert.ToInt32(Db.Scalar("SELECT TypeId FROM DebitManagement WHERE Id = @p0", cases[i])));
                     Assert.Equal(2, Convert.ToInt32(Db.Scalar("SELECT COUNT(*) FROM DebitManagementStatusProcess WHERE DebitManagementId = @p0", cases[i])));
                 }

@@ -207,17 +207,16 @@ namespace Gardatra.Conto.DebitManagement
                             // Variable rate: interest is added day by day, each day using the rate
                             // row that covers it.
                             rateList.Clear();
-                            DateTime tempDateTime = subrow.PaidDeadline;
-                            // The rate row is fetched for the deadline date. If no row comes back,
+                            DateTime tempDateTime = subrow.PaidDeadline.AddDays(1);
+                            // The rate row is fetched for the first late day. If no row comes back,
                             // no interest is added, so InterestAmount stays 0 and the line is
                             // still printed.
                             interestRateTableAdapter.Fill(debitInterestGenerationDataSet.InterestRate, tempDateTime, (int)row.Cells[idColumn.Index].Value);
                             if (debitInterestGenerationDataSet.InterestRate.Rows.Count > 0)
                             {
                                 rateRow = (DebitInterestGenerationDataSet.InterestRateRow)debitInterestGenerationDataSet.InterestRate.Rows[0];
-                                // The loop runs from the deadline through the payment date, both
-                                // days included. This means one more day than the fixed-rate
-                                // branch counts for the same dates.
+                                // The loop runs from the day after the deadline through the
+                                // payment date: the same days as the fixed-rate branch counts.
                                 while (tempDateTime <= subrow.PaymentDate)
                                 {
                                     // Once the current day reaches the row's ToDate, the row for
@@ -293,9 +292,8 @@ namespace Gardatra.Conto.DebitManagement
                 loader.SetData(debitInterestGenerationDataSet);
 
                 loader.PrinterSettings.PrinterName = prow.PrinterName;
-                // The date is cut to its first 10 characters of ToString(). The result depends on
-                // the current culture's date format.
-                ReplaceReportFormula.Text(loader.ReportDoc, "param_date", ((DateTime)EndPaymentDateEdit.Value).Date.ToString().Substring(0, 10));
+                // The date is written in the date format of the program's controls.
+                ReplaceReportFormula.Text(loader.ReportDoc, "param_date", ((DateTime)EndPaymentDateEdit.Value).Date.ToString(HuFormat.DateFormat));
 
                 if (prow.IsFirmLogo)
                 {

@@ -292,7 +292,7 @@ namespace Gardatra.Conto.DebitManagement
                             smsRow.TypeId = 0;
                             smsRow.DueDate = System.DateTime.Today;
                             smsRow.Body = bodyText;
-                            smsRow.PhoneNumber = row.Cells[this.phoneNumberColumn.Index].Value.ToString();
+                            smsRow.PhoneNumber = number;
                             smsRow.DueDate = System.DateTime.Today;
 
                             this.groupedPackageSendingDataSet.Sms.AddSmsRow(smsRow);

@@ -52,13 +52,34 @@ namespace Gardatra.Custom
         [Bindable(true), Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
         public object Value
         {
-            get { return mRichTextBox.TextLength == 0 ? (object)DBNull.Value : mRichTextBox.Rtf; }
+            get { return mRichTextBox.TextLength == 0 ? (object)DBNull.Value : WrittenRtf(); }
             set
             {
                 string text = value == null || value == DBNull.Value ? "" : value.ToString();
                 if (text.StartsWith(@"{\rtf")) mRichTextBox.Rtf = text;
                 else mRichTextBox.Text = text;
             }
+        }
+
+        // Mono writes a character above 127 as \' and its hex code, which no reader takes back above 255 (ő as \'151):
+        // each such character of the text is written as RTF's \uN? escape instead. Mono also ends the text with a \par
+        // that its reader takes back as one more line: that one is left out.
+        private string WrittenRtf()
+        {
+            string rtf = mRichTextBox.Rtf;
+            int at = rtf.LastIndexOf(@"\par", StringComparison.Ordinal);
+            if (at >= 0 && rtf.Substring(at + 4).Trim() == "}") rtf = rtf.Remove(at, 4);
+            at = 0;
+            foreach (char c in mRichTextBox.Text)
+            {
+                if (c < 128) continue;
+                string escape = @"\'" + ((int)c).ToString("X"), unicode = @"\u" + (short)c + "?";
+                at = rtf.IndexOf(escape, at, StringComparison.Ordinal);
+                if (at < 0) break;
+                rtf = rtf.Substring(0, at) + unicode + rtf.Substring(at + escape.Length);
+                at += unicode.Length;
+            }
+            return rtf;
         }
 
         private void ToggleStyle(FontStyle style)

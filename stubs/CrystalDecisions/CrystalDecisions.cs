@@ -1,5 +1,5 @@
 // Stand-in for Crystal Reports: only the members the program calls. A report renders the formula values and the
-// rows of the data source it is given as plain text lines: into a real PDF (Helvetica, WinAnsi) for ExportToStream,
+// rows of the data source it is given as plain text lines: into a real PDF (Helvetica, WinAnsi with ő and ű) for ExportToStream,
 // into a text box for the preview, and for printing into a PDF in the "print" folder beside the program.
 using System;
 using System.Collections.Generic;
@@ -140,12 +140,13 @@ namespace CrystalDecisions.CrystalReports.Engine
         public void Dispose() { }
     }
 
-    // A minimal PDF writer: text lines in Helvetica (WinAnsi), 60 lines an A4 page.
+    // A minimal PDF writer: text lines in Helvetica (WinAnsi with ő and ű), 60 lines an A4 page.
     internal static class Pdf
     {
         public static byte[] Write(List<string> ALines)
         {
-            List<string> objects = new List<string> { "<< /Type /Catalog /Pages 2 0 R >>", null, "<< /Type /Font /Subtype /Type1 /BaseFont /Helvetica /Encoding /WinAnsiEncoding >>" };
+            List<string> objects = new List<string> { "<< /Type /Catalog /Pages 2 0 R >>", null, "<< /Type /Font /Subtype /Type1 /BaseFont /Helvetica " +
+                "/Encoding << /BaseEncoding /WinAnsiEncoding /Differences [213 /Ohungarumlaut 219 /Uhungarumlaut 245 /ohungarumlaut 251 /uhungarumlaut] >> >>" };
             List<int> kids = new List<int>();
             for (int start = 0; start == 0 || start < ALines.Count; start += 60)
             {
@@ -173,13 +174,13 @@ namespace CrystalDecisions.CrystalReports.Engine
             return ms.ToArray();
         }
 
-        // Latin-1 characters stand for themselves in WinAnsi; ő/ű (not in WinAnsi) become ö/ü, the rest '?'.
+        // Latin-1 characters stand for themselves in WinAnsi; ő/ű/Ő/Ű take the codes of õ/û/Õ/Û, which the font's encoding names so; the rest '?'.
         private static string Escape(string AText)
         {
             StringBuilder b = new StringBuilder();
             foreach (char ch in AText ?? string.Empty)
             {
-                char c = ch == 'ő' ? 'ö' : ch == 'ű' ? 'ü' : ch == 'Ő' ? 'Ö' : ch == 'Ű' ? 'Ü' : ch < 32 ? ' ' : ch > 255 ? '?' : ch;
+                char c = ch == 'ő' ? 'õ' : ch == 'ű' ? 'û' : ch == 'Ő' ? 'Õ' : ch == 'Ű' ? 'Û' : ch < 32 ? ' ' : ch > 255 ? '?' : ch;
                 if (c == '(' || c == ')' || c == '\\') b.Append('\\');
                 b.Append(c);
             }
