@@ -238,6 +238,22 @@ CREATE TABLE PartnerContact (
 )
 GO
 
+-- The kinds of the partners' events, and the events that the partner statement lists.
+CREATE TABLE PartnerEventType (
+    Id int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    Name nvarchar(100) NOT NULL
+)
+GO
+
+CREATE TABLE PartnerEvent (
+    Id int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    PartnerId int NOT NULL REFERENCES Partner (Id) ON DELETE CASCADE,
+    TypeId int NULL REFERENCES PartnerEventType (Id),
+    EventDate datetime NOT NULL,
+    Description nvarchar(max) NULL
+)
+GO
+
 -- The interest types a case may use instead of a fixed rate.
 CREATE TABLE DebitInterest (
     Id int IDENTITY(1,1) NOT NULL PRIMARY KEY,

@@ -121,6 +121,46 @@ namespace Gardatra.Conto.Tests
         }
 
         [Fact]
+        public void ABalanceThatEndsTheGatewaysReplyIsShown()
+        {
+            // A gateway that answers the balance alone, reached as the proxy for this one request.
+            System.Net.Sockets.TcpListener gateway = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            gateway.Start();
+            System.Threading.Tasks.Task answer = System.Threading.Tasks.Task.Run(() =>
+            {
+                using (System.Net.Sockets.TcpClient client = gateway.AcceptTcpClient())
+                using (System.IO.StreamReader reader = new System.IO.StreamReader(client.GetStream()))
+                {
+                    while (reader.ReadLine().Length > 0) { }
+                    byte[] reply = System.Text.Encoding.ASCII.GetBytes("HTTP/1.1 200 OK\r\nContent-Length: 13\r\nConnection: close\r\n\r\nbalance=987.5");
+                    client.GetStream().Write(reply, 0, reply.Length);
+                }
+            });
+            System.Net.IWebProxy proxy = System.Net.WebRequest.DefaultWebProxy;
+            System.Net.WebRequest.DefaultWebProxy = new System.Net.WebProxy("http://127.0.0.1:" + ((System.Net.IPEndPoint)gateway.LocalEndpoint).Port);
+            try
+            {
+                Forms.Run(() =>
+                {
+                    using (DirectSmsDialog form = new DirectSmsDialog(string.Empty))
+                    {
+                        form.Show();
+                        Forms.Get<TextBox>(form, "apibipTextBox").Text = "rovid";
+                        Forms.Get<TextBox>(form, "urlbipTextBox").Text = "http://api.bipkampany.hu";
+                        Assert.Empty(Forms.ClosingMessages(() => Forms.Call(form, "balanceLinkLabel_LinkClicked", null, null)));
+                        Assert.Equal("987,50", Forms.Get<DecimalLabel>(form, "balanceDecimalLabel").Text);
+                    }
+                });
+                answer.Wait(5000);
+            }
+            finally
+            {
+                System.Net.WebRequest.DefaultWebProxy = proxy;
+                gateway.Stop();
+            }
+        }
+
+        [Fact]
         public void BalanceOfAnUnknownApiKeyIsRefusedWithAWarning()
         {
             Forms.Run(() =>

@@ -177,6 +177,52 @@ namespace Gardatra.Conto.Tests
         }
 
         [Fact]
+        public void ANewTodosPackageGetsItsOwnFlagsAndTextWhicheverRowIsSelected()
+        {
+            Forms.Run(() =>
+            {
+                int id = NewCase("Értesítendő ügylet");
+                Db.Scalar("INSERT INTO DebitManagementEvent (DebitManagementId, Name, TypeId, EventDate, IsSms) VALUES (@p0, N'Későbbi', 0, @p1, 1)", id, DateTime.Today.AddDays(5));
+                using (DebitManagementDialog form = new DebitManagementDialog(id) { DebitManagementFileId = fileId })
+                {
+                    form.Show();
+                    PackageActionForm package = null;
+                    Answering<Form>(f =>
+                    {
+                        if (f is DebitManagementEventDialog)
+                        {
+                            Set(f, "NameTextBox", "Value", "Értesítés");
+                            Forms.Get<CheckBox>(f, "IsPackagingCheckBox").Checked = true;
+                            Forms.Click(f, "OkBtn");
+                        }
+                        else if (f is PackageActionForm) { package = (PackageActionForm)f; f.Close(); }
+                        else if (!(f is DebitManagementDialog)) Confirm(f, null);
+                    }, () => Forms.Call(form, "EventBrowser_RecInsertCommand", form, EventArgs.Empty));
+                    Assert.Equal("Értesítés", package.EventDescription);
+                    Assert.False(package.IsSms);
+                }
+            });
+        }
+
+        [Fact]
+        public void ClearingThePartnerEmptiesItsContacts()
+        {
+            Forms.Run(() =>
+            {
+                int id = NewCase("Partner nélkül");
+                Db.Scalar("INSERT INTO PartnerContact (PartnerId, ChannelId, Value) VALUES (@p0, 2, N'+36301112233')", partnerId);
+                using (DebitManagementDialog form = new DebitManagementDialog(id) { DebitManagementFileId = fileId })
+                {
+                    form.Show();
+                    Assert.Equal(1, Forms.Get<CBrowserGrid>(form, "ContactBrowser").RowCount);
+                    Set(form, "PartnerEdit", "Value", null);
+                    Forms.Call(form, "PartnerEdit_DataChangeCommitted", form, EventArgs.Empty);
+                    Assert.Equal(0, Forms.Get<CBrowserGrid>(form, "ContactBrowser").RowCount);
+                }
+            });
+        }
+
+        [Fact]
         public void ExistingTodoIsClosedByItsDialog()
         {
             Forms.Run(() =>
@@ -221,6 +267,23 @@ namespace Gardatra.Conto.Tests
                     Answering<Form>(box => { if (!(box is DebitManagementDialog)) Confirm(box, null); },
                         () => Forms.Call(form, "ReferenceBrowser_RecDeleteCommand", form, EventArgs.Empty));
                     Assert.Equal(1, refs.RowCount);
+                    Assert.Equal("700,00", Forms.Get<DecimalLabel>(form, "balanceDecimalLabel").Text);
+
+                    // A deleted payment leaves the balance too.
+                    Answering<AquittanceDialog>(ad =>
+                    {
+                        Set(ad, "PaiAmountDecimalEdit", "Value", 200m);
+                        Set(ad, "NameTextBox", "Text", "Téves");
+                        Forms.Click(ad, "OkBtn");
+                    }, () => Forms.Call(form, "AquittanceBrowser_RecInsertCommand", form, EventArgs.Empty));
+                    Assert.Equal("500,00", Forms.Get<DecimalLabel>(form, "balanceDecimalLabel").Text);
+                    CBrowserGrid payments = Forms.Get<CBrowserGrid>(form, "AquittanceBrowser");
+                    int amount = Forms.Get<DataGridViewColumn>(form, "paidAmountDataGridViewTextBoxColumn").Index;
+                    foreach (DataGridViewRow row in payments.Rows)
+                        if (Equals(row.Cells[amount].Value, 200m)) payments.CurrentCell = row.Cells[0];
+                    Answering<Form>(box => { if (!(box is DebitManagementDialog)) Confirm(box, null); },
+                        () => Forms.Call(form, "AquittanceBrowser_RecDeleteCommand", form, EventArgs.Empty));
+                    Assert.Equal("700,00", Forms.Get<DecimalLabel>(form, "balanceDecimalLabel").Text);
                     Forms.Click(form, "OkBtn");
                 }
                 Assert.Equal(300m, Db.Scalar("SELECT PaidAmount FROM DebitManagementAquittance WHERE DebitManagementId = @p0", id));

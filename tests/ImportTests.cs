@@ -136,18 +136,96 @@ namespace Gardatra.Conto.Tests
                 Partner("Jó Kft " + tag, "J" + tag);
                 string path = TextFile("Jó Kft " + tag + "\tJ" + tag + "\tJ1-" + tag + "\t2026.01.15.\t1000",
                     "Jó Kft " + tag + "\tJ" + tag + "\tJ2-" + tag + "\t2026.01.20.\tezer");
-                using (ImportDebit form = new ImportDebit(false))
+                using (ImportDebit form = LoadText(path, EncodingEnum.utf8))
                 {
-                    BackupSetting();
-                    form.Show();
-                    Forms.Get<CComboBox>(form, "DebitManagementFileCombo").SelectedValue = debitFile;
-                    Forms.Get<TextEdit>(form, "TextFilePathEditEdit").Value = path;
-                    Forms.Get<CComboBox>(form, "encodingCombo").SelectedIndex = EncodingEnum.utf8;
-                    Run(form, () => Fill(form));
                     Assert.Equal(new[] { "Kérdés", "Figyelmeztetés" }, Run(form, () => Forms.Click(form, "ActionBtn")).ToArray());
+                    Assert.Equal(2, Forms.Get<CDataGrid>(form, "Grid").Rows.Count);
                 }
                 Assert.Equal(0, Value("SELECT COUNT(*) FROM DebitManagementReference WHERE Reference LIKE @p0", "%" + tag));
                 Assert.Equal(0, Value("SELECT CurrentCounter FROM DebitManagementFile WHERE Id = @p0", debitFile));
+                Assert.True(File.Exists(path));
+            });
+        }
+
+        // Loads the debt text file with the given encoding; with AFindLength, matching partners by that much of the name.
+        ImportDebit LoadText(string path, int encoding, int findLength = 0)
+        {
+            ImportDebit form = new ImportDebit(false);
+            BackupSetting();
+            form.Show();
+            Forms.Get<CComboBox>(form, "DebitManagementFileCombo").SelectedValue = debitFile;
+            Forms.Get<TextEdit>(form, "TextFilePathEditEdit").Value = path;
+            Forms.Get<CComboBox>(form, "encodingCombo").SelectedIndex = encoding;
+            if (findLength > 0)
+            {
+                Forms.Get<RadioButton>(form, "partnerIdentByNameRadioBtn").Checked = true;
+                Forms.Get<NumericUpDown>(form, "numericUpDown1").Value = findLength;
+            }
+            Run(form, () => Fill(form));
+            return form;
+        }
+
+        [Fact]
+        public void ANameSharedByTwoPartnersRenamesNeitherAndAnAnsiFileKeepsItsAccents()
+        {
+            Forms.Run(() =>
+            {
+                string prefix = "Kozos" + tag;
+                int bela = Partner(prefix + " Béla", "B" + tag), anna = Partner(prefix + " Anna", "A" + tag);
+                string path = Path.Combine(dir, "ansi-" + tag + ".txt");
+                File.WriteAllText(path, prefix + " Cecília\t\tK1-" + tag + "\t2026.01.15.\t1000\r\n", System.Text.Encoding.GetEncoding(1252));
+                using (ImportDebit form = LoadText(path, EncodingEnum.ansi, prefix.Length))
+                    Assert.Equal(prefix + " Cecília", Forms.Get<CDataGrid>(form, "Grid").Rows[0].Cells[Forms.Get<DataGridViewColumn>(form, "partnernameColumn").Index].Value);
+                Assert.Equal(prefix + " Béla", Value("SELECT Name FROM Partner WHERE Id = @p0", bela));
+                Assert.Equal(prefix + " Anna", Value("SELECT Name FROM Partner WHERE Id = @p0", anna));
+            });
+        }
+
+        [Fact]
+        public void ALineMatchedToAnOpenCaseByNameIsAddedToThatCase()
+        {
+            Forms.Run(() =>
+            {
+                string name = "Gyűjtő Kft " + tag;
+                int partner = Partner(name, "G" + tag);
+                int open = Case(partner, "G1-" + tag, 1000m);
+                Db.Scalar("UPDATE DebitManagement SET ContoUserId = @p0, PaymentDeadline = '2026-01-15', AvatarId = @p1 WHERE Id = @p2", ContoUser.Id, Db.NewAvatar(), open);
+                using (ImportDebit form = LoadText(TextFile(name + "\t\tG2-" + tag + "\t2026.02.01.\t500"), EncodingEnum.utf8, 50))
+                    Assert.Equal(new[] { "Kérdés", "Sikeres művelet" }, Run(form, () => Forms.Click(form, "ActionBtn")).ToArray());
+                Assert.Equal(1, Value("SELECT COUNT(*) FROM DebitManagement WHERE PartnerId = @p0", partner));
+                Assert.Equal(1500m, Value("SELECT DebitAmount FROM DebitManagement WHERE Id = @p0", open));
+                Assert.Equal(open, Value("SELECT DebitManagementId FROM DebitManagementReference WHERE Reference = @p0", "G2-" + tag));
+            });
+        }
+
+        [Fact]
+        public void AFileAlreadyInTheBackupKeepsTheSavedPaymentsAndRollsBackTheDebtsWithTheirRows()
+        {
+            Forms.Run(() =>
+            {
+                int partner = Partner("Mentett Kft " + tag, "M" + tag);
+                int debt = Case(partner, "M1-" + tag, 4000m);
+                string path = TextFile("M1-" + tag + "\t2026.03.01.\t1000");
+                File.WriteAllText(Path.Combine(backup, Path.GetFileName(path)), "korábbi");
+                using (ImportAquittance form = new ImportAquittance(false))
+                {
+                    BackupSetting();
+                    form.Show();
+                    Forms.Get<TextEdit>(form, "TextFilePathEditEdit").Value = path;
+                    Run(form, () => Fill(form));
+                    Forms.Get<CheckBox>(form, "closeIfPaidCheckBox").Checked = false;
+                    Assert.Equal(new[] { "Kérdés", "Sikeres művelet", "Figyelmeztetés" }, Run(form, () => Forms.Click(form, "ActionBtn")).ToArray());
+                    Assert.StartsWith("Utolsó végrehajtás", Forms.Get<string>(form, "FInfoText"));
+                }
+                Assert.Equal(1000m, Value("SELECT PaidAmount FROM DebitManagementAquittance WHERE DebitManagementId = @p0", debt));
+
+                TextFile("Másik Kft " + tag + "\tN" + tag + "\tM2-" + tag + "\t2026.01.15.\t700");
+                using (ImportDebit form = LoadText(path, EncodingEnum.utf8))
+                {
+                    Assert.Equal(new[] { "Kérdés", "Figyelmeztetés" }, Run(form, () => Forms.Click(form, "ActionBtn")).ToArray());
+                    Assert.Equal(1, Forms.Get<CDataGrid>(form, "Grid").Rows.Count);
+                }
+                Assert.Equal(0, Value("SELECT COUNT(*) FROM DebitManagementReference WHERE Reference = @p0", "M2-" + tag));
                 Assert.True(File.Exists(path));
             });
         }

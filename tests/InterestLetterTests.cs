@@ -237,6 +237,7 @@ namespace Gardatra.Conto.Tests
                 NewCase(partner, file, Db.NewAvatar(), "B-1", new DateTime(2025, 2, 10), 1000m, new DateTime(2025, 2, 1));
                 NewCase(partner, file, Db.NewAvatar(), "B-2", new DateTime(2025, 2, 28), 2500m, new DateTime(2025, 3, 1));
                 NewCase(partner, file, Db.NewAvatar(), "B-3", new DateTime(2025, 3, 1), 9000m, new DateTime(2025, 3, 2));
+                Db.Scalar("INSERT INTO PartnerEvent (PartnerId, EventDate, Description) VALUES (@p0, @p1, N'Telefonon egyeztetve')", partner, new DateTime(2025, 2, 15));
                 using (StatementReportDialog form = new StatementReportDialog())
                 {
                     form.Show();
@@ -248,6 +249,7 @@ namespace Gardatra.Conto.Tests
                     Assert.Contains("param_fromrange: " + new DateTime(2025, 2, 1).ToShortDateString(), report);
                     Assert.Contains("Összesen DebitAmount: 3500", report);
                     Assert.DoesNotContain("B-3", report);
+                    Assert.Contains("Telefonon egyeztetve", report);
                     form.Close();
                 }
             });

@@ -26,6 +26,12 @@ namespace Gardatra.Conto.Tests
         // Presses OK; a message box that it shows is closed and its text returned.
         static string PressOk(Form form)
         {
+            return Closing(form, () => Forms.Get<Button>(form, "OkBtn").PerformClick());
+        }
+
+        // Runs the action; a modal form that it shows is closed and its texts returned.
+        static string Closing(Form form, Action action)
+        {
             string message = null;
             Timer timer = new Timer { Interval = 200 };
             timer.Tick += (s, e) =>
@@ -37,7 +43,7 @@ namespace Gardatra.Conto.Tests
                 box.Close();
             };
             timer.Start();
-            Forms.Get<Button>(form, "OkBtn").PerformClick();
+            action();
             timer.Dispose();
             return message;
         }
@@ -59,6 +65,7 @@ namespace Gardatra.Conto.Tests
                     Db.Scalar("UPDATE DebitManagementSettings SET Logo = @p0", png.ToArray());
                 }
                 string xml = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "BackupPath.xml");
+                File.WriteAllText(xml, "<SettingParamDataSet><BackupParam>");
                 using (Settings form = new Settings())
                 {
                     form.Show();
@@ -179,6 +186,23 @@ namespace Gardatra.Conto.Tests
                 }
 
                 Assert.Equal(true, Db.Scalar("SELECT IsStartStatus FROM DebitManagementStatus WHERE Id = @p0", only));
+            });
+        }
+
+        [Fact]
+        public void AStatusThatCannotBeSavedIsShownAndKeptByTheChainView()
+        {
+            Forms.Run(() =>
+            {
+                using (SettingStatus form = new SettingStatus())
+                {
+                    form.Show();
+                    DataTable table = Forms.Get<SettingsDataSet>(form, "settingsDataSet").Tables["DebitManagementStatus"];
+                    DataRow unnamed = table.NewRow();
+                    table.Rows.Add(unnamed);
+                    Assert.NotNull(Closing(form, () => Forms.Call(form, "ShowStatusTreeBtn_Click", null, EventArgs.Empty)));
+                    Assert.Equal(DataRowState.Added, unnamed.RowState);
+                }
             });
         }
 

@@ -90,7 +90,8 @@ namespace Gardatra.Conto.DebitManagement
                 debitManagementAquittanceTableAdapter.Connection = lConnection;
                 debitManagementAquittanceTableAdapter.Transaction = lTransaction;
 
-                debitManagementAquittanceTableAdapter.Update(aquittanceDataSet.DebitManagementAquittance);
+                // A copy of the changes is written, so the dialog's rows stay Added until the commit.
+                debitManagementAquittanceTableAdapter.Update(aquittanceDataSet.DebitManagementAquittance.GetChanges());
 
                 lTransaction.Commit();
                 // Row states are accepted only after Commit succeeds, so a failed save keeps the

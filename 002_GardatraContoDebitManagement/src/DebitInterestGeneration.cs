@@ -70,13 +70,14 @@ namespace Gardatra.Conto.DebitManagement
                 if (File.Exists(xmlPath))
                 {
                     interestLetterPrintDataSet.LetterParam.Clear();
+                    prow = null;
                     StreamReader ls = new StreamReader(xmlPath);
                     string ds = ls.ReadToEnd();
+                    ls.Close();
                     // The whole file is read into a string first, then parsed into the dataset.
                     PluginParam.ReadXml(interestLetterPrintDataSet, ds);
-                    ls.Close();
                     // Only the first LetterParam row is used. If the file holds no row, the
-                    // exception is swallowed and prow stays null, and PrintPreparation then
+                    // exception is shown and prow stays null, and PrintPreparation then
                     // refuses to run.
                     prow = (InterestLetterPrintDataSet.LetterParamRow)interestLetterPrintDataSet.LetterParam.Rows[0];
                     // Templates are loaded only when the parameter file exists. Without it,
@@ -84,7 +85,10 @@ namespace Gardatra.Conto.DebitManagement
                     debitLetterTemplateTableAdapter.Fill(debitInterestGenerationDataSet.DebitLetterTemplate, 0);
                 }
             }
-            catch { }
+            catch (Exception ex)
+            {
+                CMessageBox.Warning(this, ex.Message);
+            }
         }
 
         private void Browser_RecRefreshCommand(object sender, EventArgs e)
@@ -180,7 +184,6 @@ namespace Gardatra.Conto.DebitManagement
                     tempDebitRow.FirmChannelValue = firmChannelRow.ChannelValue;
                     tempDebitRow.FiemChannelName = firmChannelRow.ChannelName;
 
-                    i++;
                     partnerAddressTableAdapter.Fill(debitInterestGenerationDataSet.PartnerAddress, (int)row.Cells[partnerIdColumn.Index].Value);
                     debitAquittanceTableAdapter.Fill(this.debitInterestGenerationDataSet.DebitAquittance, (int)row.Cells[idColumn.Index].Value, (DateTime)((DateTime)EndPaymentDateEdit.Value));
                     foreach (DebitInterestGenerationDataSet.DebitAquittanceRow subrow in debitInterestGenerationDataSet.DebitAquittance.Rows)
@@ -247,10 +250,10 @@ namespace Gardatra.Conto.DebitManagement
                         debitInterestGenerationDataSet.InterestLetter.AddInterestLetterRow(tempRow);
                     }
 
-                    // A case with no repayments up to the chosen date gets no letter and makes no
-                    // database writes. The counter i has already been raised for it, so the final
-                    // count includes such cases.
+                    // A case with no repayments up to the chosen date gets no letter, makes no
+                    // database writes and is not counted.
                     if (debitInterestGenerationDataSet.InterestLetter.Rows.Count == 0) continue;
+                    i++;
                     debitInterestGenerationDataSet.InterestLetterDebit.AddInterestLetterDebitRow(tempDebitRow);
                     waitBox.Line = row.Cells[nameColumn.Index].Value.ToString() + System.Environment.NewLine
                                   + "Összesen: " + i.ToString();

@@ -261,7 +261,7 @@ namespace Gardatra.Conto.DebitManagement
                     }
 
                     // ha a rekord nem létezik 
-                    if (detailForm.TimeStamp == SqlBinary.Null)
+                    if (detailForm.TimeStamp.IsNull)
                     {
                         this.Browser.SuspendLayout();
                         

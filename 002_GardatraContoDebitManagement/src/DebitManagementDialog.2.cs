@@ -61,7 +61,7 @@ namespace Gardatra.Conto.DebitManagement
                     }
                     tr.Commit();
                     // The reload happens after Commit so the grid shows the closed tasks; if it
-                    // throws, the catch would call Rollback on an already committed transaction.
+                    // throws, the catch rolls back only a transaction that is not yet committed.
                     debitManagementEventTableAdapter.Fill(debitManagementDataSet.DebitManagementEvent, mDebitId);
 
                     // The package action runs only after the reload, because MakePackageAction
@@ -72,7 +72,7 @@ namespace Gardatra.Conto.DebitManagement
                 }
                 catch (Exception ex)
                 {
-                    tr.Rollback();
+                    if (tr.Connection != null) tr.Rollback();
                     Gardatra.Base.CMessageBox.Warning(this, ex.Message);
                 }
                 finally
@@ -246,18 +246,18 @@ namespace Gardatra.Conto.DebitManagement
         }
 
         /// <summary>
-        /// Reads the checkbox and name cells from Browser.CurrentRow, not from the row with
-        /// AEventId; after a Fill the current row follows the grid, so the SMS and e-mail flags and
-        /// description come from whichever row is selected then.
+        /// Reads the SMS and e-mail flags and the description from the loaded row with AEventId,
+        /// whichever grid row is selected.
         /// </summary>
         private void MakePackageAction(int AEventId)
         {
             PackageActionForm pf = new PackageActionForm(AEventId, PartnerEdit.PartnerId);
-            pf.IsSms = (bool)Browser.CurrentRow.Cells[isSmsColumn.Index].Value;
-            pf.IsEmail = (bool)Browser.CurrentRow.Cells[isEmailColumn.Index].Value;
+            DataRow eventRow = debitManagementDataSet.DebitManagementEvent.Rows.Find(AEventId);
+            pf.IsSms = (bool)eventRow["IsSms"];
+            pf.IsEmail = (bool)eventRow["IsEmail"];
             pf.DebitId = mDebitId;
             pf.AvatarId = dmRow.AvatarId;
-            pf.EventDescription = (string)Browser.CurrentRow.Cells[nameColumn.Index].Value;
+            pf.EventDescription = (string)eventRow["Name"];
             pf.SafeShowDialog();
             debitManagementEventTableAdapter.Fill(debitManagementDataSet.DebitManagementEvent, mDebitId);
             AttachmentBrowser.LoadAttachments(AvatarId, Connection);
@@ -395,8 +395,9 @@ namespace Gardatra.Conto.DebitManagement
             {
                 if (closed)
                     Connection.Close();
-                // Amounts are not recalculated here, unlike after an insert.
+                // Amounts are recalculated here, as after an insert.
                 debitManagementAquittanceTableAdapter.Fill(debitManagementDataSet.DebitManagementAquittance, mDebitId);
+                CalcAmountValues();
             }
         }
         #endregion
@@ -459,6 +460,7 @@ namespace Gardatra.Conto.DebitManagement
                 if (closed)
                     Connection.Close();
                 debitManagementReferenceTableAdapter.Fill(debitManagementDataSet.DebitManagementReference, mDebitId);
+                CalcAmountValues();
             }
         }
 

@@ -627,11 +627,11 @@ namespace Gardatra.Conto.DebitManagement
         /// </summary>
         private void UpdatePartner(bool IsFillAll)
         {
-            // Cast to int, so PartnerEdit must hold a value when this is called.
-            partnerContactTableAdapter.Fill(debitManagementDataSet.PartnerContact, (int)PartnerEdit.Value);
+            // Without a partner PartnerId is 0, which loads no rows.
+            partnerContactTableAdapter.Fill(debitManagementDataSet.PartnerContact, PartnerEdit.PartnerId);
             if (IsFillAll&&sv.Load())
             {
-                partnerAddressTableAdapter.Fill(debitManagementDataSet.PartnerAddress, sv.ClientNoId, (int)PartnerEdit.Value);
+                partnerAddressTableAdapter.Fill(debitManagementDataSet.PartnerAddress, sv.ClientNoId, PartnerEdit.PartnerId);
             }
         }
 

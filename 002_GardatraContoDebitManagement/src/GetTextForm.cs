@@ -49,11 +49,13 @@ namespace Gardatra.Conto.DebitManagement
 
     private void linkLabel1_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
     {
-      EventTemplateForm form = new EventTemplateForm();
-      if (form.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+      using (EventTemplateForm form = new EventTemplateForm())
       {
-        // Only an OK from the picker replaces the typed text.
-        textBox.Text = form.Description;
+        if (form.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+        {
+          // Only an OK from the picker replaces the typed text.
+          textBox.Text = form.Description;
+        }
       }
     }
 

@@ -215,10 +215,10 @@ namespace Gardatra.Conto.DebitManagement
                     {
                         case 0: // email
 
-                            string email = (string)row.Cells[this.emailAddressColumn.Index].Value;
+                            string email = row.Cells[this.emailAddressColumn.Index].Value as string;
 
-                            // An address that MailAddress cannot parse marks only this row with an
-                            // error text and moves on to the next one. The other ticked rows are
+                            // An address that MailAddress cannot parse, or none, marks only this row
+                            // with an error text and moves on to the next one. The other ticked rows are
                             // still sent.
                             try
                             {
@@ -240,7 +240,7 @@ namespace Gardatra.Conto.DebitManagement
                             // The count grows only after Send returns without throwing. A throw
                             // from Send falls through to the outer catch and rolls back every
                             // earlier row as well.
-                            int msgId = send.Send((int)row.Cells[this.idColumn.Index].Value, (int)row.Cells[this.avatarIdColumn.Index].Value, (string)row.Cells[this.emailAddressColumn.Index].Value, ctRow.Subject, ctRow.BodyHtml, ctRow.IsHtml, conn, transaction);
+                            int msgId = send.Send((int)row.Cells[this.idColumn.Index].Value, (int)row.Cells[this.avatarIdColumn.Index].Value, email, ctRow.Subject, ctRow.BodyHtml, ctRow.IsHtml, conn, transaction);
 
                             row.Cells[this.errorTextColumn.Index].Value = "Ok.";
                             sendCount++;
@@ -410,7 +410,7 @@ namespace Gardatra.Conto.DebitManagement
 
                     if (row != null)
                     {
-                        row.EmailAddress = row.PhoneNumber = browser.EmailAddress;                        
+                        row.EmailAddress = browser.EmailAddress;                        
                     }
                 }
             }
@@ -609,8 +609,8 @@ namespace Gardatra.Conto.DebitManagement
 
         /// <summary>
         /// Reads the letter parameters back from the XML file next to the executable after the
-        /// dialog is confirmed. If the file is missing, prow stays as it was, and any error is
-        /// ignored.
+        /// dialog is confirmed. If the file is missing, prow stays as it was, and an error is
+        /// shown.
         /// </summary>
         private void LetterParamBtn_Click(object sender, EventArgs e)
         {
@@ -626,9 +626,9 @@ namespace Gardatra.Conto.DebitManagement
 
                         StreamReader steamReader = new StreamReader(xmlPath);
                         string reportFileSecurity = steamReader.ReadToEnd();
+                        steamReader.Close();
  
                         PluginParam.ReadXml(interestLetterPrintDataSet, reportFileSecurity);
-                        steamReader.Close();
 
                         // prow comes from the dialog row rather than from the data set that was
                         // just read.
@@ -637,8 +637,9 @@ namespace Gardatra.Conto.DebitManagement
 
                     }
                 }
-                catch
+                catch (Exception ex)
                 {
+                    CMessageBox.Warning(this, ex.Message);
                 }
             }
 

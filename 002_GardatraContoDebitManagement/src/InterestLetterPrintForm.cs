@@ -52,8 +52,9 @@ namespace Gardatra.Conto.DebitManagement
                         break;
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                CMessageBox.Warning(this, ex.Message);
             }
             this.reportTableAdapter.Fill(this.debitInterestGenerationDataSet.Report, mReportType);
            
@@ -73,6 +74,7 @@ namespace Gardatra.Conto.DebitManagement
             //printer port feltöltése 
             string defaultPrinter = string.Empty;
             PrinterSettings pr = new PrinterSettings(); 
+            defaultPrinter = pr.PrinterName;
             //Find all printers installed
             foreach (string pkInstalledPrinters in PrinterSettings.InstalledPrinters)
             {                 
@@ -85,8 +87,8 @@ namespace Gardatra.Conto.DebitManagement
             {                
                 StreamReader reader = new StreamReader(xmlPath);
                 string xml = reader.ReadToEnd();
-                PluginParam.ReadXml(interestLetterPrintDataSet, xml);
                 reader.Close();
+                PluginParam.ReadXml(interestLetterPrintDataSet, xml);
                 // Only the first LetterParam row is used, so the saved file must hold at least
                 // one. prow stays bound to this row, and OnOk writes it back.
                 prow = (InterestLetterPrintDataSet.LetterParamRow)interestLetterPrintDataSet.LetterParam.Rows[0];
@@ -211,17 +213,21 @@ namespace Gardatra.Conto.DebitManagement
             switch (mReportType)
             {
                 case 541:
-                    InterestLetterTemplate xform = new InterestLetterTemplate();
-                    if (xform.ShowDialog() == DialogResult.OK)
+                    using (InterestLetterTemplate xform = new InterestLetterTemplate())
                     {
-                        this.debitLetterTemplateTableAdapter.Fill(this.debitInterestGenerationDataSet.DebitLetterTemplate, 0);
+                        if (xform.ShowDialog() == DialogResult.OK)
+                        {
+                            this.debitLetterTemplateTableAdapter.Fill(this.debitInterestGenerationDataSet.DebitLetterTemplate, 0);
+                        }
                     }
                     break;
                 case 540:
-                    LetterTemplate form = new LetterTemplate();
-                    if (form.SafeShowDialog() == DialogResult.OK)
+                    using (LetterTemplate form = new LetterTemplate())
                     {
-                        this.debitLetterTemplateTableAdapter.Fill(this.debitInterestGenerationDataSet.DebitLetterTemplate, 1);
+                        if (form.SafeShowDialog() == DialogResult.OK)
+                        {
+                            this.debitLetterTemplateTableAdapter.Fill(this.debitInterestGenerationDataSet.DebitLetterTemplate, 1);
+                        }
                     }
                     break;
             }

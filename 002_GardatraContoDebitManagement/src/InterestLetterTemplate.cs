@@ -53,10 +53,9 @@ namespace Gardatra.Conto.DebitManagement
         {
             foreach (InterestLetterTemplateDataSet.DebitLetterTemplateRow dr in this.interestLetterTemplateDataSet.DebitLetterTemplate.Select(null, null, DataViewRowState.CurrentRows))
             {
-                // Only DateCity and the two Subscrober fields are checked here; Name carries the
-                // required marker in its header but is not tested. Deleted rows are excluded by
-                // CurrentRows, so removing an incomplete row does not block the save.
-                if (dr.IsDateCityNull() || dr.IsSubscroberPersonNull() || dr.IsSubscroberTitleNull())
+                // Name, DateCity and the two Subscrober fields are required. Deleted rows are
+                // excluded by CurrentRows, so removing an incomplete row does not block the save.
+                if (dr.IsNameNull() || dr.IsDateCityNull() || dr.IsSubscroberPersonNull() || dr.IsSubscroberTitleNull())
                 {
                     throw new InvalidValueException(CMessageBox.MsgErrNotNull);
                 }

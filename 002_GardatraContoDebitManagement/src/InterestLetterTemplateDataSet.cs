@@ -27,6 +27,7 @@ namespace Gardatra.Conto.DebitManagement
         public class DebitLetterTemplateRow : DataRow
         {
             internal DebitLetterTemplateRow(DataRowBuilder rb) : base(rb) { }
+            public bool IsNameNull() { return IsNull("Name"); }
             public bool IsDateCityNull() { return IsNull("DateCity"); }
             public bool IsSubscroberPersonNull() { return IsNull("SubscroberPerson"); }
             public bool IsSubscroberTitleNull() { return IsNull("SubscroberTitle"); }

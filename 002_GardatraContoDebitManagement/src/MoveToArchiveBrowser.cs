@@ -112,7 +112,8 @@ namespace Gardatra.Conto.DebitManagement
             }
             catch (Exception ex)
             {
-                transaction.Rollback();
+                // A reload that fails after the commit leaves nothing to roll back.
+                if (transaction.Connection != null) transaction.Rollback();
                 CMessageBox.Warning(this, CMessageBox.MsgErrSave, ex.Message);
             }
             finally

@@ -282,7 +282,7 @@ namespace Gardatra.Conto.DebitManagement
 		{
 			// Everything except digits and plus signs is removed, so spaces, dashes and brackets
 			// do not count toward the length check.
-			string phoneNumber = System.Text.RegularExpressions.Regex.Replace((string)
+			string phoneNumber = System.Text.RegularExpressions.Regex.Replace(Convert.ToString
 				(ContactBrowser.CurrentRow.Cells[valueColumn.Index].Value), @"[^+0-9]", "");
 			// Fewer than ten remaining characters is rejected as an invalid phone number before
 			// any database work starts.
@@ -540,18 +540,22 @@ namespace Gardatra.Conto.DebitManagement
 		/// </summary>
 		private void EmailLinkLabel_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
 		{
-			EmailTemplateBrowser browser = new EmailTemplateBrowser(productId);
-			if (browser.ShowDialog() == DialogResult.OK)
-			{	
-				lorlaliaEmailTemplateTableAdapter.Fill(packageActionFormDataSet.LorlaliaEmailTemplate, productId);
-			}	
+			using (EmailTemplateBrowser browser = new EmailTemplateBrowser(productId))
+			{
+				if (browser.ShowDialog() == DialogResult.OK)
+				{	
+					lorlaliaEmailTemplateTableAdapter.Fill(packageActionFormDataSet.LorlaliaEmailTemplate, productId);
+				}	
+			}
 		}
 		private void SmsLinkLabel_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
 		{
-			SmsTemplate browser = new SmsTemplate(productId);
-			if (browser.ShowDialog() == DialogResult.OK)
-			{	
-				lorlaliaSmsTemplateTableAdapter.Fill(packageActionFormDataSet.LorlaliaSmsTemplate, productId);
+			using (SmsTemplate browser = new SmsTemplate(productId))
+			{
+				if (browser.ShowDialog() == DialogResult.OK)
+				{	
+					lorlaliaSmsTemplateTableAdapter.Fill(packageActionFormDataSet.LorlaliaSmsTemplate, productId);
+				}
 			}
 		}		
 		/// <summary>
@@ -560,10 +564,12 @@ namespace Gardatra.Conto.DebitManagement
 		/// </summary>
 		private void PrintParamBtn_Click(object sender, EventArgs e)
 		{
-			InterestLetterPrintForm browserForm = new InterestLetterPrintForm(540);
-			if (browserForm.ShowDialog() == DialogResult.OK)
+			using (InterestLetterPrintForm browserForm = new InterestLetterPrintForm(540))
 			{
-				ReadPrintParam();
+				if (browserForm.ShowDialog() == DialogResult.OK)
+				{
+					ReadPrintParam();
+				}
 			}
 		}
 		/// <summary>
@@ -579,13 +585,13 @@ namespace Gardatra.Conto.DebitManagement
 				if (File.Exists(xmlPath))
 				{
 					interestLetterPrintDataSet.LetterParam.Clear();
+					prow = null;
 					StreamReader reader = new StreamReader(xmlPath);
 					string xml = reader.ReadToEnd();
-					PluginParam.ReadXml(interestLetterPrintDataSet, xml);
 					reader.Close();
+					PluginParam.ReadXml(interestLetterPrintDataSet, xml);
 					// Only the first LetterParam row is used; a file with no rows throws here, the
-					// empty catch swallows it, and prow keeps its earlier value, which stays null
-					// on first load.
+					// empty catch swallows it, and prow stays null.
 					prow = (InterestLetterPrintDataSet.LetterParamRow)interestLetterPrintDataSet.LetterParam.Rows[0];
 					debitManagmentLetterFormTableAdapter.Fill(packageActionFormDataSet.DebitManagmentLetterForm);
 				}

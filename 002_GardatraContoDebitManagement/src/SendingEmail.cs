@@ -25,10 +25,10 @@ namespace Gardatra.Conto.DebitManagement
 				LTransaction.Commit();
 				return mailId;
 			}
-			catch (Exception E)
+			catch
 			{
 				LTransaction.Rollback();
-				throw E;
+				throw;
 			}
 			finally
 			{
@@ -75,11 +75,7 @@ namespace Gardatra.Conto.DebitManagement
 				mailId = LMailSender.EmailRow.Id;
 				LMailSender = null;
 			}
-			catch (Exception Ex)
-			{
-				ATransaction.Rollback();
-				throw Ex;
-			}
+			// The caller owns the transaction and rolls it back.
 			finally
 			{
 				if (LICreatedConnection)

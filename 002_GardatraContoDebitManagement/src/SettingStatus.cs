@@ -140,8 +140,8 @@ namespace Gardatra.Conto.DebitManagement
 				// status row is removed only after its follow-up links are gone and added before
 				// any link that points to it. All six calls share one connection and transaction,
 				// so a failure anywhere rolls back every table.
-				this.debitManagementStatusTableAdapter.Update(this.settingsDataSet.DebitManagementStatus.Select(null, null, DataViewRowState.Deleted));
 				this.debitManagementStatusNextTableAdapter.Update(this.settingsDataSet.DebitManagementStatusNext.Select(null, null, DataViewRowState.Deleted));
+				this.debitManagementStatusTableAdapter.Update(this.settingsDataSet.DebitManagementStatus.Select(null, null, DataViewRowState.Deleted));
 				this.debitManagementStatusTableAdapter.Update(this.settingsDataSet.DebitManagementStatus.Select(null, null, DataViewRowState.ModifiedCurrent));
 				this.debitManagementStatusNextTableAdapter.Update(this.settingsDataSet.DebitManagementStatusNext.Select(null, null, DataViewRowState.ModifiedCurrent));
 				this.debitManagementStatusTableAdapter.Update(this.settingsDataSet.DebitManagementStatus.Select(null, null, DataViewRowState.Added));
@@ -183,14 +183,16 @@ namespace Gardatra.Conto.DebitManagement
 		// Ügylet státusz láncolat megjelenítése
 		private void ShowStatusTreeBtn_Click(object sender, System.EventArgs e)
 		{
-			// Any save error is swallowed here, so the chain view shows what the database holds,
-			// without the unsaved edits.
+			// The edits are saved first, so the chain view shows them; a save error is shown and
+			// the edits stay for correcting.
 			try
 			{
 				UpdateAll();
 			}
-			catch
+			catch (Exception ex)
 			{
+				Gardatra.Base.CMessageBox.Warning(this, ex.Message);
+				return;
 			}
 
 			FillDebitManagementStatus();

@@ -128,9 +128,9 @@ namespace Gardatra.Conto.DebitManagement
                     LogoPicturePanel.BackgroundImage = Image.FromStream(MemoryStream);
                     LogoPicturePanel.Visible = true;
                     PictureExplanationLabel.Visible = false;
-                    // Logos over 277 by 77 pixels are stretched into the panel; smaller ones stay
-                    // centred as set in the designer.
-                    if (LogoPicturePanel.BackgroundImage.Size.Width > 277 || LogoPicturePanel.BackgroundImage.Size.Height > 77)
+                    // Logos over 211 by 77 pixels, the size the explanation label names, are
+                    // stretched into the panel; smaller ones stay centred as set in the designer.
+                    if (LogoPicturePanel.BackgroundImage.Size.Width > 211 || LogoPicturePanel.BackgroundImage.Size.Height > 77)
                     {
                         LogoPicturePanel.BackgroundImageLayout = ImageLayout.Stretch;
                     }
@@ -204,7 +204,14 @@ namespace Gardatra.Conto.DebitManagement
             }
             catch
             {
-
+                // A file that cannot be read gets a blank row, which the save writes over it.
+                if (pRow == null)
+                {
+                    settingParamDataSet.BackupParam.Clear();
+                    pRow = settingParamDataSet.BackupParam.NewBackupParamRow();
+                    pRow.BackupPath = string.Empty;
+                    settingParamDataSet.BackupParam.AddBackupParamRow(pRow);
+                }
             }
         }
 
@@ -348,11 +355,12 @@ namespace Gardatra.Conto.DebitManagement
             openFileDialog.Filter = "PNG Files (*.png)|*.png|JPG Files (*.jpg)|*.jpg|JPEG Files (*.jpeg)|*.jpeg|GIF Files (*.gif)|*.gif";
             if (openFileDialog.ShowDialog() == DialogResult.OK)
             {
-                Image img = Image.FromFile(openFileDialog.FileName);
+                Image img = Image.FromStream(new MemoryStream(File.ReadAllBytes(openFileDialog.FileName)));
                 ImageConverter converter = new ImageConverter();
                 // The row keeps the image as a byte array; the panel shows the loaded Image
                 // itself.
                 sRow.Logo = (Byte[])converter.ConvertTo(img, typeof(Byte[]));
+                if (LogoPicturePanel.BackgroundImage != null) LogoPicturePanel.BackgroundImage.Dispose();
                 LogoPicturePanel.BackgroundImage = img;
                 ShowPicture();
             }
@@ -374,9 +382,10 @@ namespace Gardatra.Conto.DebitManagement
             openFileDialog.Filter = "PNG Files (*.png)|*.png|JPG Files (*.jpg)|*.jpg|JPEG Files (*.jpeg)|*.jpeg|GIF Files (*.gif)|*.gif";
             if (openFileDialog.ShowDialog() == DialogResult.OK)
             {
-                Image img = Image.FromFile(openFileDialog.FileName);
+                Image img = Image.FromStream(new MemoryStream(File.ReadAllBytes(openFileDialog.FileName)));
                 ImageConverter converter = new ImageConverter();
                 sRow.HeaderLogo = (Byte[])converter.ConvertTo(img, typeof(Byte[]));
+                if (HeaderPicturePanel.BackgroundImage != null) HeaderPicturePanel.BackgroundImage.Dispose();
                 HeaderPicturePanel.BackgroundImage = img;
                 ShowPicture();
             }
@@ -614,7 +623,6 @@ namespace Gardatra.Conto.DebitManagement
             this.voucherSampleLabel.Size = new System.Drawing.Size(37, 13);
             this.voucherSampleLabel.TabIndex = 22;
             this.voucherSampleLabel.Text = "Minta:";
-            this.voucherSampleLabel.Click += new System.EventHandler(this.ImageFillBtn_Click);
             // 
             // voucherFormatLabel
             // 

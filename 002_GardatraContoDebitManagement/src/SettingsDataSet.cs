@@ -213,22 +213,13 @@ namespace Gardatra.Conto.DebitManagement.SettingsDataSetTableAdapters
 
         public int Fill(SettingsDataSet.DebitManagementStatusNextDataTable ATable) { return FillTable(ATable, Select); }
 
-        // Rows that a deleted status (saved first) took with it in the database are not deleted again.
         public int Update(DataRow[] ARows)
         {
-            DataRow[] rows = Array.FindAll(ARows, r => r.RowState != DataRowState.Deleted || !IsGone(r));
-            return UpdateRows(rows,
+            return UpdateRows(ARows,
                 @"INSERT INTO DebitManagementStatusNext (DebitManagementStatusId, StatusNext) VALUES (@DebitManagementStatusId, @StatusNext)
                   " + Select + " WHERE Id = SCOPE_IDENTITY()",
                 "UPDATE DebitManagementStatusNext SET DebitManagementStatusId = @DebitManagementStatusId, StatusNext = @StatusNext WHERE Id = @Original_Id",
                 "DELETE FROM DebitManagementStatusNext WHERE Id = @Original_Id");
-        }
-
-        private static bool IsGone(DataRow ARow)
-        {
-            DataTable statuses = ARow.Table.DataSet.Tables["DebitManagementStatus"];
-            return statuses.Rows.Find(ARow["DebitManagementStatusId", DataRowVersion.Original]) == null
-                || statuses.Rows.Find(ARow["StatusNext", DataRowVersion.Original]) == null;
         }
     }
 }

@@ -116,6 +116,7 @@ namespace Gardatra.Conto.DebitManagement
           srow = (SettingsDataSet.DebitManagementSettingsRow)settingsDataSet.DebitManagementSettings.Rows[0];
 
         debitManagementStatusTableAdapter.Fill(settingsDataSet.DebitManagementStatus);
+        strow = null;
         foreach (SettingsDataSet.DebitManagementStatusRow row in settingsDataSet.DebitManagementStatus.Rows)
         {
           // The first start status wins; later rows flagged the same are skipped.
@@ -141,6 +142,7 @@ namespace Gardatra.Conto.DebitManagement
                 // Clearing first keeps a second Load from appending rows, so Rows[0] reflects the
                 // file just read.
                 settingParamDataSet.BackupParam.Clear();
+                pRow = null;
 
                 Gardatra.Util.PluginParam.ReadXml(settingParamDataSet, strXMLTemplate);
 
@@ -159,7 +161,7 @@ namespace Gardatra.Conto.DebitManagement
         trx.Commit();
         sqlConnection.Close();
       }
-      catch (Exception ex) { trx.Rollback(); throw ex; }
+      catch (Exception ex) { trx.Rollback(); sqlConnection.Close(); throw ex; }
       return true;
     }
   }

@@ -111,11 +111,12 @@ namespace Gardatra.Conto.DebitManagement.Communication
         private void bodyLinkLabel_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             // The 5 is passed to the template picker as it stands.
-            SmsTemplate dlg = new SmsTemplate(5);
-
-            if (dlg.ShowDialog() == DialogResult.OK)
+            using (SmsTemplate dlg = new SmsTemplate(5))
             {
-                this.SmsTextBox.Text = dlg.MessageText;
+                if (dlg.ShowDialog() == DialogResult.OK)
+                {
+                    this.SmsTextBox.Text = dlg.MessageText;
+                }
             }
         }
         #endregion 
@@ -136,18 +137,20 @@ namespace Gardatra.Conto.DebitManagement.Communication
         /// </summary>
         private void SelectPartnerPhone()
         {
-            SelectPhoneBrowser dlg = new SelectPhoneBrowser();
-            if (dlg.ShowDialog() == DialogResult.OK)
+            using (SelectPhoneBrowser dlg = new SelectPhoneBrowser())
             {
-                this.MobilNrTextBox.Value = dlg.PhonNumber;
-                this.ContactNameLabel.Text = dlg.PartnerName;
+                if (dlg.ShowDialog() == DialogResult.OK)
+                {
+                    this.MobilNrTextBox.Value = dlg.PhonNumber;
+                    this.ContactNameLabel.Text = dlg.PartnerName;
+                }
             }
         }
 
         private void balanceLinkLabel_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             // Both text boxes must be filled in, although only the API key is put into the request
-            // URL.
+            // URL, escaped as a query value.
             bool ok = this.apibipTextBox.TextLength != 0 && this.urlbipTextBox.TextLength != 0;
             if (!ok)
             {
@@ -157,7 +160,7 @@ namespace Gardatra.Conto.DebitManagement.Communication
 
             try
             {
-                string url = "http://api.bipkampany.hu/getbalance?key=" + this.apibipTextBox.Text;
+                string url = "http://api.bipkampany.hu/getbalance?key=" + Uri.EscapeDataString(this.apibipTextBox.Text);
 
                 Encoding unicode = Encoding.GetEncoding("utf-8");
 
@@ -178,19 +181,18 @@ namespace Gardatra.Conto.DebitManagement.Communication
 
                 /*<válasz szöveg felolvasása>*/
                 string balance = sr.ReadToEnd();
+                sr.Close();
 
                 int firstPosition = balance.IndexOf("balance=");
-                // The value is taken as the 10 characters after "balance=", so the response must
-                // have at least 10 characters after the marker, or Substring throws and the
-                // message box shows it. If the marker is missing, IndexOf returns -1 and the read
-                // starts at position 7 instead.
-                balance = balance.Substring(firstPosition + 8, 10);
+                // The value is taken from the at most 10 characters after "balance=". If the marker
+                // is missing, IndexOf returns -1 and the read starts at position 7 instead.
+                balance = balance.Substring(firstPosition + 8, Math.Min(10, balance.Length - firstPosition - 8));
 
                 int i = 0;
 
                 // This cuts the value at the first '&' within those 10 characters. For
                 // "balance=1234.5&x=1" the window "1234.5&x=1" becomes "1234.5".
-                for (int j = 0; j < 10; ++j)
+                for (int j = 0; j < balance.Length; ++j)
                 {
                     if (balance[j] == '&')
                         break;
@@ -199,9 +201,9 @@ namespace Gardatra.Conto.DebitManagement.Communication
                 }
 
                 balance = balance.Substring(0, i);
-                // Swapping '.' for ',' assumes a decimal separator of ',' in the current culture,
-                // so "1234.5" becomes "1234,5" before Convert.ToDecimal reads it.
-                balance = balance.Replace('.',',');
+                // The '.' becomes the current culture's decimal separator, so "1234.5" becomes
+                // "1234,5" in a culture with ',' before Convert.ToDecimal reads it.
+                balance = balance.Replace(".", System.Globalization.NumberFormatInfo.CurrentInfo.NumberDecimalSeparator);
 
                 // A value that cannot be parsed leaves the label unchanged and shows no message.
                 try

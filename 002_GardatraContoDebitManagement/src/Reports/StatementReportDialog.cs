@@ -145,14 +145,15 @@ namespace Gardatra.Conto.DebitManagement.Reports {
       int eventType = 0;
       if (eventTypeCombo.SelectedValue != null)
         eventType = (int)eventTypeCombo.SelectedValue;
-      // An exception while loading partner events is swallowed, so the report is still produced,
+      // An exception while loading partner events is shown, and the report is still produced,
       // just without that section.
       try {
         partnerEventTableAdapter.Fill(statementReportDataSet.PartnerEvent,
           eventType, PartnerEdit.PartnerId,
           (DateTime)FromDateEdit.Value, (DateTime)ToDateEdit.Value);
       }
-      catch {        
+      catch (Exception ex) {
+        Gardatra.Base.CMessageBox.Warning(this, ex.Message);
       }
 
       mReportLoader.SetData(statementReportDataSet);

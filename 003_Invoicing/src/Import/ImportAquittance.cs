@@ -148,9 +148,11 @@ namespace Invoicing.Import
 					{
 						foreach (DataGridViewRow row in this.Grid.Rows)
 						{
+							// The rows that got no settlement above are skipped here too.
+							if (row.IsNewRow || row.Cells[this.idColumn.Index].Value == null)
+								continue;
 							int lDebitManagementId = (int) row.Cells[this.idColumn.Index].Value;
 							this.checkDebitBalanceTableAdapter.Fill(this.importAquittanceDataSet.CheckDebitBalance, lDebitManagementId);
-							Decimal lRemain = (Decimal)this.importAquittanceDataSet.CheckDebitBalance.Rows[0][this.importAquittanceDataSet.CheckDebitBalance.DebitBalanceColumn];
 							// If the limit field is empty, the limit falls back to 1. Example:
 							// with limit 10 and a remaining balance of -7.5, |−7.5| = 7.5 < 10, so
 							// the debt is closed. A balance of exactly 10 is not closed.
@@ -159,6 +161,7 @@ namespace Invoicing.Import
 								lAllowed = (decimal) this.balanceDecimalEdit.Value;
 							if (this.importAquittanceDataSet.CheckDebitBalance.Rows.Count > 0)
 							{
+								Decimal lRemain = (Decimal)this.importAquittanceDataSet.CheckDebitBalance.Rows[0][this.importAquittanceDataSet.CheckDebitBalance.DebitBalanceColumn];
 								if (Math.Abs(lRemain) < lAllowed)
 								{
 									// Type and file ids come from the balance row. The status and
@@ -191,7 +194,8 @@ namespace Invoicing.Import
 				catch (Exception ex)
 				{
 					waitBox.Stop();
-					transaction.Rollback();
+					// A failure after the commit (the file move) leaves nothing to roll back.
+					if (transaction.Connection != null) transaction.Rollback();
 					CMessageBox.Warning(this, ex.Message);
 					// Clears the settlement rows queued in the failed attempt. Without this, a
 					// retry would add the grid rows again next to the old ones and insert them
@@ -271,6 +275,7 @@ namespace Invoicing.Import
 				// The bank file is read with the Windows-1250 code page.
 				StreamReader lStreamReader = new StreamReader(this.TextFilePathEditEdit.Text, Encoding.GetEncoding(1250));
 				string lText = lStreamReader.ReadToEnd();
+				lStreamReader.Close();
 
 				string lSeparator = "\t";
 				int lRow = 0;
@@ -320,7 +325,6 @@ namespace Invoicing.Import
 					}
 				}
 
-				lStreamReader.Close();
 			}
 			catch (Exception ex)
 			{
@@ -388,6 +392,8 @@ namespace Invoicing.Import
 			{
 				this.Grid.Rows[RowIndex].Cells[this.idColumn.Index].Value = organizationBrowser.DebitId;
 				this.Grid.Rows[RowIndex].Cells[this.identColumn.Index].Value = organizationBrowser.DebitIdent;
+				// The reference matched for the earlier debt does not belong to this one.
+				this.Grid.Rows[RowIndex].Cells[this.debitManagementReferenceIdColumn.Index].Value = null;
 			}
 		}
 

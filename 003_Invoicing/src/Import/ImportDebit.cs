@@ -141,8 +141,10 @@ namespace Invoicing.Import
 
         foreach (DataGridViewRow row in Grid.Rows)
         {
-          // This check runs before the IsNewRow skip, so every row, including a placeholder row,
-          // must carry a debt file id of at least 1 or the whole import is aborted.
+          if (row.IsNewRow)
+            continue;
+
+          // Every row must carry a debt file id of at least 1 or the whole import is aborted.
           if (row.Cells[fileColumn.Index].Value == null
             || (int)row.Cells[fileColumn.Index].Value < 1
             || DebitManagementFileCombo.SelectedValue == null
@@ -151,9 +153,6 @@ namespace Invoicing.Import
             row.ErrorText = "Ügylet állomány hiányzik";
             throw new InvalidValueException("Ügylet állomány hiányzik");
           }
-
-          if (row.IsNewRow)
-            continue;
 
           isFillData = false;
 
@@ -176,9 +175,11 @@ namespace Invoicing.Import
             if (importDebitDataSet.CheckDebitManagementReference.Rows.Count > 0) continue;
           }
 
-          // For an aggregated row the partner identifier is used to look up an existing open debt.
-          // If one is found, the row's amount is added to that debt instead of creating a new one.
-          if ((bool)row.Cells[psumColumn.Index].Value && row.Cells[partnerIdentColumn.Index].Value is string)
+          // A row linked to a debt (by the lookup or the load's matching) is added to that debt.
+          // For another aggregated row the partner identifier is used to look up an existing open
+          // debt. If one is found, the row's amount is added to that debt instead of creating a new one.
+          bool linked = row.Cells[idColumn.Index].Value is int && (int)row.Cells[idColumn.Index].Value != 0;
+          if (!linked && (bool)row.Cells[psumColumn.Index].Value && row.Cells[partnerIdentColumn.Index].Value is string)
           {
             checkReferenceTableAdapter.FillByClientNo(importDebitDataSet.CheckReference, row.Cells[partnerIdentColumn.Index].Value.ToString());
 
@@ -188,7 +189,7 @@ namespace Invoicing.Import
             }
             else isFillData = true;
           }
-          else isFillData = true;
+          else isFillData = !linked;
 
           // The change log snapshot is taken before the row is modified, so the stored log
           // reflects the state before this row's changes.
@@ -329,11 +330,6 @@ namespace Invoicing.Import
         }
 
         waitBox.Stop();
-        CMessageBox.Success(rownum + " lejárt számla adat sikeresen rögzítve");
-
-        // The grid is cleared before the commit, so after a failed commit the loaded rows are gone
-        // and must be loaded again.
-        Grid.Rows.Clear();
 
         // The source file is moved to the backup folder before the transaction commits, so if the
         // commit fails the database is rolled back but the file stays moved.
@@ -342,6 +338,10 @@ namespace Invoicing.Import
 
         //rögzítés
         transaction.Commit();
+        CMessageBox.Success(rownum + " lejárt számla adat sikeresen rögzítve");
+
+        // The grid is cleared only after the commit, so a failed import keeps the loaded rows.
+        Grid.Rows.Clear();
       }
       catch (Exception ex)
       {
@@ -367,7 +367,6 @@ namespace Invoicing.Import
           }
         }
       }
-      Grid.Rows.Clear();
     }
 
     private void MoveToArchive()
@@ -459,10 +458,10 @@ namespace Invoicing.Import
         switch ((EncodingEnum)encodingCombo.SelectedValue)
         {
           case EncodingEnum.ansi:
-            sr = new System.IO.StreamReader(TextFilePathEditEdit.Text, Encoding.ASCII);
+            sr = new System.IO.StreamReader(TextFilePathEditEdit.Text, Encoding.GetEncoding(1252));
             break;
           case EncodingEnum.ansi_Central_European:
-            sr = new System.IO.StreamReader(TextFilePathEditEdit.Text, Encoding.Default);
+            sr = new System.IO.StreamReader(TextFilePathEditEdit.Text, Encoding.GetEncoding(1250));
             break;
           case EncodingEnum.utf16:
             sr = new System.IO.StreamReader(TextFilePathEditEdit.Text, Encoding.Unicode);
@@ -479,6 +478,7 @@ namespace Invoicing.Import
         }
 
         content = sr.ReadToEnd();
+        sr.Close();
         rownum = 0;
 
         // Lines are split on Environment.NewLine, so on Windows only CRLF separates records, and
@@ -540,8 +540,6 @@ namespace Invoicing.Import
 
           rownum++;
         }
-
-        sr.Close();
 
         if (Grid.RowCount == 0)
         {
@@ -647,9 +645,9 @@ namespace Invoicing.Import
 
     /// <summary>
     /// Creates the partner, with its head office, client number, phone/email channels and contact,
-    /// when it is not found. Otherwise it overwrites the name, payment defaults and address of the
-    /// first match, and replaces all of its channels. Everything runs in one transaction on this
-    /// method's connection.
+    /// when it is not found. When exactly one partner matches, it overwrites its name, payment
+    /// defaults and address, and replaces all of its channels; several matches are left as they
+    /// are. Everything runs in one transaction on this method's connection.
     /// </summary>
     private void CheckPartner(string pRow, string pContact, string pPhone, string pEmail, bool pByName)
     {
@@ -799,7 +797,7 @@ namespace Invoicing.Import
             departmentContactTableAdapter.Update(importDebitDataSet.DepartmentContact);
           }
         }
-        else
+        else if (importDebitDataSet.CheckPartner.Rows.Count == 1)
         {
           partnerTableAdapter.Transaction = transaction;
           partnerTableAdapter.Fill(importDebitDataSet.Partner, (int)importDebitDataSet.CheckPartner.Rows[0][importDebitDataSet.CheckPartner.IdColumn]);
