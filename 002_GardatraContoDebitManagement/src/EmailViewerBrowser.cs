@@ -38,7 +38,7 @@ namespace Gardatra.Conto.DebitManagement
             // Newest messages first, assuming Id grows with each message.
             Browser.Sort(idColumn, System.ComponentModel.ListSortDirection.Descending);
 
-            this.idColumn.HeaderCell.SortGlyphDirection = System.Windows.Forms.SortOrder.Ascending;
+            this.idColumn.HeaderCell.SortGlyphDirection = System.Windows.Forms.SortOrder.Descending;
 
             // With a debit given, the list loads at once and the partner column is hidden, since
             // every row belongs to that debit.
