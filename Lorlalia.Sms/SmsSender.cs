@@ -12,7 +12,7 @@ namespace Lorlalia.Sms
         /// Opens its own connection and transaction. It commits only if queuing succeeds, rolls
         /// back on any exception, and always closes the connection.
         /// </summary>
-        public int Send(string AEmailAddress, string AEmailBody, int AvatarId, DateTime ADueDate, bool IsHtml)
+        public int Send(string APhoneNumber, string AEmailBody, int AvatarId, DateTime ADueDate, bool IsHtml)
         {
             int result = 0;
             SqlConnection conn = ConnectionManager.GetSqlConnection();
@@ -20,7 +20,7 @@ namespace Lorlalia.Sms
             SqlTransaction trans = conn.BeginTransaction();
             try
             {
-                result = Send(AEmailAddress, AEmailBody, AvatarId, ADueDate, IsHtml, conn, trans);
+                result = Send(APhoneNumber, AEmailBody, AvatarId, ADueDate, IsHtml, conn, trans);
                 trans.Commit();
                 return result;
             }
@@ -37,7 +37,7 @@ namespace Lorlalia.Sms
 
         }
 
-        public int Send(string AEmailAddress, string AEmailBody, int AAvatarId, DateTime ADueDate, bool IsHtml, SqlConnection AConnection, SqlTransaction ATransaction)
+        public int Send(string APhoneNumber, string AEmailBody, int AAvatarId, DateTime ADueDate, bool IsHtml, SqlConnection AConnection, SqlTransaction ATransaction)
         {
             int result = 0;
 
@@ -60,7 +60,7 @@ namespace Lorlalia.Sms
                 ml.EmailRow.Body = AEmailBody;
                 ml.EmailRow.FromName = null;
                 // The phone number becomes the local part of the gateway address.
-                ml.EmailRow.To = AEmailAddress + "@bipkampany.hu";
+                ml.EmailRow.To = APhoneNumber + "@bipkampany.hu";
                 // A zero or negative avatar id leaves both sender fields unset.
                 if (AAvatarId > 0)
                     ml.EmailRow.SrcAvatarId = AAvatarId;
