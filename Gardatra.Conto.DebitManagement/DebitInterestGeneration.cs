@@ -476,7 +476,7 @@ namespace Gardatra.Conto.DebitManagement
 
         private void printSettingBtn_Click(object sender, EventArgs e)
         {
-            InterestLetterPrintForm f = new InterestLetterPrintForm(541);
+            InterestLetterPrintForm f = new InterestLetterPrintForm((int)ReportTypes.Value.InterestLetter);
             if (f.ShowDialog() == DialogResult.OK)
             {
                 ReadPrintParam();

@@ -87,7 +87,7 @@ namespace Gardatra.Conto.DebitManagement
                 row.EventDate = DateTime.Today;
                 row.PaymentDeadline = DateTime.Today;
                 row.Description = string.Empty;
-                row.TypeId = 0;
+                row.TypeId = (int)DebitEventType.NeedToSendMsg;
                 row.IsSms = false;
                 row.IsEmail = false;
                 row.IsLetter = false;
@@ -123,7 +123,7 @@ namespace Gardatra.Conto.DebitManagement
                 // Closing marks the event with type 2; an unchecked box leaves the loaded type as
                 // it is, so closing is never undone here.
                 if (FinelizedCheckBox.Checked)
-                    row.TypeId = 2;
+                    row.TypeId = (int)DebitEventType.Finalized;
 
                 debitManagementEventTableAdapter.Update(debitManagementEventDataSet.DebitManagementEvent);
                 isoTran.Commit();

@@ -289,7 +289,7 @@ namespace Gardatra.Conto.DebitManagement
 
                             GroupedPackageSendingDataSet.SmsRow smsRow = this.groupedPackageSendingDataSet.Sms.NewSmsRow();
 
-                            smsRow.TypeId = 0;
+                            smsRow.TypeId = (int)Communication.RowState.Sendable;
                             smsRow.DueDate = System.DateTime.Today;
                             smsRow.Body = bodyText;
                             smsRow.PhoneNumber = number;
@@ -338,7 +338,7 @@ namespace Gardatra.Conto.DebitManagement
                         {
                             foreach (GroupedPackageSendingDataSet.DebitManagementEventRow dmeRow in this.groupedPackageSendingDataSet.DebitManagementEvent.Rows)
                             {
-                                dmeRow.TypeId = 1;
+                                dmeRow.TypeId = (int)DebitEventType.Storno;
                             }
 
                             this.debitManagementEventTableAdapter.Update(this.groupedPackageSendingDataSet.DebitManagementEvent);
@@ -353,7 +353,7 @@ namespace Gardatra.Conto.DebitManagement
                         eventRow.Description = this.eventDescriptionTxtBox.Text;
                         eventRow.EventDate = System.DateTime.Today;
                         eventRow.PaymentDeadline = (DateTime)((EditBase)eventDeadlineDateEdit).Value;
-                        eventRow.TypeId = 0;
+                        eventRow.TypeId = (int)DebitEventType.NeedToSendMsg;
                         eventRow.IsSms = false;
                         eventRow.IsEmail = false;
                         eventRow.IsLetter = false;
@@ -614,7 +614,7 @@ namespace Gardatra.Conto.DebitManagement
         /// </summary>
         private void LetterParamBtn_Click(object sender, EventArgs e)
         {
-            InterestLetterPrintForm frm = new InterestLetterPrintForm(540);
+            InterestLetterPrintForm frm = new InterestLetterPrintForm((int)ReportTypes.Value.DebitLetter);
 
             if (frm.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {

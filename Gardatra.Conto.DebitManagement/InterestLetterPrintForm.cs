@@ -7,6 +7,7 @@ using System.IO;
 
 using Gardatra.Base;
 using Gardatra.Util;
+using Gardatra.Conto.Report;
 
 using Gardatra.Conto.DebitManagement.DebitInterestGenerationDataSetTableAdapters;
 
@@ -23,8 +24,8 @@ namespace Gardatra.Conto.DebitManagement
         private int mReportType = 0;
 
         /// <summary>
-        /// pReportType picks the letter kind: 541 uses InterestLetterParam.xml and templates with
-        /// filter 0, 540 uses DebitLetterParam.xml and filter 1. Other values load no templates.
+        /// pReportType picks the letter kind (ReportTypes.Value): InterestLetter uses InterestLetterParam.xml
+        /// and templates with filter 0, DebitLetter uses DebitLetterParam.xml and filter 1. Other values load no templates.
         /// </summary>
         public InterestLetterPrintForm(int pReportType)
         {
@@ -39,11 +40,11 @@ namespace Gardatra.Conto.DebitManagement
             {
                 switch (mReportType)
                 {
-                    case 541:
+                    case (int)ReportTypes.Value.InterestLetter:
                         xmlPath += "\\InterestLetterParam.xml";
                         this.debitLetterTemplateTableAdapter.Fill(this.debitInterestGenerationDataSet.DebitLetterTemplate, 0);
                         break;
-                    case 540:
+                    case (int)ReportTypes.Value.DebitLetter:
                         xmlPath += "\\DebitLetterParam.xml";
                         this.debitLetterTemplateTableAdapter.Fill(this.debitInterestGenerationDataSet.DebitLetterTemplate, 1);
                         break;
@@ -212,7 +213,7 @@ namespace Gardatra.Conto.DebitManagement
         {
             switch (mReportType)
             {
-                case 541:
+                case (int)ReportTypes.Value.InterestLetter:
                     using (InterestLetterTemplate xform = new InterestLetterTemplate())
                     {
                         if (xform.ShowDialog() == DialogResult.OK)
@@ -221,7 +222,7 @@ namespace Gardatra.Conto.DebitManagement
                         }
                     }
                     break;
-                case 540:
+                case (int)ReportTypes.Value.DebitLetter:
                     using (LetterTemplate form = new LetterTemplate())
                     {
                         if (form.SafeShowDialog() == DialogResult.OK)

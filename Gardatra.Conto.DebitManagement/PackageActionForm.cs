@@ -106,7 +106,7 @@ namespace Gardatra.Conto.DebitManagement
 			debitManagmentLetterFormTableAdapter.Fill(packageActionFormDataSet.DebitManagmentLetterForm);
 			lorlaliaSmsTemplateTableAdapter.Fill(packageActionFormDataSet.LorlaliaSmsTemplate, productId);
 			lorlaliaEmailTemplateTableAdapter.Fill(packageActionFormDataSet.LorlaliaEmailTemplate, productId);
-			reportTableAdapter.Fill(packageActionFormDataSet.Report, 540);
+			reportTableAdapter.Fill(packageActionFormDataSet.Report, (int)ReportTypes.Value.DebitLetter);
 			// Clearing the selection makes SelectedValue null, which forces the user to pick a
 			// template before OnPerformAction will send.
 			this.SmsFormatCombo.SelectedIndex = -1;
@@ -564,7 +564,7 @@ namespace Gardatra.Conto.DebitManagement
 		/// </summary>
 		private void PrintParamBtn_Click(object sender, EventArgs e)
 		{
-			using (InterestLetterPrintForm browserForm = new InterestLetterPrintForm(540))
+			using (InterestLetterPrintForm browserForm = new InterestLetterPrintForm((int)ReportTypes.Value.DebitLetter))
 			{
 				if (browserForm.ShowDialog() == DialogResult.OK)
 				{

@@ -89,7 +89,7 @@ namespace Gardatra.Conto.DebitManagement.Communication
             DirectSmsDataSet.SmsRow newSms = this.directSmsDataSet.Sms.NewSmsRow();
 
             // TypeId 0 marks the row for the central sender, which reads this queue.
-            newSms.TypeId = 0;
+            newSms.TypeId = (int)RowState.Sendable;
             newSms.DueDate = DateTime.Today;
             newSms.Body = SmsTextBox.Text;
             newSms.PhoneNumber = MobilNrTextBox.Text;
