@@ -41,7 +41,7 @@ namespace Gardatra.Conto.DebitManagement
             mDebitId = ADebitId;
         }
 
-        private void DebitContactDialog_Load(object sender, EventArgs e)
+        private void AquittanceDialog_Load(object sender, EventArgs e)
         {
         }
 

@@ -282,8 +282,8 @@ namespace Gardatra.Conto.DebitManagement
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.KeyPreview = true;
             this.Name = "CheckDebitBrowser";
-            this.Shown += new System.EventHandler(this.DebitManagementBrowser_Shown);
-            this.Load += new System.EventHandler(this.DebitManagementBrowser_Load);
+            this.Shown += new System.EventHandler(this.CheckDebitBrowser_Shown);
+            this.Load += new System.EventHandler(this.CheckDebitBrowser_Load);
             this.FunctionPanel.ResumeLayout(false);
             this.DataPanel.ResumeLayout(false);
             this.ButtonsPanel.ResumeLayout(false);

@@ -18,7 +18,7 @@ namespace Gardatra.Conto.DebitManagement
             SetConnection();
         }
 
-        private void DebitManagementBrowser_Load(object sender, EventArgs e)
+        private void CheckDebitBrowser_Load(object sender, EventArgs e)
         {
         }
 
@@ -30,7 +30,7 @@ namespace Gardatra.Conto.DebitManagement
             DebitManagementFileCombo.Enabled = !AllFileCheckBox.Checked;
         }
 
-        private void DebitManagementBrowser_Shown(object sender, EventArgs e)
+        private void CheckDebitBrowser_Shown(object sender, EventArgs e)
         {
         }
 

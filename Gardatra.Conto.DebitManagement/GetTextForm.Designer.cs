@@ -184,7 +184,7 @@ namespace Gardatra.Conto.DebitManagement
       this.ShowFormStateMenu = false;
       this.Text = "Szöveg bekérése";
       this.Load += new System.EventHandler(this.GetTextForm_Load);
-      this.Shown += new System.EventHandler(this.GetDateForm_Shown);
+      this.Shown += new System.EventHandler(this.GetTextForm_Shown);
       this.MainPanel.ResumeLayout(false);
       this.MainPanel.PerformLayout();
       this.FunctionPanel.ResumeLayout(false);

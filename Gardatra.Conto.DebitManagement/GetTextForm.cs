@@ -37,7 +37,7 @@ namespace Gardatra.Conto.DebitManagement
       if (mIsEvent) FillSubject();
     }
 
-    private void GetDateForm_Shown(object sender, EventArgs e)
+    private void GetTextForm_Shown(object sender, EventArgs e)
     {
       textBox.Focus();
     }

@@ -592,7 +592,7 @@ namespace Gardatra.Conto.DebitManagement
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.KeyPreview = true;
             this.Name = "GroupedPackageSending";
-            this.Load += new System.EventHandler(this.Browser_Load);
+            this.Load += new System.EventHandler(this.GroupedPackageSending_Load);
 
             this.FunctionPanel.ResumeLayout(false);
             this.FunctionPanel.PerformLayout();

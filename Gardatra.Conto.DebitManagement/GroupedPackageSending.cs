@@ -46,7 +46,7 @@ namespace Gardatra.Conto.DebitManagement
             mMessageType = pMessageType;
 		}
 
-		private void Browser_Load(object sender, EventArgs e)
+		private void GroupedPackageSending_Load(object sender, EventArgs e)
 		{
 		}
 

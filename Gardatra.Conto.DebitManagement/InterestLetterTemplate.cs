@@ -33,7 +33,7 @@ namespace Gardatra.Conto.DebitManagement
 
         #region Form Events
 
-        private void LetterTemplateForm_Load(object sender, EventArgs e)
+        private void InterestLetterTemplate_Load(object sender, EventArgs e)
         {
             // ClearBeforeFill is set, so reloading replaces the rows instead of appending
             // duplicates.
@@ -504,7 +504,7 @@ namespace Gardatra.Conto.DebitManagement
             this.ClientSize = new System.Drawing.Size(742, 705);
             this.Name = "InterestLetterTemplate";
             this.Text = "Felszólító/Kamat terhelő levél sablon";
-            this.Load += new System.EventHandler(this.LetterTemplateForm_Load);
+            this.Load += new System.EventHandler(this.InterestLetterTemplate_Load);
             this.FunctionPanel.ResumeLayout(false);
             this.DataPanel.ResumeLayout(false);
             this.ButtonsPanel.ResumeLayout(false);

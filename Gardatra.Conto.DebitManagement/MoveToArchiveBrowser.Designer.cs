@@ -295,8 +295,8 @@ namespace Gardatra.Conto.DebitManagement
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.KeyPreview = true;
             this.Name = "MoveToArchiveBrowser";
-            this.Shown += new System.EventHandler(this.DebitManagementBrowser_Shown);
-            this.Load += new System.EventHandler(this.DebitManagementBrowser_Load);
+            this.Shown += new System.EventHandler(this.MoveToArchiveBrowser_Shown);
+            this.Load += new System.EventHandler(this.MoveToArchiveBrowser_Load);
             this.FunctionPanel.ResumeLayout(false);
             this.DataPanel.ResumeLayout(false);
             this.ButtonsPanel.ResumeLayout(false);

@@ -17,7 +17,7 @@ namespace Gardatra.Conto.DebitManagement
             SetConnection();
         }
 
-        private void DebitManagementBrowser_Load(object sender, System.EventArgs e)
+        private void MoveToArchiveBrowser_Load(object sender, System.EventArgs e)
         {
         }
 
@@ -40,7 +40,7 @@ namespace Gardatra.Conto.DebitManagement
             this.SourceFileCombo.SelectedIndex = -1;
         }
 
-        private void DebitManagementBrowser_Shown(object sender, System.EventArgs e)
+        private void MoveToArchiveBrowser_Shown(object sender, System.EventArgs e)
         {
         }
 

@@ -417,7 +417,7 @@ namespace Gardatra.Conto.DebitManagement {
 			this.ClientSize = new System.Drawing.Size(502, 582);
 			this.Name = "SmsViewerBrowser";
 			this.Text = "SMS ellenőrzés";
-			this.Load += new System.EventHandler(this.GsmDialog_Load);
+			this.Load += new System.EventHandler(this.SmsViewerBrowser_Load);
 			this.DataPanel.ResumeLayout(false);
 			this.FunctionPanel.ResumeLayout(false);
 			this.ButtonsPanel.ResumeLayout(false);
@@ -445,7 +445,7 @@ namespace Gardatra.Conto.DebitManagement {
 			AvatarId = 0;
 		}
 
-		private void GsmDialog_Load(object sender, System.EventArgs e) {
+		private void SmsViewerBrowser_Load(object sender, System.EventArgs e) {
 		}
 
 		protected override void SafeLoad() {

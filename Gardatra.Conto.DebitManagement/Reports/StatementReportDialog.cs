@@ -74,7 +74,7 @@ namespace Gardatra.Conto.DebitManagement.Reports {
       mReportType = ReportTypes.Value.PartnerStatementReport;
     }
 
-    private void DataSheetReportDialog_Load(object sender, EventArgs e) {
+    private void StatementReportDialog_Load(object sender, EventArgs e) {
       // A failure to load the category lookup is swallowed, which leaves the category combo empty
       // and the event type filter at zero.
       try {
@@ -579,7 +579,7 @@ namespace Gardatra.Conto.DebitManagement.Reports {
       this.MinimumSize = new System.Drawing.Size(173, 113);
       this.Name = "StatementReportDialog";
       this.Text = "Beszámoló nyomtatás";
-      this.Load += new System.EventHandler(this.DataSheetReportDialog_Load);
+      this.Load += new System.EventHandler(this.StatementReportDialog_Load);
       this.functionPanel.ResumeLayout(false);
       this.filterPanel.ResumeLayout(false);
       this.buttonsPanel.ResumeLayout(false);
