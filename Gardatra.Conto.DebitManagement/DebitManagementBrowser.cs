@@ -182,20 +182,20 @@ namespace Gardatra.Conto.DebitManagement
         {
             // Both text filters are built through SqlFilter from the chosen filter type and passed
             // to the adapter as parameters.
-            String validate = SqlFilter.BuildFilter(IdentifierCombo.FilterType, IdentifierFilterEdit.Text);            
-            string validAddName = SqlFilter.BuildFilter(ClientNoCombo.FilterType, this.PartnerClientNoTextEdit.Text);         
+            String identifierFilter = SqlFilter.BuildFilter(IdentifierCombo.FilterType, IdentifierFilterEdit.Text);            
+            string clientNoFilter = SqlFilter.BuildFilter(ClientNoCombo.FilterType, this.PartnerClientNoTextEdit.Text);         
             int fileId = 0;
             if (DebitManagementFileCombo.SelectedValue != null)
             {
                 fileId = (int)DebitManagementFileCombo.SelectedValue;
             }
-            int PtId = 0;
+            int partnerId = 0;
             // The partner filter applies only when the partner box has text; an empty box sends 0.
-            if (this.PartnerEdit.TextLength > 0) PtId = this.PartnerEdit.PartnerId;
+            if (this.PartnerEdit.TextLength > 0) partnerId = this.PartnerEdit.PartnerId;
 
             // The row count is capped by the grid's current top count, which the constructor
             // starts at 100.
-            debitManagementTableAdapter.Fill(this.debitManagementBrowserDataSet.DebitManagement, Browser.CurrentTopCount, sv.ClientNoId, fileId, PtId, validate, validAddName);
+            debitManagementTableAdapter.Fill(this.debitManagementBrowserDataSet.DebitManagement, Browser.CurrentTopCount, sv.ClientNoId, fileId, partnerId, identifierFilter, clientNoFilter);
           
             //Hátteret beállítjuk
             foreach (DataGridViewRow row in this.Browser.Rows)
@@ -256,8 +256,7 @@ namespace Gardatra.Conto.DebitManagement
                     DebitManagementBrowserDataSet.DebitManagementRow debitRow = (DebitManagementBrowserDataSet.DebitManagementRow)this.debitManagementBrowserDataSet.DebitManagement.Rows.Find(ADebitId);
                     if (debitRow != null)
                     {
-                        byte[] b = debitRow.timestamp;
-                        orgTimestamp = new SqlBinary(b);
+                        orgTimestamp = new SqlBinary(debitRow.timestamp);
                     }
 
                     // ha a rekord nem létezik 
@@ -385,7 +384,7 @@ namespace Gardatra.Conto.DebitManagement
                     {
                         using (SqlCommand cmd = new SqlCommand())
                         {
-                            SqlBinary tId = SqlBinary.Null;
+                            SqlBinary storedTimestamp = SqlBinary.Null;
                             cmd.Connection = base.Connection;
                             cmd.Transaction = trans;
 
@@ -396,28 +395,26 @@ namespace Gardatra.Conto.DebitManagement
                             if (dr.Read())
                             {
                                 Console.WriteLine(string.Format("{0}", dr["timestamp"]));
-                                byte[] z = dr["timestamp"] as byte[];
-                                tId = new SqlBinary(z);
+                                storedTimestamp = new SqlBinary(dr["timestamp"] as byte[]);
                             }
                             dr.Close();
 
                             SqlBinary orgTimestamp = SqlBinary.Null;
-                            DebitManagementBrowserDataSet.DebitManagementRow partnerRow = (DebitManagementBrowserDataSet.DebitManagementRow)this.debitManagementBrowserDataSet.DebitManagement.FindById(pkId);
+                            DebitManagementBrowserDataSet.DebitManagementRow debitRow = this.debitManagementBrowserDataSet.DebitManagement.FindById(pkId);
 
-                            if (partnerRow != null)
+                            if (debitRow != null)
                             {
-                                byte[] z = partnerRow.timestamp;
-                                orgTimestamp = new SqlBinary(z);
-                                partnerRow = null;
+                                orgTimestamp = new SqlBinary(debitRow.timestamp);
+                                debitRow = null;
                             }
 
                             // No row read back means the case is already gone; it is reported as
                             // deleted without issuing any DELETE.
-                            if (tId.IsNull)
+                            if (storedTimestamp.IsNull)
                             {
                                 result = RecResults.Deleted;
                             }
-                            else if (tId.CompareTo(orgTimestamp) != 0)
+                            else if (storedTimestamp.CompareTo(orgTimestamp) != 0)
                             {
                                 result = RecResults.Modified;
                             }

@@ -430,9 +430,8 @@ namespace Gardatra.Conto.DebitManagement
 
             bool closed = false;
 
-            // This local hides the DebitId member inside this method; it holds the row id of the
-            // linked debt, and that id is what the DELETE matches.
-            int DebitId = (int)ReferenceBrowser.CurrentRow.Cells[idDebitColumn.Index].Value;
+            // The row id of the linked debt, which the DELETE matches.
+            int referenceId = (int)ReferenceBrowser.CurrentRow.Cells[idDebitColumn.Index].Value;
 
             if (Connection.State == ConnectionState.Closed)
             {
@@ -447,7 +446,7 @@ namespace Gardatra.Conto.DebitManagement
                     cmd.Connection = Connection;
                     cmd.Parameters.Clear();
                     cmd.CommandText = "DELETE DebitManagementReference WHERE (Id = @Id)";
-                    cmd.Parameters.Add(new System.Data.SqlClient.SqlParameter("@Id", DebitId));
+                    cmd.Parameters.Add(new System.Data.SqlClient.SqlParameter("@Id", referenceId));
                     cmd.ExecuteNonQuery();
                 }
             }
@@ -508,8 +507,7 @@ namespace Gardatra.Conto.DebitManagement
 
         private void linkLabel1_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            Conto.Project.ProjectBrowserHandler pbh = new Gardatra.Conto.Project.ProjectBrowserHandler();
-            pbh.ShowDialog();
+            new Gardatra.Conto.Project.ProjectBrowserHandler().ShowDialog();
         }
 
         protected override void Dispose(bool disposing)

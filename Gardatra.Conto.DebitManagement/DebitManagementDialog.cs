@@ -537,8 +537,7 @@ namespace Gardatra.Conto.DebitManagement
                 // runs after Update.
                 if (IsNewRec)
                 {
-                    MakeStatusProcess tmpMakeStatusProcess = new MakeStatusProcess();
-                    tmpMakeStatusProcess.MakeStatusProcessRow((int)debitManagementDataSet.DebitManagement.Rows[0][debitManagementDataSet.DebitManagement.IdColumn],
+                    new MakeStatusProcess().MakeStatusProcessRow((int)debitManagementDataSet.DebitManagement.Rows[0][debitManagementDataSet.DebitManagement.IdColumn],
                         (int)debitManagementDataSet.DebitManagement.Rows[0][debitManagementDataSet.DebitManagement.TypeIdColumn],
                         0, 0, con, tr);
                 }
