@@ -36,17 +36,17 @@ namespace Gardatra.Conto.DebitManagement
 
         private void Refill()
         {
-            int fileid_debitmanagment = 0;
+            int debitManagementFileId = 0;
             decimal bTotalAmount, bPaidAmount, bBalance;
 
             bool allfiles = AllFileCheckBox.Checked;
             // An empty combo gives a null SelectedValue, which Convert.ToInt32 turns into 0, the
             // same id sent when all files are checked.
-            if (!allfiles) fileid_debitmanagment = Convert.ToInt32(DebitManagementFileCombo.SelectedValue);
+            if (!allfiles) debitManagementFileId = Convert.ToInt32(DebitManagementFileCombo.SelectedValue);
 
             // The adapter clears the table before filling, so the totals below cover only this
             // query's rows.
-            checkDebitTableAdapter.Fill(checkDebitBrowserDataSet.CheckDebit, fileid_debitmanagment);
+            checkDebitTableAdapter.Fill(checkDebitBrowserDataSet.CheckDebit, debitManagementFileId);
             bTotalAmount = new Decimal(0);
             bPaidAmount = new Decimal(0);
             bBalance = new Decimal(0);

@@ -133,10 +133,10 @@ namespace Gardatra.Conto.DebitManagement
                 return;
 
             // The dialog opens read-only and only shows the debt.
-            DebitManagementDialog ldf = new DebitManagementDialog((int)this.Browser.CurrentRow.Cells[this.idColumn.Index].Value);
-            ldf.ReadOnly = true;
-            ldf.DebitManagementFileId = (int)this.Browser.CurrentRow.Cells[this.debitManagementFileIdColumn.Index].Value;
-            ldf.SafeShowDialog();
+            DebitManagementDialog dlg = new DebitManagementDialog((int)this.Browser.CurrentRow.Cells[this.idColumn.Index].Value);
+            dlg.ReadOnly = true;
+            dlg.DebitManagementFileId = (int)this.Browser.CurrentRow.Cells[this.debitManagementFileIdColumn.Index].Value;
+            dlg.SafeShowDialog();
         }
 
         private void RemoveRowBtn_Click(object sender, EventArgs e)

@@ -169,10 +169,10 @@ namespace Gardatra.Conto.DebitManagement
                 if (File.Exists(path))
                 {
                     StreamReader sr = new StreamReader(path);
-                    String testText = sr.ReadToEnd();
+                    String xmlText = sr.ReadToEnd();
                     sr.Close();
                     this.settingParamDataSet.BackupParam.Clear();
-                    PluginParam.ReadXml(this.settingParamDataSet, testText);
+                    PluginParam.ReadXml(this.settingParamDataSet, xmlText);
 
                     // An empty file and a missing file both end with a blank row, so pRow and
                     // BackupParam.Rows[0] exist for the save step.
@@ -245,7 +245,7 @@ namespace Gardatra.Conto.DebitManagement
                 pRow.MessageCheckingPeriod = (int)numericUpDown.Value;
                 // The folder is taken from the text box, not from the binding, for the same reason
                 // as on load.
-                settingParamDataSet.BackupParam.Rows[0][settingParamDataSet.BackupParam.BackupPathColumn] = (object)fileTextBox.Text;
+                settingParamDataSet.BackupParam.Rows[0][settingParamDataSet.BackupParam.BackupPathColumn] = fileTextBox.Text;
                 StringWriter sw = new StringWriter();
                 this.settingParamDataSet.WriteXml(sw, XmlWriteMode.WriteSchema);
                 // The file is written before Commit, so a failed write rolls the database update
@@ -368,10 +368,9 @@ namespace Gardatra.Conto.DebitManagement
 
         private void ImageDeleteBtn_Click(object sender, EventArgs e)
         {
-            Image img = null;
             // The column is set to DBNull, so the save clears the stored logo.
             sRow.SetLogoNull();
-            LogoPicturePanel.BackgroundImage = img;
+            LogoPicturePanel.BackgroundImage = null;
             LogoPicturePanel.Visible = false;
             PictureExplanationLabel.Visible = true;
         }
@@ -394,9 +393,8 @@ namespace Gardatra.Conto.DebitManagement
 
         private void HeaderImageDeleteBtn_Click(object sender, EventArgs e)
         {
-            Image img = null;
             sRow.SetHeaderLogoNull();
-            HeaderPicturePanel.BackgroundImage = img;
+            HeaderPicturePanel.BackgroundImage = null;
             HeaderPicturePanel.Visible = false;
             HeaderPictureExplanationLabel.Visible = true;
         }
@@ -432,13 +430,13 @@ namespace Gardatra.Conto.DebitManagement
 
         private void openBtn_Click(object sender, EventArgs e)
         {
-            System.Windows.Forms.FolderBrowserDialog openFileDlg = new System.Windows.Forms.FolderBrowserDialog();
-            openFileDlg.Description = "Mentés helye";
-            if (openFileDlg.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+            System.Windows.Forms.FolderBrowserDialog folderBrowserDialog = new System.Windows.Forms.FolderBrowserDialog();
+            folderBrowserDialog.Description = "Mentés helye";
+            if (folderBrowserDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
                 // The chosen folder only lands in the text box; it is saved from there by
                 // UpdateAll.
-                fileTextBox.Text = openFileDlg.SelectedPath;
+                fileTextBox.Text = folderBrowserDialog.SelectedPath;
             }
         }
 

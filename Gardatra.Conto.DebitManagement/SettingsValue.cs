@@ -136,7 +136,7 @@ namespace Gardatra.Conto.DebitManagement
             if (File.Exists(pluginParamPathBack))
             {
                 StreamReader streamReader = new StreamReader(pluginParamPathBack);
-                string strXMLTemplate = streamReader.ReadToEnd();
+                string xmlText = streamReader.ReadToEnd();
                 streamReader.Close();
 
                 // Clearing first keeps a second Load from appending rows, so Rows[0] reflects the
@@ -144,7 +144,7 @@ namespace Gardatra.Conto.DebitManagement
                 settingParamDataSet.BackupParam.Clear();
                 pRow = null;
 
-                Gardatra.Util.PluginParam.ReadXml(settingParamDataSet, strXMLTemplate);
+                Gardatra.Util.PluginParam.ReadXml(settingParamDataSet, xmlText);
 
                 if (settingParamDataSet.BackupParam.Rows.Count > 0)
                 {
