@@ -71,11 +71,11 @@ namespace Gardatra.Conto.DebitManagement
                 {
                     interestLetterPrintDataSet.LetterParam.Clear();
                     prow = null;
-                    StreamReader ls = new StreamReader(xmlPath);
-                    string ds = ls.ReadToEnd();
-                    ls.Close();
+                    StreamReader reader = new StreamReader(xmlPath);
+                    string xml = reader.ReadToEnd();
+                    reader.Close();
                     // The whole file is read into a string first, then parsed into the dataset.
-                    PluginParam.ReadXml(interestLetterPrintDataSet, ds);
+                    PluginParam.ReadXml(interestLetterPrintDataSet, xml);
                     // Only the first LetterParam row is used. If the file holds no row, the
                     // exception is shown and prow stays null, and PrintPreparation then
                     // refuses to run.
@@ -104,13 +104,13 @@ namespace Gardatra.Conto.DebitManagement
                 return;
             }
 
-            // Nothing is loaded unless "all files" is ticked or a file is picked. The debminId of
+            // Nothing is loaded unless "all files" is ticked or a file is picked. The fileId of
             // 0 is passed when all files are requested.
             if (!(AllFileCheckBox.Checked || DebitManagementFileCombo.SelectedValue != null)) return;
-            int debminId = 0;
-            if(DebitManagementFileCombo.SelectedValue != null) debminId = (int)DebitManagementFileCombo.SelectedValue;
+            int fileId = 0;
+            if(DebitManagementFileCombo.SelectedValue != null) fileId = (int)DebitManagementFileCombo.SelectedValue;
             debitInterestTableAdapter.Fill(debitInterestGenerationDataSet.DebitInterest,
-                (DateTime)EndPaymentDateEdit.Value, debminId, PartnerEdit.PartnerId);
+                (DateTime)EndPaymentDateEdit.Value, fileId, PartnerEdit.PartnerId);
             foreach (DebitInterestGenerationDataSet.DebitInterestRow row in debitInterestGenerationDataSet.DebitInterest.Rows)
             {
                 // Freshly loaded rows start unselected, so a print only covers rows the user
@@ -185,7 +185,7 @@ namespace Gardatra.Conto.DebitManagement
                     tempDebitRow.FiemChannelName = firmChannelRow.ChannelName;
 
                     partnerAddressTableAdapter.Fill(debitInterestGenerationDataSet.PartnerAddress, (int)row.Cells[partnerIdColumn.Index].Value);
-                    debitAquittanceTableAdapter.Fill(this.debitInterestGenerationDataSet.DebitAquittance, (int)row.Cells[idColumn.Index].Value, (DateTime)((DateTime)EndPaymentDateEdit.Value));
+                    debitAquittanceTableAdapter.Fill(this.debitInterestGenerationDataSet.DebitAquittance, (int)row.Cells[idColumn.Index].Value, (DateTime)EndPaymentDateEdit.Value);
                     foreach (DebitInterestGenerationDataSet.DebitAquittanceRow subrow in debitInterestGenerationDataSet.DebitAquittance.Rows)
                     {
                         tempRow = debitInterestGenerationDataSet.InterestLetter.NewInterestLetterRow();
@@ -324,7 +324,6 @@ namespace Gardatra.Conto.DebitManagement
                     ReplaceReportFormula.Text(loader.ReportDoc, "param_headerlogo", "0");
                 }
 
-                string s = prow.IsWindow.ToString();
                 if (prow.IsWindow)
                 {
                     ReplaceReportFormula.Text(loader.ReportDoc, "param_iswindow", "1");
@@ -399,7 +398,7 @@ namespace Gardatra.Conto.DebitManagement
                         finally
                         {
                             if (cmd != null)
-                                ((IDisposable)cmd).Dispose();
+                                cmd.Dispose();
                         }
                     }
                     catch (Exception ex)
@@ -410,10 +409,10 @@ namespace Gardatra.Conto.DebitManagement
                 }
                 transaction.Commit();
             }
-            catch (Exception terror)
+            catch (Exception ex)
             {
                 transaction.Rollback();
-                CMessageBox.Warning(this, terror.Message);
+                CMessageBox.Warning(this, ex.Message);
             }
             finally
             {
@@ -431,7 +430,7 @@ namespace Gardatra.Conto.DebitManagement
             {
                 DebitManagementFileCombo.Enabled = false;
                 // When all files are chosen the combo is emptied, so SelectedValue is null and
-                // debminId stays 0.
+                // fileId stays 0.
                 DebitManagementFileCombo.SelectedIndex = -1;
             }
             else

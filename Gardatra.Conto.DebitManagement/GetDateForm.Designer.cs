@@ -141,7 +141,7 @@ namespace Gardatra.Conto.DebitManagement
       this.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(249)))), ((int)(((byte)(247)))), ((int)(((byte)(242)))));
       this.BannerType = Gardatra.Base.BaseForm.BannerTypes._24;
       this.ClientSize = new System.Drawing.Size(232, 116);
-      // The OK/Cancel buttons (CButton.Kind gives their DialogResult) were never put on the form.
+      // FunctionPanel holds the OK/Cancel buttons (CButton.Kind gives their DialogResult).
       this.Controls.Add(this.FunctionPanel);
       this.AcceptButton = this.OkBtn;
       this.CancelButton = this.CancelBtn;

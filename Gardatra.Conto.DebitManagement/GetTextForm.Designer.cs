@@ -41,7 +41,7 @@ namespace Gardatra.Conto.DebitManagement
       this.FunctionSeparatorPanel = new System.Windows.Forms.Panel();
       this.causeLabel = new System.Windows.Forms.Label();
       this.CloseBtn = new System.Windows.Forms.Button();
-      this.evetLinkLabel = new System.Windows.Forms.LinkLabel();
+      this.eventLinkLabel = new System.Windows.Forms.LinkLabel();
       this.getTextFormDataSet = new Gardatra.Conto.DebitManagement.GetTextFormDataSet();
       this.debitManagementEventTemplateBindingSource = new System.Windows.Forms.BindingSource(this.components);
       this.debitManagementEventTemplateTableAdapter = new Gardatra.Conto.DebitManagement.GetTextFormDataSetTableAdapters.DebitManagementEventTemplateTableAdapter();
@@ -56,7 +56,7 @@ namespace Gardatra.Conto.DebitManagement
       // MainPanel
       // 
       this.MainPanel.Controls.Add(this.textBox);
-      this.MainPanel.Controls.Add(this.evetLinkLabel);
+      this.MainPanel.Controls.Add(this.eventLinkLabel);
       this.MainPanel.Controls.Add(this.CloseBtn);
       this.MainPanel.Controls.Add(this.causeLabel);
       this.MainPanel.Location = new System.Drawing.Point(0, 35);
@@ -133,16 +133,16 @@ namespace Gardatra.Conto.DebitManagement
       this.CloseBtn.UseVisualStyleBackColor = true;
       this.CloseBtn.Click += new System.EventHandler(this.CloseBtn_Click);
       // 
-      // evetLinkLabel
+      // eventLinkLabel
       // 
-      this.evetLinkLabel.AutoSize = true;
-      this.evetLinkLabel.Location = new System.Drawing.Point(14, 14);
-      this.evetLinkLabel.Name = "evetLinkLabel";
-      this.evetLinkLabel.Size = new System.Drawing.Size(91, 13);
-      this.evetLinkLabel.TabIndex = 7;
-      this.evetLinkLabel.TabStop = true;
-      this.evetLinkLabel.Text = "Esemény szöveg:";
-      this.evetLinkLabel.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkLabel1_LinkClicked);
+      this.eventLinkLabel.AutoSize = true;
+      this.eventLinkLabel.Location = new System.Drawing.Point(14, 14);
+      this.eventLinkLabel.Name = "eventLinkLabel";
+      this.eventLinkLabel.Size = new System.Drawing.Size(91, 13);
+      this.eventLinkLabel.TabIndex = 7;
+      this.eventLinkLabel.TabStop = true;
+      this.eventLinkLabel.Text = "Esemény szöveg:";
+      this.eventLinkLabel.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.eventLinkLabel_LinkClicked);
       // 
       // getTextFormDataSet
       // 
@@ -174,7 +174,7 @@ namespace Gardatra.Conto.DebitManagement
       this.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(249)))), ((int)(((byte)(247)))), ((int)(((byte)(242)))));
       this.BannerType = Gardatra.Base.BaseForm.BannerTypes._24;
       this.ClientSize = new System.Drawing.Size(378, 161);
-      // The OK/Cancel buttons (CButton.Kind gives their DialogResult) were never put on the form.
+      // FunctionPanel holds the OK/Cancel buttons (CButton.Kind gives their DialogResult).
       this.Controls.Add(this.FunctionPanel);
       this.AcceptButton = this.OkBtn;
       this.CancelButton = this.CancelBtn;
@@ -197,7 +197,7 @@ namespace Gardatra.Conto.DebitManagement
 
     private System.Windows.Forms.Label causeLabel;
     private System.Windows.Forms.Button CloseBtn;
-    private System.Windows.Forms.LinkLabel evetLinkLabel;
+    private System.Windows.Forms.LinkLabel eventLinkLabel;
     private GetTextFormDataSet getTextFormDataSet;
     private System.Windows.Forms.BindingSource debitManagementEventTemplateBindingSource;
     private Gardatra.Conto.DebitManagement.GetTextFormDataSetTableAdapters.DebitManagementEventTemplateTableAdapter debitManagementEventTemplateTableAdapter;

@@ -18,7 +18,7 @@ namespace Gardatra.Conto.DebitManagement
       
       causeLabel.Visible = !pIsEvent;
       // Only one caption shows: the cause label for closing, the template link for events.
-      evetLinkLabel.Visible = mIsEvent = pIsEvent;
+      eventLinkLabel.Visible = mIsEvent = pIsEvent;
       workConnection = pConnection;
     }
 
@@ -47,7 +47,7 @@ namespace Gardatra.Conto.DebitManagement
       Close();
     }
 
-    private void linkLabel1_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+    private void eventLinkLabel_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
     {
       using (EventTemplateForm form = new EventTemplateForm())
       {

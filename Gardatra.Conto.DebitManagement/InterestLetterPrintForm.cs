@@ -77,11 +77,11 @@ namespace Gardatra.Conto.DebitManagement
             PrinterSettings pr = new PrinterSettings(); 
             defaultPrinter = pr.PrinterName;
             //Find all printers installed
-            foreach (string pkInstalledPrinters in PrinterSettings.InstalledPrinters)
+            foreach (string printerName in PrinterSettings.InstalledPrinters)
             {                 
                 //Add each installed printer to the combo box
-                PrinterComboBox.Items.Add(pkInstalledPrinters);
-                pr.PrinterName = pkInstalledPrinters;             
+                PrinterComboBox.Items.Add(printerName);
+                pr.PrinterName = printerName;             
             }
 
             if (File.Exists(xmlPath))

@@ -18,7 +18,7 @@ namespace Gardatra.Conto.DebitManagement.Reports {
     private Custom.CComboBox DebitManagementFileCombo;
     private Custom.PComboBox PeriodCombo;
     private Label label1;
-    private Label TaxYearLabel;
+    private Label PeriodLabel;
     private Custom.DateEdit FromDateEdit;
     private Custom.DateEdit ToDateEdit;
     private RadioButton oneFileRadioBtn;
@@ -203,7 +203,7 @@ namespace Gardatra.Conto.DebitManagement.Reports {
       this.PartnerEdit = new Gardatra.Conto.Partner.PartnerEdit();
       this.PeriodCombo = new Gardatra.Custom.PComboBox();
       this.label1 = new System.Windows.Forms.Label();
-      this.TaxYearLabel = new System.Windows.Forms.Label();
+      this.PeriodLabel = new System.Windows.Forms.Label();
       this.FromDateEdit = new Gardatra.Custom.DateEdit();
       this.ToDateEdit = new Gardatra.Custom.DateEdit();
       this.DebitManagementFileCombo = new Gardatra.Custom.CComboBox();
@@ -309,7 +309,7 @@ namespace Gardatra.Conto.DebitManagement.Reports {
       this.contractGroupBox.Controls.Add(this.PartnerEdit);
       this.contractGroupBox.Controls.Add(this.PeriodCombo);
       this.contractGroupBox.Controls.Add(this.label1);
-      this.contractGroupBox.Controls.Add(this.TaxYearLabel);
+      this.contractGroupBox.Controls.Add(this.PeriodLabel);
       this.contractGroupBox.Controls.Add(this.FromDateEdit);
       this.contractGroupBox.Controls.Add(this.ToDateEdit);
       this.contractGroupBox.Dock = System.Windows.Forms.DockStyle.Top;
@@ -392,15 +392,15 @@ namespace Gardatra.Conto.DebitManagement.Reports {
       this.label1.TabIndex = 81;
       this.label1.Text = "-";
       // 
-      // TaxYearLabel
+      // PeriodLabel
       // 
-      this.TaxYearLabel.AutoSize = true;
-      this.TaxYearLabel.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-      this.TaxYearLabel.Location = new System.Drawing.Point(4, 42);
-      this.TaxYearLabel.Name = "TaxYearLabel";
-      this.TaxYearLabel.Size = new System.Drawing.Size(51, 13);
-      this.TaxYearLabel.TabIndex = 80;
-      this.TaxYearLabel.Text = "Időszak:*";
+      this.PeriodLabel.AutoSize = true;
+      this.PeriodLabel.ImeMode = System.Windows.Forms.ImeMode.NoControl;
+      this.PeriodLabel.Location = new System.Drawing.Point(4, 42);
+      this.PeriodLabel.Name = "PeriodLabel";
+      this.PeriodLabel.Size = new System.Drawing.Size(51, 13);
+      this.PeriodLabel.TabIndex = 80;
+      this.PeriodLabel.Text = "Időszak:*";
       // 
       // FromDateEdit
       // 
