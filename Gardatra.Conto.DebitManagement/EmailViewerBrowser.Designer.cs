@@ -80,7 +80,7 @@ namespace Gardatra.Conto.DebitManagement
             this.contoUserTableAdapter = new Gardatra.Conto.DebitManagement.EmailViewerBrowserDataSetTableAdapters.ContoUserTableAdapter();
             this.debitEmailBrowserTableAdapter = new Gardatra.Conto.DebitManagement.EmailViewerBrowserDataSetTableAdapters.DebitEmailBrowserTableAdapter();
             this.browserPanel = new System.Windows.Forms.Panel();
-            this.browserroupBox = new System.Windows.Forms.GroupBox();
+            this.browserGroupBox = new System.Windows.Forms.GroupBox();
             this.label2 = new System.Windows.Forms.Label();
             this.panel2 = new System.Windows.Forms.Panel();
             this.DataPanel.SuspendLayout();
@@ -104,7 +104,7 @@ namespace Gardatra.Conto.DebitManagement
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox3)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.contoUserBindingSource)).BeginInit();
             this.browserPanel.SuspendLayout();
-            this.browserroupBox.SuspendLayout();
+            this.browserGroupBox.SuspendLayout();
             this.SuspendLayout();
             // 
             // DataPanel
@@ -613,7 +613,7 @@ namespace Gardatra.Conto.DebitManagement
             // 
             // browserPanel
             // 
-            this.browserPanel.Controls.Add(this.browserroupBox);
+            this.browserPanel.Controls.Add(this.browserGroupBox);
             this.browserPanel.Dock = System.Windows.Forms.DockStyle.Left;
             this.browserPanel.Location = new System.Drawing.Point(0, 0);
             this.browserPanel.Name = "browserPanel";
@@ -621,17 +621,17 @@ namespace Gardatra.Conto.DebitManagement
             this.browserPanel.Size = new System.Drawing.Size(465, 503);
             this.browserPanel.TabIndex = 8;
             // 
-            // browserroupBox
+            // browserGroupBox
             // 
-            this.browserroupBox.Controls.Add(this.Browser);
-            this.browserroupBox.Controls.Add(this.SepPanel);
-            this.browserroupBox.Controls.Add(this.toolStripPanel);
-            this.browserroupBox.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.browserroupBox.Location = new System.Drawing.Point(6, 0);
-            this.browserroupBox.Name = "browserroupBox";
-            this.browserroupBox.Size = new System.Drawing.Size(453, 497);
-            this.browserroupBox.TabIndex = 56;
-            this.browserroupBox.TabStop = false;
+            this.browserGroupBox.Controls.Add(this.Browser);
+            this.browserGroupBox.Controls.Add(this.SepPanel);
+            this.browserGroupBox.Controls.Add(this.toolStripPanel);
+            this.browserGroupBox.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.browserGroupBox.Location = new System.Drawing.Point(6, 0);
+            this.browserGroupBox.Name = "browserGroupBox";
+            this.browserGroupBox.Size = new System.Drawing.Size(453, 497);
+            this.browserGroupBox.TabIndex = 56;
+            this.browserGroupBox.TabStop = false;
             // 
             // label2
             // 
@@ -687,7 +687,7 @@ namespace Gardatra.Conto.DebitManagement
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox3)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.contoUserBindingSource)).EndInit();
             this.browserPanel.ResumeLayout(false);
-            this.browserroupBox.ResumeLayout(false);
+            this.browserGroupBox.ResumeLayout(false);
             this.ResumeLayout(false);
 
         }
@@ -743,7 +743,7 @@ namespace Gardatra.Conto.DebitManagement
         private System.Windows.Forms.Panel browserPanel;
         private System.Windows.Forms.Panel panel1;
         private System.Windows.Forms.GroupBox messageGroupBox;
-        private System.Windows.Forms.GroupBox browserroupBox;
+        private System.Windows.Forms.GroupBox browserGroupBox;
         private System.Windows.Forms.Label label2;
         private System.Windows.Forms.Panel panel2;
     }

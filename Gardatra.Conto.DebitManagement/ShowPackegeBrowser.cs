@@ -18,11 +18,11 @@ namespace Gardatra.Conto.DebitManagement
         {
             get
             {
-                return gx;
+                return mVoucherNum;
             }
             set
             {
-                gx = value;
+                mVoucherNum = value;
             }
         }
 
@@ -385,7 +385,7 @@ namespace Gardatra.Conto.DebitManagement
 
         #endregion
 
-        private string gx;
+        private string mVoucherNum;
 
         private Gardatra.Custom.CBrowserGrid Browser;
         private Gardatra.Custom.BrowserToolStrip browserToolStrip1;

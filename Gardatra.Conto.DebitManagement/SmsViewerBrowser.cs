@@ -42,7 +42,7 @@ namespace Gardatra.Conto.DebitManagement {
 		private Gardatra.Custom.IdentityColumn idColumn;
 		private System.Windows.Forms.DataGridViewTextBoxColumn partnerNameColumn;
 		private System.Windows.Forms.DataGridViewTextBoxColumn loginNameColumn;
-		private System.Windows.Forms.DataGridViewTextBoxColumn userNamexColumn;
+		private System.Windows.Forms.DataGridViewTextBoxColumn userNameColumn;
 		private int avatarId;
 		public int AvatarId { get { return avatarId; } set { avatarId = value; } }
 		private System.ComponentModel.IContainer components = null;
@@ -58,7 +58,7 @@ namespace Gardatra.Conto.DebitManagement {
 			this.idColumn = new Gardatra.Custom.IdentityColumn();
 			this.partnerNameColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
 			this.loginNameColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
-			this.userNamexColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
+			this.userNameColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
 			this.debitSmsBrowserBindingSource = new System.Windows.Forms.BindingSource(this.components);
 			this.smsViewerBrowserDataSet = new Gardatra.Conto.DebitManagement.SmsViewerBrowserDataSet();
 			this.MessagePanel = new System.Windows.Forms.Panel();
@@ -146,7 +146,7 @@ namespace Gardatra.Conto.DebitManagement {
             this.idColumn,
             this.partnerNameColumn,
             this.loginNameColumn,
-            this.userNamexColumn});
+            this.userNameColumn});
 			this.Browser.DataSource = this.debitSmsBrowserBindingSource;
 			this.Browser.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.Browser.Location = new System.Drawing.Point(0, 0);
@@ -199,12 +199,12 @@ namespace Gardatra.Conto.DebitManagement {
 			this.loginNameColumn.HeaderText = "Elküldte";
 			this.loginNameColumn.Name = "loginNameColumn";
 			// 
-			// userNamexColumn
+			// userNameColumn
 			// 
-			this.userNamexColumn.DataPropertyName = "UserName";
-			this.userNamexColumn.HeaderText = "UserName";
-			this.userNamexColumn.Name = "userNamexColumn";
-			this.userNamexColumn.Visible = false;
+			this.userNameColumn.DataPropertyName = "UserName";
+			this.userNameColumn.HeaderText = "UserName";
+			this.userNameColumn.Name = "userNameColumn";
+			this.userNameColumn.Visible = false;
 			// 
 			// debitSmsBrowserBindingSource
 			// 

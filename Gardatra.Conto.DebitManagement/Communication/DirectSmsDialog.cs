@@ -18,7 +18,7 @@ namespace Gardatra.Conto.DebitManagement.Communication
         private Label SendingTimeLabel;
         private Panel textPanel;
         private TextBox SmsTextBox;
-        private Panel phoneNrPanel;
+        private Panel bodyLabelPanel;
         private Label ContactNameLabel;
         private TextEdit MobilNrTextBox;
         private Label MobilLabel;
@@ -162,7 +162,7 @@ namespace Gardatra.Conto.DebitManagement.Communication
             {
                 string url = "http://api.bipkampany.hu/getbalance?key=" + Uri.EscapeDataString(this.apibipTextBox.Text);
 
-                Encoding unicode = Encoding.GetEncoding("utf-8");
+                Encoding utf8 = Encoding.GetEncoding("utf-8");
 
                 /*<kérés létrehozása>*/
                 HttpWebRequest webRequest = (HttpWebRequest)HttpWebRequest.Create(url);
@@ -177,7 +177,7 @@ namespace Gardatra.Conto.DebitManagement.Communication
                 Stream s = webResponse.GetResponseStream();
 
                 /*<bájtok olvasása>*/
-                StreamReader sr = new StreamReader(s, unicode, true);
+                StreamReader sr = new StreamReader(s, utf8, true);
 
                 /*<válasz szöveg felolvasása>*/
                 string balance = sr.ReadToEnd();
@@ -250,7 +250,7 @@ namespace Gardatra.Conto.DebitManagement.Communication
             this.components = new System.ComponentModel.Container();
             this.SmsTextBox = new System.Windows.Forms.TextBox();
             this.textPanel = new System.Windows.Forms.Panel();
-            this.phoneNrPanel = new System.Windows.Forms.Panel();
+            this.bodyLabelPanel = new System.Windows.Forms.Panel();
             this.bodyLinkLabel = new System.Windows.Forms.LinkLabel();
             this.ContactNameLabel = new System.Windows.Forms.Label();
             this.MobilNrTextBox = new Gardatra.Custom.TextEdit();
@@ -277,7 +277,7 @@ namespace Gardatra.Conto.DebitManagement.Communication
             this.ButtonsPanel.SuspendLayout();
             this.MainPanel.SuspendLayout();
             this.textPanel.SuspendLayout();
-            this.phoneNrPanel.SuspendLayout();
+            this.bodyLabelPanel.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.directSmsDataSet)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.smsBindingSource)).BeginInit();
             this.groupBox1.SuspendLayout();
@@ -344,14 +344,14 @@ namespace Gardatra.Conto.DebitManagement.Communication
             this.textPanel.Size = new System.Drawing.Size(481, 135);
             this.textPanel.TabIndex = 1;
             // 
-            // phoneNrPanel
+            // bodyLabelPanel
             // 
-            this.phoneNrPanel.Controls.Add(this.bodyLinkLabel);
-            this.phoneNrPanel.Dock = System.Windows.Forms.DockStyle.Top;
-            this.phoneNrPanel.Location = new System.Drawing.Point(3, 17);
-            this.phoneNrPanel.Name = "phoneNrPanel";
-            this.phoneNrPanel.Size = new System.Drawing.Size(481, 20);
-            this.phoneNrPanel.TabIndex = 5;
+            this.bodyLabelPanel.Controls.Add(this.bodyLinkLabel);
+            this.bodyLabelPanel.Dock = System.Windows.Forms.DockStyle.Top;
+            this.bodyLabelPanel.Location = new System.Drawing.Point(3, 17);
+            this.bodyLabelPanel.Name = "bodyLabelPanel";
+            this.bodyLabelPanel.Size = new System.Drawing.Size(481, 20);
+            this.bodyLabelPanel.TabIndex = 5;
             // 
             // bodyLinkLabel
             // 
@@ -454,7 +454,7 @@ namespace Gardatra.Conto.DebitManagement.Communication
             // groupBox2
             // 
             this.groupBox2.Controls.Add(this.textPanel);
-            this.groupBox2.Controls.Add(this.phoneNrPanel);
+            this.groupBox2.Controls.Add(this.bodyLabelPanel);
             this.groupBox2.Dock = System.Windows.Forms.DockStyle.Fill;
             this.groupBox2.Location = new System.Drawing.Point(6, 68);
             this.groupBox2.Name = "groupBox2";
@@ -569,8 +569,8 @@ namespace Gardatra.Conto.DebitManagement.Communication
             this.MainPanel.ResumeLayout(false);
             this.textPanel.ResumeLayout(false);
             this.textPanel.PerformLayout();
-            this.phoneNrPanel.ResumeLayout(false);
-            this.phoneNrPanel.PerformLayout();
+            this.bodyLabelPanel.ResumeLayout(false);
+            this.bodyLabelPanel.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.directSmsDataSet)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.smsBindingSource)).EndInit();
             this.groupBox1.ResumeLayout(false);

@@ -17,31 +17,31 @@ namespace Gardatra.Conto.DebitManagement.Communication
     {
         // Start by attempting to map the value to one of the
         // three allowed values.  Otherwise, the error image is used.
-        Image upDown = null;
+        Image stateImage = null;
         if (value is int || value is bool)
         {
             int intValue = (value is bool) ? (((bool)value) ? 1 : 0) : (int)value;
             switch (intValue)
             {
                 // Any int outside the three states, such as 7 or -1, shows the error icon.
-                case (int)RowState.ErrorSending :  upDown = Gardatra.Conto.DebitManagement.Properties.Resources.sms_unsuccess; 
+                case (int)RowState.ErrorSending :  stateImage = Gardatra.Conto.DebitManagement.Properties.Resources.sms_unsuccess; 
                     break;
-                case (int)RowState.Sendable : upDown = Gardatra.Conto.DebitManagement.Properties.Resources.sms_sendable;
+                case (int)RowState.Sendable : stateImage = Gardatra.Conto.DebitManagement.Properties.Resources.sms_sendable;
                     break;
-                case (int)RowState.Sent: upDown = Gardatra.Conto.DebitManagement.Properties.Resources.sms_sent;
+                case (int)RowState.Sent: stateImage = Gardatra.Conto.DebitManagement.Properties.Resources.sms_sent;
                     break;
                 default :
-                    upDown = Gardatra.Conto.DebitManagement.Properties.Resources.sms_error;
+                    stateImage = Gardatra.Conto.DebitManagement.Properties.Resources.sms_error;
                     break;
 
             }
         }
 
         // Only reached as null for non-int, non-bool values, including null and strings.
-        if (upDown != null)
+        if (stateImage != null)
         {
             // This value was valid.
-            return upDown;
+            return stateImage;
         }
         // Check for the column first.
         if (this.OwningRowStateColumn != null)
