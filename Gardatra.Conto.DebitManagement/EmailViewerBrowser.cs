@@ -59,7 +59,7 @@ namespace Gardatra.Conto.DebitManagement
         {
             if (Browser.CurrentRow == null) return;
             // The detail dialog gets only the message Id and a null connection.
-            EmailViewerDialog d = new EmailViewerDialog((int)Browser.CurrentRow.Cells[this.idColumn.Index].Value, (SqlConnection)null);
+            EmailViewerDialog d = new EmailViewerDialog((int)Browser.CurrentRow.Cells[this.idColumn.Index].Value, null);
             d.SafeShowDialog(); 
        }
 

@@ -97,8 +97,7 @@ namespace Gardatra.Conto.DebitManagement
             // Edit on enter lets a tick cell switch with one click.
             this.Browser.EditMode = DataGridViewEditMode.EditOnEnter;
 
-            FirmData firmData = new FirmData();
-            firmName = firmData.ShortName;
+            firmName = new FirmData().ShortName;
         }
 
         private void Browser_RecRefreshCommand(object sender, EventArgs e)
@@ -141,7 +140,7 @@ namespace Gardatra.Conto.DebitManagement
             {
                 // A new to-do needs a deadline, a name and a description. All three are checked
                 // before anything is written.
-                if (((EditBase)eventDeadlineDateEdit).DataField.IsNull || this.eventDescriptionTxtBox.TextLength == 0 || this.eventTextBox.TextLength == 0)
+                if (eventDeadlineDateEdit.DataField.IsNull || this.eventDescriptionTxtBox.TextLength == 0 || this.eventTextBox.TextLength == 0)
                 {
                     CMessageBox.Warning(this, "Teendő generáláshoz a *-gal jelölt adatok megadása kötelező!");
                     return;
@@ -165,7 +164,7 @@ namespace Gardatra.Conto.DebitManagement
 
             // SMS mode needs both a template and a date, because the date fills the #DATUM
             // placeholder.
-            if ((smsTemplateCombo.SelectedValue == null || ((EditBase)smsDateEdit).DataField.IsNull) && mMessageType == 2)
+            if ((smsTemplateCombo.SelectedValue == null || smsDateEdit.DataField.IsNull) && mMessageType == 2)
             {
                 CMessageBox.Warning(this, "Sms üzenet sablon nincs kiválasztva/Sms üzenet dátum érték nincs megadva!*");
                 return;
@@ -267,7 +266,7 @@ namespace Gardatra.Conto.DebitManagement
 
                             // Every non-digit is dropped first, so spaces, dashes, slashes and a
                             // leading plus sign do not affect the prefix checks below.
-                            string number = Regex.Replace(row.Cells[this.phoneNumberColumn.Index].Value.ToString().ToString(), "[^0-9]", "");
+                            string number = Regex.Replace(row.Cells[this.phoneNumberColumn.Index].Value.ToString(), "[^0-9]", "");
 
                             // Numbers starting with 70, 20 or 30 have no country prefix, so 36 is
                             // put in front. For example, "30 123 4567" is first stripped to
@@ -352,7 +351,7 @@ namespace Gardatra.Conto.DebitManagement
                         eventRow.Name = this.eventTextBox.Text;
                         eventRow.Description = this.eventDescriptionTxtBox.Text;
                         eventRow.EventDate = System.DateTime.Today;
-                        eventRow.PaymentDeadline = (DateTime)((EditBase)eventDeadlineDateEdit).Value;
+                        eventRow.PaymentDeadline = (DateTime)eventDeadlineDateEdit.Value;
                         eventRow.TypeId = (int)DebitEventType.NeedToSendMsg;
                         eventRow.IsSms = false;
                         eventRow.IsEmail = false;
@@ -624,11 +623,11 @@ namespace Gardatra.Conto.DebitManagement
                     {
                         interestLetterPrintDataSet.LetterParam.Clear();
 
-                        StreamReader steamReader = new StreamReader(xmlPath);
-                        string reportFileSecurity = steamReader.ReadToEnd();
-                        steamReader.Close();
+                        StreamReader streamReader = new StreamReader(xmlPath);
+                        string xml = streamReader.ReadToEnd();
+                        streamReader.Close();
  
-                        PluginParam.ReadXml(interestLetterPrintDataSet, reportFileSecurity);
+                        PluginParam.ReadXml(interestLetterPrintDataSet, xml);
 
                         // prow comes from the dialog row rather than from the data set that was
                         // just read.
@@ -676,7 +675,7 @@ namespace Gardatra.Conto.DebitManagement
                 this.eventTextBox.Enabled = false;
                 this.eventDeadlineDateEdit.Enabled = false;
 
-                ((EditBase)this.eventDeadlineDateEdit).Value = null;
+                this.eventDeadlineDateEdit.Value = null;
                 this.eventDescriptionTxtBox.Text = string.Empty;
                 this.eventTextBox.Text = string.Empty;
 

@@ -140,8 +140,7 @@ namespace Gardatra.Conto.DebitManagement
 				this.EmailRadioBtn.Checked = true;
 			}
 			string printerName = AppConfig.VoucherPrinter;
-			FirmData firmData = new FirmData();
-			firmName = firmData.ShortName;
+			firmName = new FirmData().ShortName;
 			// Print settings are read before the form is shown, so the letter option sees the
 			// saved parameters without opening the settings dialog.
 			ReadPrintParam();
@@ -299,12 +298,11 @@ namespace Gardatra.Conto.DebitManagement
 				PackageActionFormDataSet.LorlaliaSmsTemplateRow row
 					= this.packageActionFormDataSet.LorlaliaSmsTemplate.FindById((int)this.SmsFormatCombo.SelectedValue);
 				if (row == null ) return;
-				string body = row.Body;
 				SmsSender smsSender = new SmsSender();
 				smsSender.NewSms();
 				smsSender.SrcAvatarId = this.AvatarId;
 				smsSender.PhoneNumber = phoneNumber;
-				smsSender.Body = body;
+				smsSender.Body = row.Body;
 				smsSender.PartnerId = this.mPartnerId;
 				smsSender.ContoUserId = ContoUser.Id;
 				smsSender.DueDate = (DateTime)this.DueDateEdit.Value;
@@ -469,7 +467,7 @@ namespace Gardatra.Conto.DebitManagement
 					sqlCmd.Parameters[2].Value = string.Empty;
 					// This parameter is added fourth, after the indexed ones, so the positional
 					// Value assignments above still point at the right parameters.
-					sqlCmd.Parameters.Add(new SqlParameter("@VoucherNum", (object)voucherNum));
+					sqlCmd.Parameters.Add(new SqlParameter("@VoucherNum", voucherNum));
 					sqlCmd.ExecuteNonQuery();
 					// Clearing the parameters lets the same command object run the flag update
 					// with a fresh @Id as index 0.

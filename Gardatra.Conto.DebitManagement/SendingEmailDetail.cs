@@ -199,8 +199,7 @@ namespace Gardatra.Conto.DebitManagement
 		/// </summary>
 		private string MakeTableHeader(string pPartnerName, string pIdentifier)
 		{
-			string valtozo;
-			valtozo = @"<TABLE BORDER=1 CELLPADDING=4 CELLSPACING=1 RULES=ROWS >
+			return @"<TABLE BORDER=1 CELLPADDING=4 CELLSPACING=1 RULES=ROWS >
 							    <TR VALIGN=TOP bgcolor=#FFFFFF>
 								<TD><FONT size=2 face=Tahoma><P ALIGN=LEFT>Partner:</P></FONT></TD>
 								<TD><FONT size=2 face=Tahoma><P ALIGN=RIGHT>" + pPartnerName + @"</P></FONT></TD>  
@@ -214,8 +213,6 @@ namespace Gardatra.Conto.DebitManagement
 								<TD><FONT size=2 face=Tahoma><P ALIGN=RIGHT>Tartozás</P></FONT></TD>
 								<TD><FONT size=2 face=Tahoma><P ALIGN=RIGHT>Befizetés</P></FONT></TD>
 								</TR></FONT>";
-			
-			return valtozo;
 		}
 
 
