@@ -10,7 +10,7 @@ namespace Invoicing.Import
         public GardatraImportAquittanceDataSet()
         {
             DataSetName = "GardatraImportAquittanceDataSet";
-            Tables.Add(new TypedTableOf("CheckMaxPaymentDate", "MaxPaymentDate", typeof(DateTime)));
+            Tables.Add(new OneColumnTable("CheckMaxPaymentDate", "MaxPaymentDate", typeof(DateTime)));
             Tables.Add(new FinanceAcquittanceDataTable());
         }
 
@@ -18,10 +18,10 @@ namespace Invoicing.Import
         public FinanceAcquittanceDataTable FinanceAcquittance { get { return (FinanceAcquittanceDataTable)Tables["FinanceAcquittance"]; } }
 
         // A table of one column.
-        public class TypedTableOf : TypedTable<DataRow>
+        public class OneColumnTable : TypedTable<DataRow>
         {
-            public TypedTableOf() : base(null) { }
-            public TypedTableOf(string AName, string AColumn, Type AType) : base(AName) { Column(AColumn, AType); }
+            public OneColumnTable() : base(null) { }
+            public OneColumnTable(string AName, string AColumn, Type AType) : base(AName) { Column(AColumn, AType); }
         }
 
         public class FinanceAcquittanceDataTable : TypedTable<FinanceAcquittanceRow>

@@ -97,9 +97,7 @@ namespace Invoicing.Import
 				bool lOpenned = false;
 				// The connection is opened only if it was closed, and the finally block closes it
 				// only in that case. This leaves a connection opened by the caller as it was.
-				execute = this.Connection.State == ConnectionState.Closed;
-
-				if (execute)
+				if (this.Connection.State == ConnectionState.Closed)
 				{
 					this.Connection.Open();
 					lOpenned = true;
@@ -387,11 +385,11 @@ namespace Invoicing.Import
 
 		void identColumn_ColumnLookup(int ColumnIndex, int RowIndex, EditBase Sender)
 		{
-			var organizationBrowser = new Gardatra.Conto.DebitManagement.DebitManagementBrowser(false, false);
-			if (organizationBrowser.SafeShowDialog() == DialogResult.OK)
+			var debitBrowser = new Gardatra.Conto.DebitManagement.DebitManagementBrowser(false, false);
+			if (debitBrowser.SafeShowDialog() == DialogResult.OK)
 			{
-				this.Grid.Rows[RowIndex].Cells[this.idColumn.Index].Value = organizationBrowser.DebitId;
-				this.Grid.Rows[RowIndex].Cells[this.identColumn.Index].Value = organizationBrowser.DebitIdent;
+				this.Grid.Rows[RowIndex].Cells[this.idColumn.Index].Value = debitBrowser.DebitId;
+				this.Grid.Rows[RowIndex].Cells[this.identColumn.Index].Value = debitBrowser.DebitIdent;
 				// The reference matched for the earlier debt does not belong to this one.
 				this.Grid.Rows[RowIndex].Cells[this.debitManagementReferenceIdColumn.Index].Value = null;
 			}
@@ -436,7 +434,7 @@ namespace Invoicing.Import
 
 			bool lOpenned = false;
 
-			SqlConnection lConn = (SqlConnection) this.Connection;
+			SqlConnection lConn = this.Connection;
 			if (lConn.State == ConnectionState.Closed)
 			{
 				lConn.Open();

@@ -259,8 +259,7 @@ namespace Invoicing.Import
 
             if (isFillData)
             {
-              MakeStatusProcess pMakeStatusProcess = new MakeStatusProcess();
-              pMakeStatusProcess.MakeStatusProcessRow(debitRow.Id, debitRow.TypeId, 0, 0, Connection, transaction);
+              new MakeStatusProcess().MakeStatusProcessRow(debitRow.Id, debitRow.TypeId, 0, 0, Connection, transaction);
             }
           }
           else
@@ -294,7 +293,7 @@ namespace Invoicing.Import
             debitEventRow.Description = eventDescriptionTxtBox.Text;
             debitEventRow.EventDate = DateTime.Today;
             debitEventRow.PaymentDeadline = DateTime.Today;
-            debitEventRow.TypeId = 0;
+            debitEventRow.TypeId = (int)DebitEventType.NeedToSendMsg;
             debitEventRow.IsSms = false;
             debitEventRow.IsEmail = false;
             debitEventRow.IsLetter = false;
@@ -303,7 +302,7 @@ namespace Invoicing.Import
             // with a fixed reason text.
             if (closingEventCheckBox.Checked)
             {
-              debitEventRow.TypeId = 1;
+              debitEventRow.TypeId = (int)DebitEventType.Storno;
               debitEventRow.StornoDescription = "Tömeges importnál 'Teendő lezárással' beállítás miatt";
             }
             importDebitDataSet.DebitManagementEvent.AddDebitManagementEventRow(debitEventRow);
@@ -750,23 +749,23 @@ namespace Invoicing.Import
           //telefon
           if (pPhone != null)
           {
-            ImportDebitDataSet.DepartmentChannelRow departmentChannelRow1 = importDebitDataSet.DepartmentChannel.NewDepartmentChannelRow();
-            departmentChannelRow1.DepartmentId = departmentRow.Id;
-            departmentChannelRow1.PartnerId = partnerRow.Id;
-            departmentChannelRow1.ChannelId = settingsValue.SmsChannelId;
-            departmentChannelRow1.Value = pPhone;
-            importDebitDataSet.DepartmentChannel.AddDepartmentChannelRow(departmentChannelRow1);
+            ImportDebitDataSet.DepartmentChannelRow phoneChannelRow = importDebitDataSet.DepartmentChannel.NewDepartmentChannelRow();
+            phoneChannelRow.DepartmentId = departmentRow.Id;
+            phoneChannelRow.PartnerId = partnerRow.Id;
+            phoneChannelRow.ChannelId = settingsValue.SmsChannelId;
+            phoneChannelRow.Value = pPhone;
+            importDebitDataSet.DepartmentChannel.AddDepartmentChannelRow(phoneChannelRow);
           }
 
           //email
           if (pEmail != null)
           {
-            ImportDebitDataSet.DepartmentChannelRow departmentChannelRow2 = importDebitDataSet.DepartmentChannel.NewDepartmentChannelRow();
-            departmentChannelRow2.DepartmentId = departmentRow.Id;
-            departmentChannelRow2.PartnerId = partnerRow.Id;
-            departmentChannelRow2.ChannelId = settingsValue.EmailChannelId;
-            departmentChannelRow2.Value = pEmail;
-            importDebitDataSet.DepartmentChannel.AddDepartmentChannelRow(departmentChannelRow2);
+            ImportDebitDataSet.DepartmentChannelRow emailChannelRow = importDebitDataSet.DepartmentChannel.NewDepartmentChannelRow();
+            emailChannelRow.DepartmentId = departmentRow.Id;
+            emailChannelRow.PartnerId = partnerRow.Id;
+            emailChannelRow.ChannelId = settingsValue.EmailChannelId;
+            emailChannelRow.Value = pEmail;
+            importDebitDataSet.DepartmentChannel.AddDepartmentChannelRow(emailChannelRow);
           }
 
           if (importDebitDataSet.DepartmentChannel.Rows.Count > 0)
@@ -785,9 +784,7 @@ namespace Invoicing.Import
             departmentContactRow.PartnerId = partnerRow.Id;
             departmentContactRow.DepartmentId = departmentRow.Id;
 
-            string contactName = pContact;
-
-            departmentContactRow.ContactId = GetContactId(contactName, transaction);
+            departmentContactRow.ContactId = GetContactId(pContact, transaction);
 
             departmentContactRow.Title = "referens";
 
@@ -877,23 +874,23 @@ namespace Invoicing.Import
           //telefon
           if (pPhone != null)
           {
-            ImportDebitDataSet.DepartmentChannelRow departmentChannelRow3 = importDebitDataSet.DepartmentChannel.NewDepartmentChannelRow();
-            departmentChannelRow3.DepartmentId = departmentRow.Id;
-            departmentChannelRow3.PartnerId = partnerRow.Id;
-            departmentChannelRow3.ChannelId = settingsValue.SmsChannelId;
-            departmentChannelRow3.Value = pPhone;
-            importDebitDataSet.DepartmentChannel.AddDepartmentChannelRow(departmentChannelRow3);
+            ImportDebitDataSet.DepartmentChannelRow phoneChannelRow = importDebitDataSet.DepartmentChannel.NewDepartmentChannelRow();
+            phoneChannelRow.DepartmentId = departmentRow.Id;
+            phoneChannelRow.PartnerId = partnerRow.Id;
+            phoneChannelRow.ChannelId = settingsValue.SmsChannelId;
+            phoneChannelRow.Value = pPhone;
+            importDebitDataSet.DepartmentChannel.AddDepartmentChannelRow(phoneChannelRow);
           }
 
           //email
           if (pEmail != null)
           {
-            ImportDebitDataSet.DepartmentChannelRow departmentChannelRow4 = importDebitDataSet.DepartmentChannel.NewDepartmentChannelRow();
-            departmentChannelRow4.DepartmentId = departmentRow.Id;
-            departmentChannelRow4.PartnerId = partnerRow.Id;
-            departmentChannelRow4.ChannelId = settingsValue.EmailChannelId;
-            departmentChannelRow4.Value = pEmail;
-            importDebitDataSet.DepartmentChannel.AddDepartmentChannelRow(departmentChannelRow4);
+            ImportDebitDataSet.DepartmentChannelRow emailChannelRow = importDebitDataSet.DepartmentChannel.NewDepartmentChannelRow();
+            emailChannelRow.DepartmentId = departmentRow.Id;
+            emailChannelRow.PartnerId = partnerRow.Id;
+            emailChannelRow.ChannelId = settingsValue.EmailChannelId;
+            emailChannelRow.Value = pEmail;
+            importDebitDataSet.DepartmentChannel.AddDepartmentChannelRow(emailChannelRow);
           }
 
           if (importDebitDataSet.DepartmentChannel.Rows.Count > 0)
@@ -914,9 +911,7 @@ namespace Invoicing.Import
               departmentContactRow.PartnerId = partnerRow.Id;
               departmentContactRow.DepartmentId = departmentRow.Id;
 
-              string contactName = pContact;
-
-              departmentContactRow.ContactId = GetContactId(contactName, transaction);
+              departmentContactRow.ContactId = GetContactId(pContact, transaction);
 
               departmentContactRow.Title = "referens";
 
@@ -959,12 +954,12 @@ namespace Invoicing.Import
         int rownum = 0;
         Grid.Rows.Clear();
 
-        int filid = 0;
+        int fileId = 0;
 
         if (receivableFileCombo.SelectedValue != null)
-          filid = (int)receivableFileCombo.SelectedValue;
+          fileId = (int)receivableFileCombo.SelectedValue;
 
-        financeReceivableTableAdapter.Fill(importDebitDataSet.FinanceReceivable, (DateTime)dateEdit.Value, (int)numericUpDown.Value, filid);
+        financeReceivableTableAdapter.Fill(importDebitDataSet.FinanceReceivable, (DateTime)dateEdit.Value, (int)numericUpDown.Value, fileId);
 
         // remve double voucher num by referencek
 
