@@ -73,6 +73,34 @@ namespace Gardatra.Conto.Tests
             });
         }
 
+        [Fact]
+        public void TheRatesFollowTheTypePickedWhenItHasFewerRatesThanTheRowCurrentBefore()
+        {
+            Forms.Run(() =>
+            {
+                int basic = Id("INSERT INTO DebitInterest (Name) VALUES (@p0)", "Alap"), bank = Id("INSERT INTO DebitInterest (Name) VALUES (@p0)", "Jegybanki"),
+                    none = Id("INSERT INTO DebitInterest (Name) VALUES (@p0)", "Kulcs nélküli");
+                foreach (int month in new[] { 1, 7, 10 })
+                    Db.Scalar("INSERT INTO DebitInterestRate (DebitInterestId, FromDate, Rate) VALUES (@p0, @p1, @p2)", basic, new DateTime(2026, month, 1), 6m + month / 4m);
+                Db.Scalar("INSERT INTO DebitInterestRate (DebitInterestId, FromDate, Rate) VALUES (@p0, @p1, 10)", bank, new DateTime(2026, 1, 1));
+                using (DebitInterestForm form = new DebitInterestForm())
+                {
+                    form.Show();
+                    CDataGrid grid = Forms.Get<CDataGrid>(form, "Grid"), rateGrid = Forms.Get<CDataGrid>(form, "RateGrid");
+                    Func<int, DataGridViewCell> type = id => grid.Rows.Cast<DataGridViewRow>().Single(r => (int)((DataRowView)r.DataBoundItem)["Id"] == id).Cells[0];
+                    // The third rate of one type is current, then the one rate of the next is being edited, when the type changes.
+                    grid.CurrentCell = type(basic);
+                    rateGrid.CurrentCell = rateGrid.Rows[2].Cells[0];
+                    grid.CurrentCell = type(bank);
+                    Assert.Equal(10m, ((DataRowView)Forms.Get<BindingSource>(form, "debitInterestRateBindingSource").Current)["Rate"]);
+                    Assert.Equal(1, rateGrid.Rows.Count);
+                    rateGrid.BeginEdit(false);
+                    grid.CurrentCell = type(none);
+                    Assert.Equal(0, rateGrid.Rows.Count);
+                }
+            });
+        }
+
         // Writes the interest letter's print parameters, lists the file's due cases up to the end date in the generation form,
         // generates the letters of them all; gives back the identifiers of the cases listed.
         static string[] GenerateLetters(int file, DateTime end)

@@ -194,7 +194,11 @@ namespace Gardatra.Custom
 
         // Mono binds the columns to the properties the list has when DataSource is set: a BindingSource whose list comes
         // later (a detail list over a relation) is bound again when its list changes while no column is bound.
+        // Mono also fills a detail grid from its master's next row while the detail's position and edit are still the
+        // previous row's, and fails when the new list is shorter: when the master's row changes, the detail ends its
+        // edit and goes to its first row.
         private BindingSource mRebound;
+        private CurrencyManager mMaster;
 
         protected override void OnDataSourceChanged(EventArgs e)
         {
@@ -202,6 +206,20 @@ namespace Gardatra.Custom
             BindingSource source = DataSource as BindingSource;
             if (source == null || source == mRebound) return;
             mRebound = source;
+            EventHandler watchMaster = (s, a) =>
+            {
+                ICurrencyManagerProvider provider = source.DataSource as ICurrencyManagerProvider;
+                if (provider == null || provider.CurrencyManager == mMaster) return;
+                mMaster = provider.CurrencyManager;
+                mMaster.CurrentChanged += (m, c) =>
+                {
+                    if (DataSource != source) return;
+                    if (IsCurrentCellInEditMode) EndEdit();
+                    if (source.Position > 0) source.Position = 0;
+                };
+            };
+            source.DataSourceChanged += watchMaster;
+            watchMaster(source, e);
             source.ListChanged += (s, a) =>
             {
                 bool named = false;
