@@ -256,6 +256,30 @@ namespace Gardatra.Conto.Tests
         }
 
         [Fact]
+        public void TheHeaderTypedBeforeANewRowStaysWithItsTemplate()
+        {
+            Forms.Run(() =>
+            {
+                using (InterestLetterTemplate form = new InterestLetterTemplate())
+                {
+                    form.Show();
+                    ToolStripItem newRow = Forms.Get<DataGridToolStrip>(form, "dataGridToolStrip1").Items[0];
+                    BindingSource templates = Forms.Get<BindingSource>(form, "debitLetterTemplateBindingSource");
+                    newRow.PerformClick();
+                    DataRowView first = (DataRowView)templates.Current;
+                    RichTextBox header = Forms.Get<CRichTextEdit>(form, "headerRichTextEdit").RichTextBox;
+                    header.Focus();
+                    header.Text = "Tisztelt Ügyfelünk";
+                    newRow.PerformClick();
+
+                    Assert.NotEqual(first, templates.Current);
+                    using (RichTextBox saved = new RichTextBox { Rtf = Assert.IsType<string>(first["HeaderText"]) })
+                        Assert.Equal("Tisztelt Ügyfelünk", saved.Text);
+                }
+            });
+        }
+
+        [Fact]
         public void TheStatementTotalsTheCasesOfTheRange()
         {
             Forms.Run(() =>

@@ -248,7 +248,10 @@ namespace Gardatra.Custom
             {
                 // The new item is ended on its own, the grid rebuilt and the item made current: on Mono the grid
                 // shows an added item twice and AddNew leaves the position where it was. A detail row first ends
-                // the edit of its master row, which the rebuild would drop.
+                // the edit of its master row, which the rebuild would drop. What is being typed into a control bound to
+                // the current row is written to it first: Mono's list does not take it when it moves to the new item.
+                foreach (Binding binding in source.CurrencyManager.Bindings)
+                    if (binding.Control.ContainsFocus) binding.WriteValue();
                 BindingSource master = source.DataSource as BindingSource;
                 if (master != null) master.EndEdit();
                 object item = source.AddNew();
