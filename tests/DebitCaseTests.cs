@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using Gardatra.Conto.DebitManagement;
 using Gardatra.Conto.Login;
@@ -313,6 +314,36 @@ namespace Gardatra.Conto.Tests
                     Forms.Get<Gardatra.Conto.Link.AttachmentsControl>(form, "AttachmentBrowser").SaveFile(0, file + ".back");
                 }
                 Assert.Equal("szerződés", File.ReadAllText(file + ".back"));
+            });
+        }
+
+        [Fact]
+        public void FilesAttachedAndRemovedBeforeANotificationAreStoredByOk()
+        {
+            Forms.Run(() =>
+            {
+                int id = NewCase("Értesítéses");
+                object avatar = Db.Scalar("SELECT AvatarId FROM DebitManagement WHERE Id = @p0", id);
+                foreach (string name in new[] { "régi.txt", "levél.pdf" })
+                    Db.Scalar("INSERT INTO FileStore (CreateDate, Name) VALUES (GETDATE(), @p0) DECLARE @f int SET @f = SCOPE_IDENTITY() " +
+                        "INSERT INTO Attachment (FromAvatarId, ToFileStoreId) VALUES (@p1, @f)", name, avatar);
+                int ev = Convert.ToInt32(Db.Scalar("INSERT INTO DebitManagementEvent (DebitManagementId, Name) VALUES (@p0, 'Felszólítás') SELECT CAST(SCOPE_IDENTITY() AS int)", id));
+                string file = Path.Combine(Path.GetTempPath(), "ertesites-" + Guid.NewGuid().ToString("N") + ".txt");
+                File.WriteAllText(file, "meghatalmazás");
+                using (DebitManagementDialog form = new DebitManagementDialog(id) { DebitManagementFileId = fileId })
+                {
+                    form.Show();
+                    Gardatra.Conto.Link.AttachmentsControl attachments = Forms.Get<Gardatra.Conto.Link.AttachmentsControl>(form, "AttachmentBrowser");
+                    attachments.AddFile(file);
+                    DataGridView files = Forms.Get<DataGridView>(attachments, "mGrid");
+                    files.CurrentCell = files.Rows[0].Cells[0];
+                    attachments.Controls.OfType<ToolStrip>().Single().Items[2].PerformClick();
+                    Answering<PackageActionForm>(f => f.Close(), () => Forms.Call(form, "MakePackageAction", ev));
+                    Forms.Click(form, "OkBtn");
+                }
+                DataRow names = Db.Row("SELECT (SELECT COUNT(*) FROM Attachment WHERE FromAvatarId = @p0), " +
+                    "(SELECT COUNT(*) FROM Attachment a JOIN FileStore f ON f.Id = a.ToFileStoreId WHERE a.FromAvatarId = @p0 AND f.Name IN ('levél.pdf', @p1))", avatar, Path.GetFileName(file));
+                Assert.Equal(new object[] { 2, 2 }, names.ItemArray);
             });
         }
     }

@@ -61,8 +61,10 @@ namespace Gardatra.Conto.Link
                 if (d.ShowDialog(this) == DialogResult.OK) SaveFile(mGrid.CurrentRow.Index, d.FileName);
         }
 
+        // Shows the record's stored files; the files attached or removed since the last SaveAttachments stay so.
         public void LoadAttachments(int AAvatarId, SqlConnection AConnection)
         {
+            DataTable pending = mFiles.GetChanges();
             mFiles.Clear();
             using (SqlCommand cmd = new SqlCommand("SELECT f.Id, f.Name, f.CreateDate FROM Attachment a JOIN FileStore f ON f.Id = a.ToFileStoreId " +
                 "WHERE a.FromAvatarId = @AvatarId ORDER BY f.CreateDate, f.Id", AConnection))
@@ -72,6 +74,10 @@ namespace Gardatra.Conto.Link
                 da.Fill(mFiles);
             }
             mFiles.AcceptChanges();
+            if (pending == null) return;
+            foreach (DataRow row in pending.Rows)
+                if (row.RowState == DataRowState.Added) mFiles.ImportRow(row);
+                else foreach (DataRow stored in mFiles.Select("Id = " + row["Id", DataRowVersion.Original])) stored.Delete();
         }
 
         public void SaveAttachments(int AAvatarId, SqlConnection AConnection, SqlTransaction ATransaction)
