@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using Gardatra.Conto.DebitManagement;
 using Gardatra.Custom;
@@ -23,6 +24,18 @@ namespace Gardatra.Conto.Tests
             return id;
         }
 
+        // The archive form listing the file's closed cases, with the archive file as the target.
+        static MoveToArchiveBrowser ShowArchive(int file, int archive)
+        {
+            MoveToArchiveBrowser form = new MoveToArchiveBrowser();
+            form.Show();
+            Forms.Get<CheckBox>(form, "AllFileCheckBox").Checked = false;
+            Forms.Get<CComboBox>(form, "SourceFileCombo").SelectedValue = file;
+            Forms.Get<CComboBox>(form, "GoalFileCombo").SelectedValue = archive;
+            Forms.Call(form, "Browser_RecRefreshCommand", null, EventArgs.Empty);
+            return form;
+        }
+
         [Fact]
         public void ArchivingMovesTheClosedCasesOfTheFileAndLeavesTheOpenOnes()
         {
@@ -36,13 +49,8 @@ namespace Gardatra.Conto.Tests
                 Db.Scalar("UPDATE DebitManagement SET IsClosed = 1 WHERE Id = @p0", closed);
                 int open = NewCase(partner, file, "AR-3", 1000m, 300m);
 
-                using (MoveToArchiveBrowser form = new MoveToArchiveBrowser())
+                using (MoveToArchiveBrowser form = ShowArchive(file, archive))
                 {
-                    form.Show();
-                    Forms.Get<CheckBox>(form, "AllFileCheckBox").Checked = false;
-                    Forms.Get<CComboBox>(form, "SourceFileCombo").SelectedValue = file;
-                    Forms.Get<CComboBox>(form, "GoalFileCombo").SelectedValue = archive;
-                    Forms.Call(form, "Browser_RecRefreshCommand", null, EventArgs.Empty);
                     Assert.Equal(2, Forms.Get<DataGridView>(form, "Browser").Rows.Count);
                     Forms.ClosingMessages(() => Forms.Click(form, "ActionBtn"));
                 }
@@ -53,6 +61,29 @@ namespace Gardatra.Conto.Tests
                 }
                 Assert.Equal(file, Convert.ToInt32(Db.Scalar("SELECT DebitManagementFileId FROM DebitManagement WHERE Id = @p0", open)));
                 Assert.False((bool)Db.Scalar("SELECT IsArrenged FROM DebitManagement WHERE Id = @p0", open));
+            });
+        }
+
+        [Fact]
+        public void TheCaseTakenOutOfTheListStaysAndTheOthersAreArchived()
+        {
+            Forms.Run(() =>
+            {
+                int partner = Id("INSERT INTO Partner (Name) VALUES (@p0)", "Kivétel Bt");
+                int file = Id("INSERT INTO DebitManagementFile (Name) VALUES (@p0)", "Kivételes állomány");
+                int archive = Id("INSERT INTO DebitManagementFile (Name, IsArchive) VALUES (@p0, 1)", "Archív " + Guid.NewGuid().ToString("N").Substring(0, 6));
+                int[] cases = { NewCase(partner, file, "TA-1", 500m, 500m), NewCase(partner, file, "TA-2", 500m, 500m), NewCase(partner, file, "TA-3", 500m, 500m) };
+
+                using (MoveToArchiveBrowser form = ShowArchive(file, archive))
+                {
+                    DataGridView grid = Forms.Get<DataGridView>(form, "Browser");
+                    int identifier = Forms.Get<DataGridViewColumn>(form, "identifierColumn").Index;
+                    grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => Equals(r.Cells[identifier].Value, "TA-2")).Cells[identifier];
+                    Forms.Get<ToolStripButton>(form, "RemoveRowBtn").PerformClick();
+                    Assert.Equal(new[] { "TA-1", "TA-3" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[identifier].Value).OrderBy(v => v));
+                    Forms.ClosingMessages(() => Forms.Click(form, "ActionBtn"));
+                }
+                Assert.Equal(new[] { archive, file, archive }, cases.Select(id => Convert.ToInt32(Db.Scalar("SELECT DebitManagementFileId FROM DebitManagement WHERE Id = @p0", id))));
             });
         }
     }

@@ -54,6 +54,22 @@ namespace Gardatra.Custom
             };
         }
 
+        // Mono's Rows.Remove of a bound row drops another row of the list than the one it takes off the grid: a bound row
+        // leaves through its BindingSource.
+        protected override DataGridViewRowCollection CreateRowsInstance() { return new BoundRowCollection(this); }
+
+        private class BoundRowCollection : DataGridViewRowCollection
+        {
+            public BoundRowCollection(DataGridView AGrid) : base(AGrid) { }
+
+            public override void Remove(DataGridViewRow ARow)
+            {
+                BindingSource source = DataGridView.DataSource as BindingSource;
+                if (source != null && ARow.DataBoundItem != null) source.Remove(ARow.DataBoundItem);
+                else base.Remove(ARow);
+            }
+        }
+
         [DefaultValue(true)]
         public bool ShowInsert { get { return mShowInsert; } set { mShowInsert = value; Changed(); } }
 
