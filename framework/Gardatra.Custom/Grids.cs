@@ -54,21 +54,7 @@ namespace Gardatra.Custom
             };
         }
 
-        // Mono's Rows.Remove of a bound row drops another row of the list than the one it takes off the grid: a bound row
-        // leaves through its BindingSource.
         protected override DataGridViewRowCollection CreateRowsInstance() { return new BoundRowCollection(this); }
-
-        private class BoundRowCollection : DataGridViewRowCollection
-        {
-            public BoundRowCollection(DataGridView AGrid) : base(AGrid) { }
-
-            public override void Remove(DataGridViewRow ARow)
-            {
-                BindingSource source = DataGridView.DataSource as BindingSource;
-                if (source != null && ARow.DataBoundItem != null) source.Remove(ARow.DataBoundItem);
-                else base.Remove(ARow);
-            }
-        }
 
         [DefaultValue(true)]
         public bool ShowInsert { get { return mShowInsert; } set { mShowInsert = value; Changed(); } }
@@ -294,10 +280,7 @@ namespace Gardatra.Custom
             if (MessageBox.Show(FindForm(), "Biztosan törli a kijelölt sort?", "Törlés", MessageBoxButtons.YesNo, MessageBoxIcon.Question,
                 MessageBoxDefaultButton.Button2) != DialogResult.Yes) return;
             CancelEdit();
-            // A bound row goes through its list: Mono's Rows.Remove leaves the item in the list.
-            BindingSource source = DataSource as BindingSource;
-            if (source != null && CurrentRow.DataBoundItem != null) source.Remove(CurrentRow.DataBoundItem);
-            else Rows.Remove(CurrentRow);
+            Rows.Remove(CurrentRow);
         }
 
         private void Changed()
@@ -317,11 +300,27 @@ namespace Gardatra.Custom
             Changed();
         }
 
+        protected override DataGridViewRowCollection CreateRowsInstance() { return new BoundRowCollection(this); }
+
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
             if (!IsCurrentCellInEditMode && keyData == Keys.Insert && CanInsert) { InsertRow(); return true; }
             if (!IsCurrentCellInEditMode && keyData == Keys.Delete && CanDelete) { DeleteRow(); return true; }
             return base.ProcessCmdKey(ref msg, keyData);
+        }
+    }
+
+    // Rows of the grids. Mono's Rows.Remove of a bound row leaves the item in the list, or drops another item of the list
+    // than the row it takes off the grid: a bound row leaves through its BindingSource.
+    internal class BoundRowCollection : DataGridViewRowCollection
+    {
+        public BoundRowCollection(DataGridView AGrid) : base(AGrid) { }
+
+        public override void Remove(DataGridViewRow ARow)
+        {
+            BindingSource source = DataGridView.DataSource as BindingSource;
+            if (source != null && ARow.DataBoundItem != null) source.Remove(ARow.DataBoundItem);
+            else base.Remove(ARow);
         }
     }
 
