@@ -57,36 +57,6 @@ namespace Gardatra.Conto.Tests
                 if (Equals(row.Cells["idColumn"].Value, id)) grid.CurrentCell = row.Cells["identifierColumn"];
         }
 
-        // Runs the action answering each message box with Yes/OK; gives back their texts.
-        static List<string> Confirming(Action action)
-        {
-            List<string> texts = new List<string>();
-            using (Timer timer = new Timer { Interval = 100 })
-            {
-                timer.Tick += (s, e) =>
-                {
-                    List<Form> open = new List<Form>();
-                    foreach (Form f in Application.OpenForms) open.Add(f);
-                    foreach (Form f in open)
-                        if (f.GetType().Name.IndexOf("MessageBox", StringComparison.OrdinalIgnoreCase) >= 0 && f.Tag == null)
-                        {
-                            f.Tag = "answered";
-                            texts.Add(f.Text);
-                            foreach (Control c in All(f))
-                                if (c is Button && (c.Text.Replace("&", "") == "Yes" || c.Text == "OK")) { ((Button)c).PerformClick(); break; }
-                        }
-                };
-                timer.Start();
-                action();
-            }
-            return texts;
-        }
-
-        static IEnumerable<Control> All(Control parent)
-        {
-            foreach (Control c in parent.Controls) { yield return c; foreach (Control d in All(c)) yield return d; }
-        }
-
         [Fact]
         public void FilterKeepsTheMatchingCaseAndDropsTheOther()
         {
@@ -135,7 +105,7 @@ namespace Gardatra.Conto.Tests
                 {
                     Refresh(form);
                     Select(form, id);
-                    Confirming(() => Forms.Call(form, "Browser_RecDeleteCommand", form, EventArgs.Empty));
+                    Forms.Confirming(() => Forms.Call(form, "Browser_RecDeleteCommand", form, EventArgs.Empty));
                     Assert.Equal(0, Forms.Get<CBrowserGrid>(form, "Browser").RowCount);
                 }
                 Assert.Equal(0, Db.Scalar("SELECT COUNT(*) FROM DebitManagement WHERE Id = @p0", id));
@@ -157,7 +127,7 @@ namespace Gardatra.Conto.Tests
                 {
                     Refresh(form);
                     Select(form, id);
-                    Confirming(() => Forms.Call(form, "RestoreStatusBtn_Click", form, EventArgs.Empty));
+                    Forms.Confirming(() => Forms.Call(form, "RestoreStatusBtn_Click", form, EventArgs.Empty));
                 }
                 Assert.Equal(first, Db.Scalar("SELECT TypeId FROM DebitManagement WHERE Id = @p0", id));
                 System.Data.DataRow last = Db.Row("SELECT TOP 1 * FROM DebitManagementStatusProcess WHERE DebitManagementId = @p0 ORDER BY Id DESC", id);
@@ -217,7 +187,7 @@ namespace Gardatra.Conto.Tests
                     Refresh(form);
                     Select(form, id);
                     Db.Scalar("UPDATE DebitManagement SET Name = N'Másik felhasználó' WHERE Id = @p0", id);
-                    List<string> shown = Confirming(() => Forms.Call(form, "Browser_RecOpenCommand", form, EventArgs.Empty));
+                    List<string> shown = Forms.Confirming(() => Forms.Call(form, "Browser_RecOpenCommand", form, EventArgs.Empty));
                     Assert.Single(shown);
                     foreach (Form f in Application.OpenForms) Assert.False(f is DebitManagementDialog);
                 }
@@ -233,7 +203,7 @@ namespace Gardatra.Conto.Tests
                 object before = Db.Scalar("SELECT COUNT(*) FROM DebitManagement");
                 using (DebitManagementBrowser form = Open())
                 {
-                    List<string> shown = Confirming(() => Forms.Call(form, "Browser_RecInsertCommand", form, EventArgs.Empty));
+                    List<string> shown = Forms.Confirming(() => Forms.Call(form, "Browser_RecInsertCommand", form, EventArgs.Empty));
                     Assert.Single(shown);
                 }
                 Assert.Equal(before, Db.Scalar("SELECT COUNT(*) FROM DebitManagement"));

@@ -86,6 +86,36 @@ namespace Gardatra.Conto.Tests
             return captions;
         }
 
+        // Runs the action answering each message box with Yes/OK; gives back their texts.
+        public static List<string> Confirming(Action action)
+        {
+            List<string> texts = new List<string>();
+            using (Timer timer = new Timer { Interval = 100 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    List<Form> open = new List<Form>();
+                    foreach (Form f in Application.OpenForms) open.Add(f);
+                    foreach (Form f in open)
+                        if (f.GetType().Name.IndexOf("MessageBox", StringComparison.OrdinalIgnoreCase) >= 0 && f.Tag == null)
+                        {
+                            f.Tag = "answered";
+                            texts.Add(f.Text);
+                            foreach (Control c in All(f))
+                                if (c is Button && (c.Text.Replace("&", "") == "Yes" || c.Text == "OK")) { ((Button)c).PerformClick(); break; }
+                        }
+                };
+                timer.Start();
+                action();
+            }
+            return texts;
+        }
+
+        static IEnumerable<Control> All(Control parent)
+        {
+            foreach (Control c in parent.Controls) { yield return c; foreach (Control d in All(c)) yield return d; }
+        }
+
         static IEnumerable<Form> OpenForms()
         {
             foreach (Form f in Application.OpenForms) yield return f;

@@ -280,6 +280,26 @@ namespace Gardatra.Conto.Tests
         }
 
         [Fact]
+        public void AfterADeleteTheHeaderBoxShowsTheTemplateTheGridMarks()
+        {
+            Forms.Run(() =>
+            {
+                foreach (string name in new[] { "Alfa sablon", "Beta sablon", "Gamma sablon" })
+                    Id("INSERT INTO DebitLetterTemplate (TemplateType, Name, DateCity, SubscroberPerson, SubscroberTitle) VALUES (0, @p0, 'Pécs', 'Kiss Anna', 'ügyvezető')", name);
+                using (InterestLetterTemplate form = new InterestLetterTemplate())
+                {
+                    form.Show();
+                    CDataGrid grid = Forms.Get<CDataGrid>(form, "Grid");
+                    grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => "Alfa sablon".Equals(r.Cells["nameColumn"].Value)).Cells["nameColumn"];
+                    Forms.Confirming(() => Forms.Get<DataGridToolStrip>(form, "dataGridToolStrip1").Items[1].PerformClick());
+
+                    Assert.Equal("Beta sablon", grid.CurrentRow.Cells["nameColumn"].Value);
+                    Assert.Equal("Beta sablon", ((DataRowView)Forms.Get<BindingSource>(form, "debitLetterTemplateBindingSource").Current)["Name"]);
+                }
+            });
+        }
+
+        [Fact]
         public void TheStatementTotalsTheCasesOfTheRange()
         {
             Forms.Run(() =>

@@ -311,7 +311,8 @@ namespace Gardatra.Custom
     }
 
     // Rows of the grids. Mono's Rows.Remove of a bound row leaves the item in the list, or drops another item of the list
-    // than the row it takes off the grid: a bound row leaves through its BindingSource.
+    // than the row it takes off the grid: a bound row leaves through its BindingSource. Mono's list then stands one row
+    // past the row the grid marks: it goes to that row, so that the bound boxes and a detail grid show it.
     internal class BoundRowCollection : DataGridViewRowCollection
     {
         public BoundRowCollection(DataGridView AGrid) : base(AGrid) { }
@@ -319,8 +320,9 @@ namespace Gardatra.Custom
         public override void Remove(DataGridViewRow ARow)
         {
             BindingSource source = DataGridView.DataSource as BindingSource;
-            if (source != null && ARow.DataBoundItem != null) source.Remove(ARow.DataBoundItem);
-            else base.Remove(ARow);
+            if (source == null || ARow.DataBoundItem == null) { base.Remove(ARow); return; }
+            source.Remove(ARow.DataBoundItem);
+            if (DataGridView.CurrentRow != null) source.Position = DataGridView.CurrentRow.Index;
         }
     }
 
