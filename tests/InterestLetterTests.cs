@@ -300,6 +300,27 @@ namespace Gardatra.Conto.Tests
         }
 
         [Fact]
+        public void ANewTemplateWhoseNameCellIsLeftEmptyIsRefused()
+        {
+            Forms.Run(() =>
+            {
+                int templates = Convert.ToInt32(Db.Scalar("SELECT COUNT(*) FROM DebitLetterTemplate"));
+                using (InterestLetterTemplate form = new InterestLetterTemplate())
+                {
+                    form.Show();
+                    Forms.Get<DataGridToolStrip>(form, "dataGridToolStrip1").Items[0].PerformClick();
+                    CDataGrid grid = Forms.Get<CDataGrid>(form, "Grid");
+                    grid.CurrentCell = grid.CurrentRow.Cells["dateCityColumn"];
+                    DataRowView row = (DataRowView)grid.CurrentRow.DataBoundItem;
+                    row["DateCity"] = "Debrecen"; row["SubscroberPerson"] = "Kovács"; row["SubscroberTitle"] = "jogász";
+
+                    Assert.Equal(new[] { "Figyelmeztetés" }, Forms.ClosingMessages(() => Forms.Click(form, "OkBtn")));
+                }
+                Assert.Equal(templates, Convert.ToInt32(Db.Scalar("SELECT COUNT(*) FROM DebitLetterTemplate")));
+            });
+        }
+
+        [Fact]
         public void TheStatementTotalsTheCasesOfTheRange()
         {
             Forms.Run(() =>

@@ -31,6 +31,7 @@ namespace Gardatra.Custom
         protected override void OnColumnAdded(DataGridViewColumnEventArgs e)
         {
             CComboBoxCell.Use(e.Column);
+            CTextBoxCell.Use(e.Column);
             base.OnColumnAdded(e);
         }
 
@@ -177,6 +178,7 @@ namespace Gardatra.Custom
         protected override void OnColumnAdded(DataGridViewColumnEventArgs e)
         {
             CComboBoxCell.Use(e.Column);
+            CTextBoxCell.Use(e.Column);
             base.OnColumnAdded(e);
         }
 
@@ -323,6 +325,22 @@ namespace Gardatra.Custom
             if (source == null || ARow.DataBoundItem == null) { base.Remove(ARow); return; }
             source.Remove(ARow.DataBoundItem);
             if (DataGridView.CurrentRow != null) source.Position = DataGridView.CurrentRow.Index;
+        }
+    }
+
+    // Cell of the grids' text columns. Mono writes a text cell left empty back as "": like .NET, it gives the null of the cell's style.
+    internal class CTextBoxCell : DataGridViewTextBoxCell
+    {
+        internal static void Use(DataGridViewColumn AColumn)
+        {
+            if (AColumn.CellTemplate != null && AColumn.CellTemplate.GetType() == typeof(DataGridViewTextBoxCell)) AColumn.CellTemplate = new CTextBoxCell();
+        }
+
+        public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle, TypeConverter formattedValueTypeConverter,
+            TypeConverter valueTypeConverter)
+        {
+            if (Equals(formattedValue, cellStyle.NullValue)) return cellStyle.DataSourceNullValue;
+            return base.ParseFormattedValue(formattedValue, cellStyle, formattedValueTypeConverter, valueTypeConverter);
         }
     }
 
