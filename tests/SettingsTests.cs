@@ -117,7 +117,8 @@ namespace Gardatra.Conto.Tests
                     ToolStripItemCollection tools = Forms.Get<DataGridToolStrip>(form, "dataGridToolStrip2").Items;
                     // One next status picked in the grid's combo cell, one set on the row; a third row added and deleted.
                     tools[0].PerformClick();
-                    ((ComboBox)grid.EditingControl).SelectedValue = warning;
+                    ComboBox pick = (ComboBox)grid.EditingControl;
+                    pick.SelectedIndex = pick.FindStringExact("Felszólítás");
                     Assert.True(grid.EndEdit());
                     tools[0].PerformClick();
                     grid.CancelEdit();
@@ -226,6 +227,32 @@ namespace Gardatra.Conto.Tests
 
                 Assert.Equal(0, Db.Scalar("SELECT COUNT(*) FROM DebitManagementStatus WHERE Id = @p0", gone));
                 Assert.Equal(0, Db.Scalar("SELECT COUNT(*) FROM DebitManagementStatusNext WHERE DebitManagementStatusId = @p0 OR StatusNext = @p0", gone));
+            });
+        }
+
+        [Fact]
+        public void AFollowUpCellOpensOnItsOwnStatusAndANewOneOnNone()
+        {
+            Forms.Run(() =>
+            {
+                int open = NewStatus("Új ügy"), warned = NewStatus("Végső felszólítás");
+                NewStatus("Kiegyenlítve");
+                Db.Scalar("INSERT INTO DebitManagementStatusNext (DebitManagementStatusId, StatusNext) VALUES (@p0, @p1)", open, warned);
+                using (SettingStatus form = new SettingStatus())
+                {
+                    form.Show();
+                    BindingSource statuses = Forms.Get<BindingSource>(form, "debitManagementStatusBindingSource");
+                    statuses.Position = statuses.Find("Id", open);
+                    CDataGrid grid = Forms.Get<CDataGrid>(form, "NextGrid");
+                    grid.CurrentCell = grid.Rows[0].Cells[Forms.Get<DataGridViewColumn>(form, "statusNextColumn").Index];
+                    grid.BeginEdit(false);
+                    Assert.Equal("Végső felszólítás", grid.EditingControl.Text);
+                    Assert.True(grid.EndEdit());
+                    Assert.Equal(warned, ((DataRowView)grid.Rows[0].DataBoundItem)["StatusNext"]);
+
+                    Forms.Get<DataGridToolStrip>(form, "dataGridToolStrip2").Items[0].PerformClick();
+                    Assert.Equal(-1, ((ComboBox)grid.EditingControl).SelectedIndex);
+                }
             });
         }
 

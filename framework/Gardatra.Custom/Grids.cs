@@ -359,9 +359,24 @@ namespace Gardatra.Custom
             column.DataSource = source; column.DisplayMember = display; column.ValueMember = value; column.DisplayStyle = style;
         }
 
+        // Mono's editing combo shows the current item of the cell's list, which the last pick moved, and a list cannot stand on
+        // no item: the combo gets the list's items without its position, and shows the cell's own value, or none when it has none.
+        public override void InitializeEditingControl(int rowIndex, object initialFormattedValue, DataGridViewCellStyle dataGridViewCellStyle)
+        {
+            base.InitializeEditingControl(rowIndex, initialFormattedValue, dataGridViewCellStyle);
+            ComboBox combo = DataGridView.EditingControl as ComboBox;
+            if (combo == null || SourceList == null) return;
+            combo.DataSource = null;
+            foreach (object item in SourceList) combo.Items.Add(item);
+            combo.DisplayMember = DisplayMember; combo.ValueMember = ValueMember;
+            combo.SelectedIndex = combo.FindStringExact(Convert.ToString(initialFormattedValue));
+        }
+
+        private IList SourceList { get { return DataSource is IListSource ? ((IListSource)DataSource).GetList() : DataSource as IList; } }
+
         private object Find(string AKey, object AFound, string AResult)
         {
-            IList list = DataSource is IListSource ? ((IListSource)DataSource).GetList() : DataSource as IList;
+            IList list = SourceList;
             if (list == null || string.IsNullOrEmpty(DisplayMember) || string.IsNullOrEmpty(ValueMember)) return null;
             foreach (object item in list)
             {
