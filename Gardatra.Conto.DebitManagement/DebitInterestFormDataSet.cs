@@ -44,6 +44,8 @@ namespace Gardatra.Conto.DebitManagement.DebitInterestFormDataSetTableAdapters
 {
     public class DebitInterestTableAdapter : TableAdapterBase
     {
+        public DebitInterestTableAdapter() { AcceptChangesDuringUpdate = false; }
+
         public int Fill(DebitInterestFormDataSet.DebitInterestDataTable ATable) { return FillTable(ATable, "SELECT Id, Name FROM DebitInterest ORDER BY Name"); }
 
         public int Update(DataRow[] ARows)
@@ -57,6 +59,8 @@ namespace Gardatra.Conto.DebitManagement.DebitInterestFormDataSetTableAdapters
 
     public class DebitInterestRateTableAdapter : TableAdapterBase
     {
+        public DebitInterestRateTableAdapter() { AcceptChangesDuringUpdate = false; }
+
         public int Fill(DebitInterestFormDataSet.DebitInterestRateDataTable ATable)
         {
             return FillTable(ATable, "SELECT Id, DebitInterestId, FromDate, Rate FROM DebitInterestRate ORDER BY FromDate");

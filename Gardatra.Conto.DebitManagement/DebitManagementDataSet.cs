@@ -335,6 +335,8 @@ namespace Gardatra.Conto.DebitManagement.DebitManagementDataSetTableAdapters
     // The case itself; a new case gets its Avatar row in the same batch (AvatarId), and every write reads the row back.
     public class DebitManagementTableAdapter : TableAdapterBase
     {
+        public DebitManagementTableAdapter() { AcceptChangesDuringUpdate = false; }
+
         private const string Cols = "Id, DebitManagementFileId, PartnerId, TypeId, Identifier, Ordinalnumber, Name, DebitAmount, PaymentDeadline, " +
             "IsArrenged, IsClosed, ContoUserId, IsFixInterest, InterestRate, DebitInterestId, LastInterestDate, ProjectId, DefaultSms, DefaultEmail, Note, AvatarId, timestamp";
         private const string Sets = "DebitManagementFileId = @DebitManagementFileId, PartnerId = @PartnerId, TypeId = @TypeId, Identifier = @Identifier, " +
@@ -364,6 +366,8 @@ namespace Gardatra.Conto.DebitManagement.DebitManagementDataSetTableAdapters
     // The case's file: its counter numbers the new cases.
     public class DebitManagementFileTableAdapter : TableAdapterBase
     {
+        public DebitManagementFileTableAdapter() { AcceptChangesDuringUpdate = false; }
+
         public int Fill(DebitManagementDataSet.DebitManagementFileDataTable ATable, int AId)
         {
             return FillTable(ATable, "SELECT Id, Name, ISNULL(VoucherSign, '') AS VoucherSign, ExtraDataCategoryId, CurrentCounter FROM DebitManagementFile WHERE Id = @Id", "@Id", AId);

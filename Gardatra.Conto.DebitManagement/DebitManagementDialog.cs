@@ -514,8 +514,7 @@ namespace Gardatra.Conto.DebitManagement
                 // is never typed in.
                 dmRow.DebitAmount = CalcAmountValues();
 
-                // The change trace must be built before Update, because Update resets the row
-                // states it compares against.
+                // The change trace is built from the row states before Update writes the rows.
                 trace = ChangeLog.MakeRecordChangeLog(debitManagementDataSet.DebitManagement);
 
                 if (IsNewRec)

@@ -61,6 +61,8 @@ namespace Gardatra.Conto.DebitManagement.DebitManagementEventDataSetTableAdapter
     // One todo by its id; an insert reads the new row back (Id).
     public class DebitManagementEventTableAdapter : TableAdapterBase
     {
+        public DebitManagementEventTableAdapter() { AcceptChangesDuringUpdate = false; }
+
         private const string Cols = "Id, DebitManagementId, Reference, Name, EventDate, PaymentDeadline, Description, TypeId, IsSms, IsEmail, IsLetter, IsAllowGroupEmail, StornoDescription";
 
         public int Fill(DebitManagementEventDataSet.DebitManagementEventDataTable ATable, int AEventId)

@@ -138,9 +138,8 @@ namespace Gardatra.Conto.DebitManagement
                 debitManagementFileTableAdapter.Connection = conn;
                 debitManagementFileTableAdapter.Transaction = trans;
 
-                // The log must be written before Update, because Update resets row states to
-                // Unchanged and the log could no longer tell added, modified and deleted rows
-                // apart.
+                // The log is written before Update, from the row states that tell added, modified
+                // and deleted rows apart.
                 ChangeLog.StoreTableChangeLog(debitManagementFormDataSet.DebitManagementFile,
                     (int)TableType.DebitManagementFile, ContoUser.Id, conn, trans);
 

@@ -66,6 +66,8 @@ namespace Gardatra.Conto.DebitManagement.DebitManagementFormDataSetTableAdapters
     // Reads and writes the debt files; a new file gets an Avatar row of its own.
     public class DebitManagementFileTableAdapter : TableAdapterBase
     {
+        public DebitManagementFileTableAdapter() { AcceptChangesDuringUpdate = false; }
+
         private const string Columns = "Id, Name, VoucherSign, ExtraDataCategoryId, IsArchive, IsSuspended, CurrentCounter, AvatarId";
 
         public int Fill(DebitManagementFormDataSet.DebitManagementFileDataTable ATable)

@@ -79,9 +79,8 @@ namespace Gardatra.Conto.DebitManagement
                 // The adapter's commands must be bound to this transaction before any Update, or
                 // they would run outside it.
                 this.debitLetterTemplateTableAdapter.Transaction = trans;
-                // The change log is written from the row states before Update runs, because the
-                // adapter's updates reset those states; it shares the same connection and
-                // transaction, so a rollback undoes it too.
+                // The change log is written from the row states before Update runs; it shares the
+                // same connection and transaction, so a rollback undoes it too.
                 ChangeLog.StoreTableChangeLog(this.interestLetterTemplateDataSet.DebitLetterTemplate, 992, ContoUser.Id, conn, trans);
 
                 // Deletes go first, then modifications, then inserts, so a row deleted and a row

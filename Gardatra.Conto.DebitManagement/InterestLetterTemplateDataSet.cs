@@ -39,6 +39,8 @@ namespace Gardatra.Conto.DebitManagement.InterestLetterTemplateDataSetTableAdapt
 {
     public class DebitLetterTemplateTableAdapter : TableAdapterBase
     {
+        public DebitLetterTemplateTableAdapter() { AcceptChangesDuringUpdate = false; }
+
         public int Fill(InterestLetterTemplateDataSet.DebitLetterTemplateDataTable ATable)
         {
             return FillTable(ATable, "SELECT Id, TemplateType, Name, DateCity, SubscroberPerson, SubscroberTitle, HeaderText, FooterText FROM DebitLetterTemplate ORDER BY Name");

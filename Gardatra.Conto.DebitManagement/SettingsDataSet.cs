@@ -141,6 +141,8 @@ namespace Gardatra.Conto.DebitManagement.SettingsDataSetTableAdapters
 {
     public class DebitManagementSettingsTableAdapter : TableAdapterBase
     {
+        public DebitManagementSettingsTableAdapter() { AcceptChangesDuringUpdate = false; }
+
         private const string Columns = "Id, VoucherFormat, VoucherDigits, VoucherSepFirst, VoucherSepLast, YearNum, ClientNoId, EmailChannelId, SmsChannelId, IsFillStartBrowser, GsmModemPort, Logo, HeaderLogo";
 
         public int Fill(SettingsDataSet.DebitManagementSettingsDataTable ATable)
@@ -189,6 +191,8 @@ namespace Gardatra.Conto.DebitManagement.SettingsDataSetTableAdapters
 
     public class DebitManagementStatusTableAdapter : TableAdapterBase
     {
+        public DebitManagementStatusTableAdapter() { AcceptChangesDuringUpdate = false; }
+
         private const string Select = "SELECT Id, Name, StatusColor, IsStartStatus, IsNewFile, DebitManagementFile FROM DebitManagementStatus";
 
         public int Fill(SettingsDataSet.DebitManagementStatusDataTable ATable) { return FillTable(ATable, Select + " ORDER BY Name"); }
@@ -209,6 +213,8 @@ namespace Gardatra.Conto.DebitManagement.SettingsDataSetTableAdapters
 
     public class DebitManagementStatusNextTableAdapter : TableAdapterBase
     {
+        public DebitManagementStatusNextTableAdapter() { AcceptChangesDuringUpdate = false; }
+
         private const string Select = "SELECT Id, DebitManagementStatusId, StatusNext FROM DebitManagementStatusNext";
 
         public int Fill(SettingsDataSet.DebitManagementStatusNextDataTable ATable) { return FillTable(ATable, Select); }

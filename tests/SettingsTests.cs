@@ -257,6 +257,34 @@ namespace Gardatra.Conto.Tests
         }
 
         [Fact]
+        public void ADeletionStaysPendingWhenTheSaveIsRefusedAndIsWrittenByTheNextOne()
+        {
+            Forms.Run(() =>
+            {
+                int first = NewStatus("Nyitó"), gone = NewStatus("Törlendő"), last = NewStatus("Záró");
+                Db.Scalar("INSERT INTO DebitManagementStatusNext (DebitManagementStatusId, StatusNext) VALUES (@p0, @p1)", gone, last);
+                Db.Scalar("UPDATE DebitManagementStatus SET IsStartStatus = CASE WHEN Id = @p0 THEN 1 ELSE 0 END", first);
+                using (SettingStatus form = new SettingStatus())
+                {
+                    form.Show();
+                    BindingSource statuses = Forms.Get<BindingSource>(form, "debitManagementStatusBindingSource");
+                    statuses.RemoveAt(statuses.Find("Id", gone));
+                    statuses.Position = statuses.Find("Id", first);
+                    Forms.Get<DataGridToolStrip>(form, "dataGridToolStrip2").Items[0].PerformClick();
+                    Assert.True(Forms.Get<CDataGrid>(form, "NextGrid").EndEdit());
+                    Assert.NotNull(PressOk(form));
+
+                    ((DataRowView)Forms.Get<BindingSource>(form, "debitManagementStatusNextBindingSource").Current)["StatusNext"] = last;
+                    Assert.Null(PressOk(form));
+                }
+
+                Assert.Equal(0, Db.Scalar("SELECT COUNT(*) FROM DebitManagementStatus WHERE Id = @p0", gone));
+                Assert.Equal(0, Db.Scalar("SELECT COUNT(*) FROM DebitManagementStatusNext WHERE DebitManagementStatusId = @p0", gone));
+                Assert.Equal(1, Db.Scalar("SELECT COUNT(*) FROM DebitManagementStatusNext WHERE DebitManagementStatusId = @p0 AND StatusNext = @p1", first, last));
+            });
+        }
+
+        [Fact]
         public void StatusFormOffersOnlyTheNextStatusesOfTheStatusAndReturnsThePick()
         {
             Forms.Run(() =>

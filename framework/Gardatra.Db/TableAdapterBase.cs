@@ -16,6 +16,10 @@ namespace Gardatra.Db
 
         public bool ClearBeforeFill { get; set; } = true;
 
+        // Whether a written row is marked unchanged at once. The adapters of the dialogs that mark their rows unchanged
+        // only after their commit turn it off, so that after a rollback the next save writes the rows again.
+        protected bool AcceptChangesDuringUpdate { get; set; } = true;
+
         public SqlConnection Connection
         {
             get { return FConnection ?? (FConnection = ConnectionManager.GetSqlConnection()); }
@@ -103,6 +107,7 @@ namespace Gardatra.Db
                 adapter.InsertCommand = RowCommand(AInsert, table);
                 adapter.UpdateCommand = RowCommand(AUpdate, table);
                 adapter.DeleteCommand = RowCommand(ADelete, table);
+                adapter.AcceptChangesDuringUpdate = AcceptChangesDuringUpdate;
                 return adapter.Update(ARows);
             }
         }
