@@ -86,5 +86,29 @@ namespace Gardatra.Conto.Tests
                 Assert.Equal(new[] { archive, file, archive }, cases.Select(id => Convert.ToInt32(Db.Scalar("SELECT DebitManagementFileId FROM DebitManagement WHERE Id = @p0", id))));
             });
         }
+
+        [Fact]
+        public void TheLastCaseTakenOutWhileItsCellIsEditedLeavesTheListToReload()
+        {
+            Forms.Run(() =>
+            {
+                int partner = Id("INSERT INTO Partner (Name) VALUES (@p0)", "Szerkesztett Zrt");
+                int file = Id("INSERT INTO DebitManagementFile (Name) VALUES (@p0)", "Szerkesztett állomány");
+                int archive = Id("INSERT INTO DebitManagementFile (Name, IsArchive) VALUES (@p0, 1)", "Archív " + Guid.NewGuid().ToString("N").Substring(0, 6));
+                foreach (string identifier in new[] { "SZ-1", "SZ-2", "SZ-3" }) NewCase(partner, file, identifier, 500m, 500m);
+
+                using (MoveToArchiveBrowser form = ShowArchive(file, archive))
+                {
+                    DataGridView grid = Forms.Get<DataGridView>(form, "Browser");
+                    grid.CurrentCell = grid.Rows[2].Cells[Forms.Get<DataGridViewColumn>(form, "partnerNameColumn").Index];
+                    Assert.True(grid.BeginEdit(false));
+                    Forms.Get<ToolStripButton>(form, "RemoveRowBtn").PerformClick();
+                    Assert.False(grid.IsCurrentCellInEditMode);
+                    Forms.Call(form, "Browser_RecRefreshCommand", null, EventArgs.Empty);
+                    Application.DoEvents();
+                    Assert.Equal(3, grid.Rows.Count);
+                }
+            });
+        }
     }
 }

@@ -281,7 +281,6 @@ namespace Gardatra.Custom
             if (!CanDelete) return;
             if (MessageBox.Show(FindForm(), "Biztosan törli a kijelölt sort?", "Törlés", MessageBoxButtons.YesNo, MessageBoxIcon.Question,
                 MessageBoxDefaultButton.Button2) != DialogResult.Yes) return;
-            CancelEdit();
             Rows.Remove(CurrentRow);
         }
 
@@ -314,13 +313,15 @@ namespace Gardatra.Custom
 
     // Rows of the grids. Mono's Rows.Remove of a bound row leaves the item in the list, or drops another item of the list
     // than the row it takes off the grid: a bound row leaves through its BindingSource. Mono's list then stands one row
-    // past the row the grid marks: it goes to that row, so that the bound boxes and a detail grid show it.
+    // past the row the grid marks: it goes to that row, so that the bound boxes and a detail grid show it. The edit of a
+    // cell of the row ends with it: Mono's grid fails on the cell left in edit when the list is next refilled.
     internal class BoundRowCollection : DataGridViewRowCollection
     {
         public BoundRowCollection(DataGridView AGrid) : base(AGrid) { }
 
         public override void Remove(DataGridViewRow ARow)
         {
+            if (ARow.Index == DataGridView.CurrentCellAddress.Y) DataGridView.CancelEdit();
             BindingSource source = DataGridView.DataSource as BindingSource;
             if (source == null || ARow.DataBoundItem == null) { base.Remove(ARow); return; }
             source.Remove(ARow.DataBoundItem);
