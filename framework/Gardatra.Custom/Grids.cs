@@ -366,10 +366,11 @@ namespace Gardatra.Custom
         {
             base.InitializeEditingControl(rowIndex, initialFormattedValue, dataGridViewCellStyle);
             ComboBox combo = DataGridView.EditingControl as ComboBox;
-            if (combo == null || SourceList == null) return;
+            IList list = SourceList;
+            if (combo == null || list == null) return;
             combo.DataSource = null;
-            foreach (object item in SourceList) combo.Items.Add(item);
-            combo.DisplayMember = DisplayMember; combo.ValueMember = ValueMember;
+            foreach (object item in list) combo.Items.Add(item);
+            combo.DisplayMember = DisplayMember;
             combo.SelectedIndex = combo.FindStringExact(Convert.ToString(initialFormattedValue));
         }
 
