@@ -125,17 +125,7 @@ namespace Gardatra.Conto.Tests
                     ((DataRowView)next.Current)["StatusNext"] = court;
                     tools[0].PerformClick();
                     grid.CancelEdit();
-                    using (Timer yes = new Timer { Interval = 100 })
-                    {
-                        yes.Tick += (s, e) =>
-                        {
-                            Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != form && f.Modal);
-                            Button button = box == null ? null : box.Controls.OfType<Button>().FirstOrDefault(b => b.DialogResult == DialogResult.Yes || b.Text.Replace("&", "") == "Yes");
-                            if (button != null) button.PerformClick();
-                        };
-                        yes.Start();
-                        tools[1].PerformClick();
-                    }
+                    Forms.Confirming(() => tools[1].PerformClick());
 
                     Assert.Null(PressOk(form));
                 }
