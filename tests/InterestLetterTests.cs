@@ -300,6 +300,29 @@ namespace Gardatra.Conto.Tests
         }
 
         [Fact]
+        public void ARowPickedByItsHeaderIsTheRowDeleted()
+        {
+            Forms.Run(() =>
+            {
+                foreach (string name in new[] { "Első fejléc", "Második fejléc" })
+                    Id("INSERT INTO DebitLetterTemplate (TemplateType, Name, DateCity, SubscroberPerson, SubscroberTitle) VALUES (0, @p0, 'Pécs', 'Kiss Anna', 'ügyvezető')", name);
+                using (InterestLetterTemplate form = new InterestLetterTemplate())
+                {
+                    form.Show();
+                    CDataGrid grid = Forms.Get<CDataGrid>(form, "Grid");
+                    Func<string, DataGridViewRow> row = name => grid.Rows.Cast<DataGridViewRow>().SingleOrDefault(r => name.Equals(r.Cells["nameColumn"].Value));
+                    grid.CurrentCell = row("Első fejléc").Cells["nameColumn"];
+                    System.Drawing.Rectangle header = grid.GetCellDisplayRectangle(-1, row("Második fejléc").Index, false);
+                    Forms.Call(grid, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, header.X + 5, header.Y + 5, 0));
+                    Forms.Confirming(() => Forms.Get<DataGridToolStrip>(form, "dataGridToolStrip1").Items[1].PerformClick());
+
+                    Assert.NotNull(row("Első fejléc"));
+                    Assert.Null(row("Második fejléc"));
+                }
+            });
+        }
+
+        [Fact]
         public void ANewTemplateWhoseNameCellIsLeftEmptyIsRefused()
         {
             Forms.Run(() =>

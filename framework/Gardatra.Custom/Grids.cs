@@ -190,9 +190,13 @@ namespace Gardatra.Custom
             base.OnLeave(e);
         }
 
+        // Mono's click on a row header selects the row but leaves the current row where it was: like .NET, the row becomes current.
         protected override void OnMouseDown(MouseEventArgs e)
         {
             if (!ContainsFocus) Focus();
+            HitTestInfo hit = HitTest(e.X, e.Y);
+            if (hit.Type == DataGridViewHitTestType.RowHeader && hit.RowIndex != CurrentCellAddress.Y && EndEdit())
+                CurrentCell = Rows[hit.RowIndex].Cells[CurrentCellAddress.X >= 0 ? CurrentCellAddress.X : Columns.GetFirstColumn(DataGridViewElementStates.Visible).Index];
             base.OnMouseDown(e);
         }
 
