@@ -68,41 +68,33 @@ namespace Gardatra.Conto.Tests
         // Runs the action while closing every message box that it shows; gives back their captions.
         public static List<string> ClosingMessages(Action action)
         {
-            List<string> captions = new List<string>();
-            using (Timer timer = new Timer { Interval = 100 })
-            {
-                timer.Tick += (s, e) =>
-                {
-                    foreach (Form f in new List<Form>(OpenForms()))
-                        if (f.GetType().Name.IndexOf("MessageBox", StringComparison.OrdinalIgnoreCase) >= 0)
-                        {
-                            captions.Add(f.Text);
-                            f.Close();
-                        }
-                };
-                timer.Start();
-                action();
-            }
-            return captions;
+            return Answering(action, f => f.Close());
         }
 
         // Runs the action answering each message box with Yes/OK; gives back their texts.
         public static List<string> Confirming(Action action)
+        {
+            return Answering(action, f =>
+            {
+                foreach (Control c in All(f))
+                    if (c is Button && (c.Text.Replace("&", "") == "Yes" || c.Text == "OK")) { ((Button)c).PerformClick(); break; }
+            });
+        }
+
+        // Runs the action while each message box that it shows is answered once; gives back their texts.
+        static List<string> Answering(Action action, Action<Form> answer)
         {
             List<string> texts = new List<string>();
             using (Timer timer = new Timer { Interval = 100 })
             {
                 timer.Tick += (s, e) =>
                 {
-                    List<Form> open = new List<Form>();
-                    foreach (Form f in Application.OpenForms) open.Add(f);
-                    foreach (Form f in open)
+                    foreach (Form f in new List<Form>(OpenForms()))
                         if (f.GetType().Name.IndexOf("MessageBox", StringComparison.OrdinalIgnoreCase) >= 0 && f.Tag == null)
                         {
                             f.Tag = "answered";
                             texts.Add(f.Text);
-                            foreach (Control c in All(f))
-                                if (c is Button && (c.Text.Replace("&", "") == "Yes" || c.Text == "OK")) { ((Button)c).PerformClick(); break; }
+                            answer(f);
                         }
                 };
                 timer.Start();
