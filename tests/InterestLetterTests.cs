@@ -35,6 +35,19 @@ namespace Gardatra.Conto.Tests
             return id;
         }
 
+        // Letter templates of the names, all with the same place and signer.
+        static void NewTemplates(params string[] names)
+        {
+            foreach (string name in names)
+                Id("INSERT INTO DebitLetterTemplate (TemplateType, Name, DateCity, SubscroberPerson, SubscroberTitle) VALUES (0, @p0, 'Pécs', 'Kiss Anna', 'ügyvezető')", name);
+        }
+
+        // The row of the template form's grid that shows the named template, if any.
+        static DataGridViewRow TemplateRow(CDataGrid grid, string name)
+        {
+            return grid.Rows.Cast<DataGridViewRow>().SingleOrDefault(r => name.Equals(r.Cells["nameColumn"].Value));
+        }
+
         static string ParamPath(string name)
         {
             return Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), name);
@@ -284,13 +297,12 @@ namespace Gardatra.Conto.Tests
         {
             Forms.Run(() =>
             {
-                foreach (string name in new[] { "Alfa sablon", "Beta sablon", "Gamma sablon" })
-                    Id("INSERT INTO DebitLetterTemplate (TemplateType, Name, DateCity, SubscroberPerson, SubscroberTitle) VALUES (0, @p0, 'Pécs', 'Kiss Anna', 'ügyvezető')", name);
+                NewTemplates("Alfa sablon", "Beta sablon", "Gamma sablon");
                 using (InterestLetterTemplate form = new InterestLetterTemplate())
                 {
                     form.Show();
                     CDataGrid grid = Forms.Get<CDataGrid>(form, "Grid");
-                    grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => "Alfa sablon".Equals(r.Cells["nameColumn"].Value)).Cells["nameColumn"];
+                    grid.CurrentCell = TemplateRow(grid, "Alfa sablon").Cells["nameColumn"];
                     Forms.Confirming(() => Forms.Get<DataGridToolStrip>(form, "dataGridToolStrip1").Items[1].PerformClick());
 
                     Assert.Equal("Beta sablon", grid.CurrentRow.Cells["nameColumn"].Value);
@@ -304,20 +316,18 @@ namespace Gardatra.Conto.Tests
         {
             Forms.Run(() =>
             {
-                foreach (string name in new[] { "Első fejléc", "Második fejléc" })
-                    Id("INSERT INTO DebitLetterTemplate (TemplateType, Name, DateCity, SubscroberPerson, SubscroberTitle) VALUES (0, @p0, 'Pécs', 'Kiss Anna', 'ügyvezető')", name);
+                NewTemplates("Első fejléc", "Második fejléc");
                 using (InterestLetterTemplate form = new InterestLetterTemplate())
                 {
                     form.Show();
                     CDataGrid grid = Forms.Get<CDataGrid>(form, "Grid");
-                    Func<string, DataGridViewRow> row = name => grid.Rows.Cast<DataGridViewRow>().SingleOrDefault(r => name.Equals(r.Cells["nameColumn"].Value));
-                    grid.CurrentCell = row("Első fejléc").Cells["nameColumn"];
-                    System.Drawing.Rectangle header = grid.GetCellDisplayRectangle(-1, row("Második fejléc").Index, false);
+                    grid.CurrentCell = TemplateRow(grid, "Első fejléc").Cells["nameColumn"];
+                    System.Drawing.Rectangle header = grid.GetCellDisplayRectangle(-1, TemplateRow(grid, "Második fejléc").Index, false);
                     Forms.Call(grid, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, header.X + 5, header.Y + 5, 0));
                     Forms.Confirming(() => Forms.Get<DataGridToolStrip>(form, "dataGridToolStrip1").Items[1].PerformClick());
 
-                    Assert.NotNull(row("Első fejléc"));
-                    Assert.Null(row("Második fejléc"));
+                    Assert.NotNull(TemplateRow(grid, "Első fejléc"));
+                    Assert.Null(TemplateRow(grid, "Második fejléc"));
                 }
             });
         }
